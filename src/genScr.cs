@@ -143,9 +143,9 @@ public class genScr : MonoBehaviour {
 		}else{
 			tasitObj = obj;
 			tasitScrD = tasitObj.GetComponent<tasitScr>();
-			if(tasitScrD.tasitTurSec == tasitScr.tasitTur.otomobil || tasitScrD.tasitTurSec == tasitScr.tasitTur.ucak){
+			if(tasitScrD.tasitTurSec == tasitScr.tasitTur.kamyon || tasitScrD.tasitTurSec == tasitScr.tasitTur.ucak){
 				golgeTasitObj.gameObject.SetActive(true);
-				// The shadow texture is loaded by the body's name; only cars and aircraft get a
+				// The shadow texture is loaded by the body's name; only trucks and aircraft get a
 				// shadow.
 				golgeTasitObj.gameObject.GetComponent<Projector>().material.mainTexture = Resources.Load("Golgeler/golge_"+tasitScrD.anaBody.name) as Texture;
 			}
@@ -181,7 +181,7 @@ public class genScr : MonoBehaviour {
 			// The follow distance moves back by the vehicle's tasitGuc and forward by half its
 			// tasitYukseklik.
 			Camera.main.transform.localPosition = Vector3.Lerp(Camera.main.transform.localPosition,new Vector3(0,0,kameraZGeri1- tasitScrD.tasitGuc + (tasitScrD.tasitYukseklik/2)),Time.deltaTime*hizOran); //oyun sirasinda
-			if(tasitScrD.tasitTurSec == tasitScr.tasitTur.otomobil || tasitScrD.tasitTurSec == tasitScr.tasitTur.ucak){ //otomobil golge
+			if(tasitScrD.tasitTurSec == tasitScr.tasitTur.kamyon || tasitScrD.tasitTurSec == tasitScr.tasitTur.ucak){ //otomobil golge
 				golgeTasitObj.position = tasitObj.position+tasitScrD.anaBody.TransformDirection(0,0,-0.06f);
 				golgeTasitObj.rotation = Quaternion.Euler(90,tasitScrD.anaBody.rotation.eulerAngles.y,0);
 			}

@@ -349,7 +349,7 @@ public partial class guiScr : MonoBehaviour
 			}
 		}
 	}
-	private enum TexTur {MerMax , MerMin , Sag};
+	private enum TexTur {ZeminMin , MerMin , Sag};
 	/// <summary>
 	/// When ilk is true, this is a first start: park spots are read from the scene and saved, and
 	/// jobs in progress are restored. Otherwise park spots are read back from PlayerPrefs.

@@ -441,7 +441,7 @@ public partial class guiScr : MonoBehaviour {
 
 		//arkaplan
 		if (!haritaAcikYukle) {
-			tex( TexTur.MerMax, "gui/tex/poster2",ex(0.5f),ey(0.5f),ex(1),ey(1));
+			tex( TexTur.ZeminMin, "gui/tex/poster2",ex(0.5f),ey(0.5f),ex(1),ey(1));
 
 		}
 		// yukleOran is clamped to 0..1 for drawing. Any value above 0 maps to 0.036 + 0.926·x. For

@@ -853,7 +853,7 @@ public partial class guiScr : MonoBehaviour
 								
 								// The reward animation starts from the clicked slot's position,
 								// converted back to screen fractions with ax.
-								StartCoroutine(ozelKazancIslem(1,new Vector2(ax(denyt.x),0.16f+ax(denyt.y)),"gui/ticaretobje/"+(depoobjelistede)));
+								StartCoroutine(ozelKazancIslem(1,new Vector2(ax(denyt.x),0.16f+ax(denyt.y)),"gui/ticaretobje/"+(depoobjelistede),0f));
 							}else{
 								mesajEkranMesaj=dil.m[secDil+"_depo_dolu"];
 								mesajEkranOran=1.4f;

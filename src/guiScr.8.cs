@@ -4,6 +4,7 @@ using System;
 public partial class guiScr : MonoBehaviour {
 
 ////////////////////// ICERIK BUTONLAR ONAY DEGISTIR
+	void icerikSolButon(string ad, float y, bool onay){	icerikSolButon(ad, y, onay, false);	}
 	void icerikSolButon(string ad, float y, bool onay, bool ust){
 		// A button is drawn only when onay and ust match: plain when both are false, highlighted
 		// when both are true.
