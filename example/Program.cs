@@ -1,0 +1,54 @@
+using System;
+using System.Globalization;
+using UnityEngine;
+
+namespace Baslangic
+{
+	/// <summary>
+	/// dotnet run --project example: loads the game into the company view, prints the screen
+	/// listing, then reads commands from standard input: dokun X Y, bas X Y, cek X Y, birak,
+	/// tus K, yaz METIN, bekle S, ekran.
+	/// </summary>
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			Oyun oyun = new Oyun();
+			if (!oyun.Yukle()) Console.WriteLine("yukleme bitmedi");
+			Console.Write(oyun.Ekran());
+			Console.WriteLine(oyun.Durum());
+			string satir;
+			while ((satir = Console.ReadLine()) != null)
+			{
+				string[] p = satir.Trim().Split(new char[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+				if (p.Length == 0) continue;
+				string arg = p.Length > 1 ? p[1] : string.Empty;
+				string[] s = arg.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				try
+				{
+					switch (p[0])
+					{
+						case "dokun": oyun.Dokun(Sayi(s[0]), Sayi(s[1])); break;
+						case "bas": oyun.Bas(Sayi(s[0]), Sayi(s[1])); break;
+						case "cek": oyun.Cek(Sayi(s[0]), Sayi(s[1])); break;
+						case "birak": oyun.Birak(); break;
+						case "tus": oyun.Tus((KeyCode)Enum.Parse(typeof(KeyCode), arg, true)); break;
+						case "yaz": oyun.Yaz(arg); break;
+						case "bekle": oyun.Bekle(Sayi(s[0])); break;
+						case "ekran": Console.Write(oyun.Ekran()); break;
+						default: Console.WriteLine("bilinmeyen komut: " + p[0]); continue;
+					}
+				}
+				catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+				{
+					Console.WriteLine("komut anlasilmadi: " + satir);
+					continue;
+				}
+				Console.WriteLine(oyun.Durum());
+			}
+			return 0;
+		}
+
+		static float Sayi(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	}
+}

@@ -1,0 +1,230 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Baslangic
+{
+	/// <summary>
+	/// The scenes and prefabs that the engine would load: the plainest objects that the scripts'
+	/// paths reach, with their names, parents, tags, layers, components and inspector fields.
+	/// There is no art: textures, clips and materials are blank placeholders.
+	/// </summary>
+	public static class Sahne
+	{
+		public static readonly string[] Karakterler = { "sofor", "pilot", "kaptan", "tasiyici", "sismanusta", "muhasebeci", "depocu" };
+		public static readonly string[] TasitTurleri = { "kamyon", "gemi", "ucak" };
+
+		static GameObject Nesne(string ad, Transform ust, Vector3 poz)
+		{
+			GameObject g = new GameObject(ad);
+			if (ust != null) g.transform.SetParent(ust, false);
+			g.transform.localPosition = poz;
+			return g;
+		}
+		static GameObject Nesne(string ad, Transform ust) { return Nesne(ad, ust, Vector3.zero); }
+
+		static T Ekle<T>(GameObject g) where T : Component { return g.AddComponent<T>(); }
+
+		static void Kutu(GameObject g, int katman, Vector3 boyut)
+		{
+			g.layer = katman;
+			Ekle<BoxCollider>(g).size = boyut;
+		}
+
+		static AudioSource Ses(GameObject g, string klip)
+		{
+			AudioSource s = Ekle<AudioSource>(g);
+			s.clip = Resources.Load(klip, typeof(AudioClip)) as AudioClip;
+			return s;
+		}
+
+		/// <summary>The start scene: GUIEkran, GuiEk and OpenIABEventManager.</summary>
+		public static void BaslangicKur()
+		{
+			Resources.RegisterKind("gui/", typeof(Texture2D));
+			Resources.RegisterKind("objeGoster", typeof(RenderTexture));
+			Resources.RegisterKind("Golgeler/", typeof(Texture2D));
+			Resources.RegisterKind("*_gKapat", typeof(Texture2D));
+			Resources.RegisterKind("yolMat", typeof(Material));
+			PrefablariKaydet();
+			PlayerLoop.RegisterLevel("harita1", Harita1Kur);
+
+			GameObject gui = Nesne("GUIEkran", null);
+			guiScr g = Ekle<guiScr>(gui);
+			g.IslemVersiyon = "1";
+			g.skin = new GUISkin();
+			Ekle<dilScr>(gui);
+			Ekle<satinalScr>(gui);
+			GameObject ek = Nesne("GuiEk", null);
+			Ekle<Camera>(ek);
+			Ekle<guiEkScr>(ek);
+			Ekle<OpenIABEventManager>(Nesne("OpenIABEventManager", null));
+		}
+
+		/// <summary>Level "harita1": the map, the company, the vehicles and the effects.</summary>
+		public static void Harita1Kur()
+		{
+			GameObject kameraMerkez = Nesne("kameraMerkez", null, new Vector3(32, 0, 40.3f));
+			genScr gen = Ekle<genScr>(kameraMerkez);
+			gen.sesMixer = new UnityEngine.Audio.AudioMixer();
+			gen.baslangicBulutlar = Nesne("Bulutlar", null);
+			gen.baslangicBulutlar.SetActive(false);
+			GameObject kamera = Nesne("Main Camera", kameraMerkez.transform, new Vector3(0, 0, -3));
+			kamera.tag = "MainCamera";
+			Ekle<Camera>(kamera);
+			foreach (string klip in new string[] { "toprak", "dalga", "m2", "tik", "pacil", "pkapan", "seviyeatladi", "k1", "polissiren", "ucakfren" })
+				Ses(kamera, klip);
+
+			EfektlerKur();
+			HaritaGenKur(gen);
+			TasitlarKur();
+
+			GameObject ray = Nesne("rayHesaplayici", null, new Vector3(0, -20, 0));
+			Nesne("rayAna", ray.transform);
+			Kutu(Nesne("rayZemin", ray.transform), 16, new Vector3(2, 0.02f, 2));
+		}
+
+		static void EfektlerKur()
+		{
+			Transform efektler = Nesne("Efektler", null).transform;
+			Ekle<Projector>(Nesne("golgeTasit", efektler));
+			GameObject fork = Nesne("forklift", efektler, new Vector3(31.3f, 0, 41.2f));
+			YardimciAracKur(fork, yardimciAracScr.YAracTur.FORK);
+			Nesne("efektGenel", efektler);
+			Ekle<MeshRenderer>(Nesne("bolgeHarita", efektler, new Vector3(50, 0.02f, 50)));
+			Ekle<girisEfektScr>(Nesne("GirisEfekt", efektler)).tur = "gorev";
+			Ekle<girisEfektScr>(Nesne("GirisEfektMavi", efektler)).tur = "park";
+			GameObject objeKarakter = Nesne("objeKarakter", efektler, new Vector3(0, -10, 0));
+			Ekle<Camera>(Nesne("objeKameraKarakter", objeKarakter.transform, new Vector3(0, 0, -2)));
+			GameObject objeAna = Nesne("objeAna", efektler, new Vector3(0, -30, 0));
+			Ekle<Camera>(Nesne("objeKameraAna", objeAna.transform, new Vector3(0, 1, -4)));
+			GameObject objeMerkez = Nesne("objeMerkez", objeAna.transform);
+			Ekle<objeGosterMerkezScr>(objeMerkez);
+			GameObject zemin = Nesne("objeGosterZemin", objeMerkez.transform);
+			Ekle<MeshRenderer>(zemin);
+			Ekle<MeshRenderer>(Nesne("zeminic", zemin.transform));
+			Ekle<MeshRenderer>(Nesne("objeZeminAna", objeAna.transform));
+		}
+
+		static void YardimciAracKur(GameObject g, yardimciAracScr.YAracTur tur)
+		{
+			Ekle<yardimciAracScr>(g).aracTurSec = tur;
+			Nesne("bot", g.transform);
+			Ekle<MeshRenderer>(Nesne("suzemin", g.transform));
+			if (tur == yardimciAracScr.YAracTur.FORK) Nesne("forklift_kepce", g.transform, new Vector3(0, 0.02f, 0.05f));
+		}
+
+		static void HaritaGenKur(genScr gen)
+		{
+			Transform haritaGen = Nesne("HaritaGen", null).transform;
+			Ekle<MeshRenderer>(Nesne("haritaObjeler", haritaGen, new Vector3(50, 0.015f, 50)));
+			GameObject zemin = Nesne("haritaZemin", haritaGen, new Vector3(50, 0, 50));
+			Ekle<MeshRenderer>(zemin);
+			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
+			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
+			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
+			Color[] kara = new Color[1024 * 1024];
+			for (int i = 0; i < kara.Length; i++) kara[i] = new Color(0, 0, 0.5f, 1);
+			denizHarita.SetPixels(kara);
+			Ekle<MeshRenderer>(deniz).material.SetTexture("_HaritaM", denizHarita);
+
+			Transform merkez = Nesne("Merkez_Objeler", haritaGen).transform;
+			Transform karakterler = Nesne("Karakterler", merkez).transform;
+			for (int i = 0; i < Karakterler.Length; i++)
+				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(30.6f + i * 0.2f, 0, 40.2f)), Karakterler[i]);
+			Transform degiskenler = Nesne("Degiskenler", merkez).transform;
+			HashSet<string> adlar = new HashSet<string>();
+			foreach (string tur in TasitTurleri)
+				foreach (string ad in DegiskenAdlari(tur))
+					if (adlar.Add(ad)) Nesne(ad, degiskenler);
+			Transform minibusler = Nesne("minibusler", merkez).transform;
+			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(30.4f + i * 0.15f, 0, 39.6f)), yardimciAracScr.YAracTur.MUNIBUS);
+			gen.merkezKavsaklar = new Transform[0];
+
+			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Yollar", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
+		}
+
+		// The names of the objects that the vehicles' counts switch on, as guiScr lists them.
+		static IEnumerable<string> DegiskenAdlari(string tur)
+		{
+			List<string> l = new List<string>();
+			for (int i = 1; i <= 10; i++) l.Add(tur + "_park" + i);
+			for (int i = 1; i <= 11; i++) l.Add("cim" + i);
+			l.AddRange(new string[] { "enkaz_kamyon1", "enkaz_gemi1", "enkaz_gemi2", "enkaz_ucak1", "toprakparca1", "toprakparca2", "toprakparca3", "ucak_merkez2", "ucak_merkez3" });
+			return l;
+		}
+
+		static void KarakterKur(GameObject g, string ad)
+		{
+			Ekle<Animation>(g);
+			Ekle<karakterScr>(g);
+			GameObject kafa = Nesne(ad + "_kafa", g.transform, new Vector3(0, 0.05f, 0));
+			Ekle<MeshRenderer>(kafa).material.mainTexture = new Texture2D(Texture2D.PlaceholderSize, Texture2D.PlaceholderSize) { name = ad + "_kafa" };
+		}
+
+		static void TasitlarKur()
+		{
+			Transform tasitlar = Nesne("Tasitlar", null).transform;
+			for (int t = 0; t < TasitTurleri.Length; t++)
+				for (int i = 1; i <= 10; i++)
+				{
+					Vector3 park = new Vector3(29.5f + i * 0.3f, 0, 41.2f - t * 1.5f);
+					GameObject g = Nesne(TasitTurleri[t] + i + "Gen", tasitlar, park);
+					TasitKur(g, (tasitScr.tasitTur)t);
+				}
+		}
+
+		/// <summary>A vehicle with the parts tasitScr drives: body, front, wheels, water plane and the cargo spot.</summary>
+		public static tasitScr TasitKur(GameObject g, tasitScr.tasitTur tur)
+		{
+			tasitScr s = Ekle<tasitScr>(g);
+			s.tasitTurSec = tur;
+			s.sesParametre = new Vector3(1, 1, 1);
+			s.anaBody = Nesne("anaBody", g.transform).transform;
+			Kutu(s.anaBody.gameObject, 12, new Vector3(0.1f, 0.05f, 0.3f));
+			s.onBody = Nesne("onBody", s.anaBody).transform;
+			Ekle<MeshRenderer>(s.onBody.gameObject);
+			s.ileriObj = Nesne("ileriObj", g.transform).transform;
+			s.suzemin = Nesne("suzemin", g.transform).transform;
+			Ekle<MeshRenderer>(s.suzemin.gameObject);
+			s.suzemin.gameObject.SetActive(false);
+			s.lastikler = new Transform[4];
+			for (int i = 0; i < 4; i++) s.lastikler[i] = Nesne("lastik" + i, s.anaBody, new Vector3(i % 2 == 0 ? -0.04f : 0.04f, 0, i < 2 ? 0.1f : -0.1f)).transform;
+			s.pervaneler = new Transform[0];
+			s.direksiyonlar = new Transform[0];
+			Nesne("kargo", s.anaBody, new Vector3(0, 0.04f, -0.05f));
+			Ses(g, "motor");
+			return s;
+		}
+
+		static void PrefablariKaydet()
+		{
+			Resources.RegisterPrefab("kazancNesne", g => Ekle<kazancNesneScr>(g));
+			foreach (string ad in Karakterler)
+				Resources.RegisterPrefab("Karakterler/" + ad, g => KarakterKur(g, ad));
+			foreach (string tur in TasitTurleri)
+				for (int i = 1; i <= 10; i++)
+				{
+					tasitScr.tasitTur t = (tasitScr.tasitTur)System.Array.IndexOf(TasitTurleri, tur);
+					Resources.RegisterPrefab("Tasitlar/" + tur + i, g => TasitKur(g, t));
+				}
+			Resources.RegisterPrefab("Tasitlar/forklift", g => YardimciAracKur(g, yardimciAracScr.YAracTur.FORK));
+			Resources.RegisterPrefab("Tasitlar/tasiyici_minibus", g => YardimciAracKur(g, yardimciAracScr.YAracTur.MUNIBUS));
+			Resources.RegisterPrefab("Kargo/kargolar", KargolarKur);
+		}
+
+		// Every cargo kind: the sender "<kind>G<level>" with two materials, and the goods
+		// "<kind><quality>" and fragile "<kind>O<quality>".
+		static void KargolarKur(GameObject g)
+		{
+			foreach (string tur in new string[] { "koli", "tahta", "konteyner" })
+			{
+				for (int s = 1; s <= 8; s++) Ekle<MeshRenderer>(Nesne(tur + "G" + s, g.transform)).materials = new Material[] { new Material((Shader)null), new Material((Shader)null) };
+				for (int k = 1; k <= 4; k++)
+				{
+					Ekle<MeshRenderer>(Nesne(tur + k, g.transform)).material.mainTexture = new Texture2D(8, 8) { name = tur + k };
+					Ekle<MeshRenderer>(Nesne(tur + "O" + k, g.transform)).material.mainTexture = new Texture2D(8, 8) { name = tur + "O" + k };
+				}
+			}
+		}
+	}
+}
