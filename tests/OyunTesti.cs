@@ -1,0 +1,51 @@
+using System;
+using System.Globalization;
+using System.IO;
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Testler
+{
+	/// <summary>Each test gets its own PlayerPrefs file and language, and a start of its own.</summary>
+	public abstract class OyunTesti : IDisposable
+	{
+		protected readonly string PrefsYolu = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".json");
+		readonly CultureInfo eskiKultur = CultureInfo.CurrentCulture;
+
+		protected OyunTesti(string dil = "en-US")
+		{
+			CultureInfo.CurrentCulture = new CultureInfo(dil);
+			PlayerPrefs.FilePath = PrefsYolu;
+			Debug.ExceptionCount = 0;
+		}
+
+		/// <summary>Starts the game as the program does and runs it into the company view.</summary>
+		protected Oyun Baslat()
+		{
+			Oyun oyun = new Oyun();
+			Assert.True(oyun.Yukle(), "the game did not reach the company view");
+			return oyun;
+		}
+
+		/// <summary>A start after the tutorial: PlayerPrefs as a finished tutorial leaves them.</summary>
+		protected Oyun OgreticiBitmisBaslat(int para = 0, int anahtar = 20)
+		{
+			PlayerPrefs.SetInt("ogretici", 100);
+			PlayerPrefs.SetInt("para", para);
+			PlayerPrefs.SetInt("anahtar", anahtar);
+			PlayerPrefs.SetInt("muzikses", 1);
+			PlayerPrefs.SetInt("efektses", 1);
+			PlayerPrefs.Save();
+			return Baslat();
+		}
+
+		public void Dispose()
+		{
+			CultureInfo.CurrentCulture = eskiKultur;
+			if (File.Exists(PrefsYolu)) File.Delete(PrefsYolu);
+		}
+	}
+}
