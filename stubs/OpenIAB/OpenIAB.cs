@@ -1,5 +1,5 @@
 // Stand-in for the OpenIAB in-app billing plug-in. There is no store here: it lists the key
-// packs with plain prices, and every purchase fails as unpaid. Only a test's own call to
+// packs with plain prices, and no purchase is paid. Only a test's own call to
 // OpenIAB.SetPaidForTest(true) lets a purchase succeed; no start, setting or file can.
 using System;
 using System.Collections.Generic;
@@ -59,8 +59,7 @@ namespace OnePF
 		{
 			OpenIABEventManager y = Yonetici();
 			if (y == null) return;
-			if (!acik || !odendi) y.PurchaseFailed(6, "Unpaid");
-			else y.PurchaseSucceeded(new Purchase { Sku = sku });
+			if (acik && odendi) y.PurchaseSucceeded(new Purchase { Sku = sku });
 		}
 
 		public static void consumeProduct(Purchase p)
@@ -77,12 +76,10 @@ public class OpenIABEventManager : MonoBehaviour
 	public static event Action billingSupportedEvent;
 	public static event Action<OnePF.Inventory> queryInventorySucceededEvent;
 	public static event Action<OnePF.Purchase> purchaseSucceededEvent;
-	public static event Action<int, string> purchaseFailedEvent;
 	public static event Action<OnePF.Purchase> consumePurchaseSucceededEvent;
 
 	internal void BillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
 	internal void QueryInventorySucceeded(OnePF.Inventory e) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(e); }
 	internal void PurchaseSucceeded(OnePF.Purchase p) { if (purchaseSucceededEvent != null) purchaseSucceededEvent(p); }
-	internal void PurchaseFailed(int kod, string mesaj) { if (purchaseFailedEvent != null) purchaseFailedEvent(kod, mesaj); }
 	internal void ConsumePurchaseSucceeded(OnePF.Purchase p) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p); }
 }
