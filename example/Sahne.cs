@@ -127,17 +127,20 @@ namespace Baslangic
 			denizHarita.SetPixels(kara);
 			Ekle<MeshRenderer>(deniz).material.SetTexture("_HaritaM", denizHarita);
 
-			Transform merkez = Nesne("Merkez_Objeler", haritaGen).transform;
+			// The company stands at (31, 0, 40); the characters' frame is turned as the models
+			// were exported, so a local (x, y, z) lies at (x, z, -y) from the company.
+			Transform merkez = Nesne("Merkez_Objeler", haritaGen, new Vector3(31, 0, 40)).transform;
 			Transform karakterler = Nesne("Karakterler", merkez).transform;
+			karakterler.localEulerAngles = new Vector3(-90, 0, 0);
 			for (int i = 0; i < Karakterler.Length; i++)
-				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(30.6f + i * 0.2f, 0, 40.2f)), Karakterler[i]);
+				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(-0.6f + i * 0.25f, 0.35f, 0)), Karakterler[i]);
 			Transform degiskenler = Nesne("Degiskenler", merkez).transform;
 			HashSet<string> adlar = new HashSet<string>();
 			foreach (string tur in TasitTurleri)
 				foreach (string ad in DegiskenAdlari(tur))
 					if (adlar.Add(ad)) Nesne(ad, degiskenler);
 			Transform minibusler = Nesne("minibusler", merkez).transform;
-			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(30.4f + i * 0.15f, 0, 39.6f)), yardimciAracScr.YAracTur.MUNIBUS);
+			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(-0.8f + i * 0.15f, 0, -0.6f)), yardimciAracScr.YAracTur.MUNIBUS);
 			gen.merkezKavsaklar = new Transform[0];
 
 			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Yollar", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
@@ -167,7 +170,7 @@ namespace Baslangic
 			for (int t = 0; t < TasitTurleri.Length; t++)
 				for (int i = 1; i <= 10; i++)
 				{
-					Vector3 park = new Vector3(29.5f + i * 0.3f, 0, 41.2f - t * 1.5f);
+					Vector3 park = new Vector3(29.9f + i * 0.66f, 0, 40.4f + i * 0.24f + t * 0.6f);
 					GameObject g = Nesne(TasitTurleri[t] + i + "Gen", tasitlar, park);
 					TasitKur(g, (tasitScr.tasitTur)t);
 				}

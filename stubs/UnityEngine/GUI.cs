@@ -101,7 +101,7 @@ namespace UnityEngine
 		}
 
 		public static void DrawTexture(Rect r, Texture t) { DrawTexture(r, t, ScaleMode.StretchToFill); }
-		public static void DrawTexture(Rect r, Texture t, ScaleMode s) { if (t == null) throw new ArgumentNullException("image"); Kaydet(r, t.name, null); }
+		public static void DrawTexture(Rect r, Texture t, ScaleMode s) { if (t == null) Debug.LogWarning("null texture passed to GUI.DrawTexture"); else Kaydet(r, t.name, null); }
 		public static void Label(Rect r, string t) { Kaydet(r, null, t); }
 		public static void Label(Rect r, string t, GUIStyle s) { Kaydet(r, null, t); }
 		public static void Label(Rect r, Texture t) { Kaydet(r, t == null ? null : t.name, null); }
