@@ -80,7 +80,12 @@ namespace Baslangic
 
 			GameObject ray = Nesne("rayHesaplayici", null, new Vector3(0, -20, 0));
 			Nesne("rayAna", ray.transform);
-			Kutu(Nesne("rayZemin", ray.transform), 16, new Vector3(2, 0.02f, 2));
+			// The map's edge around rayHesaplayici: rays from its centre meet it one unit out.
+			for (int i = 0; i < 4; i++)
+			{
+				Vector3 yon = Quaternion.Euler(0, i * 90, 0) * Vector3.forward;
+				Kutu(Nesne("rayKenar" + i, ray.transform, yon), 16, new Vector3(Mathf.Abs(yon.z) * 2 + 0.01f, 0.1f, Mathf.Abs(yon.x) * 2 + 0.01f));
+			}
 		}
 
 		static void EfektlerKur()
@@ -121,10 +126,11 @@ namespace Baslangic
 			Ekle<MeshRenderer>(zemin);
 			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
 			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
+			// Blue 0 is land and 1 open sea (genScr.denizKontrol): the sea lies north of z = 46.
 			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
-			Color[] kara = new Color[1024 * 1024];
-			for (int i = 0; i < kara.Length; i++) kara[i] = new Color(0, 0, 0.5f, 1);
-			denizHarita.SetPixels(kara);
+			Color[] harita = new Color[1024 * 1024];
+			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, i / 1024 >= 46 * 10.24f ? 1 : 0, 1);
+			denizHarita.SetPixels(harita);
 			Ekle<MeshRenderer>(deniz).material.SetTexture("_HaritaM", denizHarita);
 
 			// The company stands at (31, 0, 40); the characters' frame is turned as the models
@@ -143,7 +149,11 @@ namespace Baslangic
 			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(-0.8f + i * 0.15f, 0, -0.6f)), yardimciAracScr.YAracTur.MUNIBUS);
 			gen.merkezKavsaklar = new Transform[0];
 
-			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Yollar", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
+			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
+			// One paved road (layer 9) under the company and the first job's route.
+			Transform yollar = Nesne("Yollar", haritaGen).transform;
+			GameObject yol = Nesne("yolGenel", yollar, new Vector3(30, 0, 42.5f));
+			Kutu(yol, 9, new Vector3(8, 0.04f, 6));
 		}
 
 		// The names of the objects that the vehicles' counts switch on, as guiScr lists them.
@@ -213,6 +223,22 @@ namespace Baslangic
 			Resources.RegisterPrefab("Tasitlar/forklift", g => YardimciAracKur(g, yardimciAracScr.YAracTur.FORK));
 			Resources.RegisterPrefab("Tasitlar/tasiyici_minibus", g => YardimciAracKur(g, yardimciAracScr.YAracTur.MUNIBUS));
 			Resources.RegisterPrefab("Kargo/kargolar", KargolarKur);
+			Resources.RegisterPrefab("suarka", g => { Ekle<MeshRenderer>(g); Ekle<suarkaScr>(g); });
+			Resources.RegisterPrefab("cimarka", g => Ekle<ParticleSystem>(g));
+			Resources.RegisterPrefab("patlama", g => Ekle<ParticleSystem>(g));
+			Resources.RegisterPrefab("patlama_enkaz", g =>
+			{
+				patlamaScr p = Ekle<patlamaScr>(g);
+				Transform[] enkaz = new Transform[3];
+				for (int i = 0; i < 3; i++)
+				{
+					enkaz[i] = Nesne("enkaz" + (i + 1), g.transform).transform;
+					Ekle<MeshRenderer>(enkaz[i].gameObject).sharedMaterials = new Material[] { new Material((Shader)null), new Material((Shader)null) };
+				}
+				p.enkaz1 = enkaz[0]; p.enkaz2 = enkaz[1]; p.enkaz3 = enkaz[2];
+			});
+			Resources.RegisterPrefab("Isinlan", g => Ekle<ParticleSystem>(g));
+			Resources.RegisterPrefab("seviyeatladi", g => Ekle<MeshRenderer>(g));
 		}
 
 		// Every cargo kind: the sender "<kind>G<level>" with two materials, and the goods

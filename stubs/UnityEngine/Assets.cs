@@ -149,7 +149,8 @@ namespace UnityEngine
 		public static Object Load(string yol, Type tur)
 		{
 			Object o;
-			if (kayitli.TryGetValue(yol, out o)) return tur.IsInstanceOfType(o) ? o : null;
+			// One path can hold assets of several kinds, as in the engine.
+			if (kayitli.TryGetValue(yol, out o) && tur.IsInstanceOfType(o)) return o;
 			string anahtar = tur.Name + ":" + yol;
 			if (uretilen.TryGetValue(anahtar, out o)) return o;
 			string ad = yol.Substring(yol.LastIndexOf('/') + 1);

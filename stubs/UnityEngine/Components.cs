@@ -206,11 +206,11 @@ namespace UnityEngine
 			return enYakin < float.PositiveInfinity;
 		}
 
-		// Slab test of a ray against a box; a ray that starts inside hits where it leaves.
+		// Slab test of a ray against a box; as in the engine, a ray that starts inside does not hit it.
 		static bool Kutu(Vector3 o, Vector3 d, Vector3 min, Vector3 max, out float t, out Vector3 n)
 		{
 			float giris = float.NegativeInfinity, cikis = float.PositiveInfinity;
-			int girisEksen = 0, cikisEksen = 0;
+			int girisEksen = 0;
 			t = 0; n = Vector3.zero;
 			for (int i = 0; i < 3; i++)
 			{
@@ -218,13 +218,12 @@ namespace UnityEngine
 				float t1 = (min[i] - o[i]) / d[i], t2 = (max[i] - o[i]) / d[i];
 				if (t1 > t2) { float k = t1; t1 = t2; t2 = k; }
 				if (t1 > giris) { giris = t1; girisEksen = i; }
-				if (t2 < cikis) { cikis = t2; cikisEksen = i; }
+				if (t2 < cikis) cikis = t2;
 				if (giris > cikis) return false;
 			}
-			if (cikis < 0) return false;
-			int eksen = giris >= 0 ? girisEksen : cikisEksen;
-			t = giris >= 0 ? giris : cikis;
-			n[eksen] = giris >= 0 ? -Math.Sign(d[eksen]) : Math.Sign(d[eksen]);
+			if (giris < 0) return false;
+			t = giris;
+			n[girisEksen] = -Math.Sign(d[girisEksen]);
 			return true;
 		}
 	}
