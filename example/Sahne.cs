@@ -147,13 +147,35 @@ namespace Baslangic
 					if (adlar.Add(ad)) Nesne(ad, degiskenler);
 			Transform minibusler = Nesne("minibusler", merkez).transform;
 			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(-0.8f + i * 0.15f, 0, -0.6f)), yardimciAracScr.YAracTur.MUNIBUS);
-			gen.merkezKavsaklar = new Transform[0];
 
 			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
-			// One paved road (layer 9) under the company and the first job's route.
-			Transform yollar = Nesne("Yollar", haritaGen).transform;
-			GameObject yol = Nesne("yolGenel", yollar, new Vector3(30, 0, 42.5f));
-			Kutu(yol, 9, new Vector3(8, 0.04f, 6));
+			YollarKur(Nesne("Yollar", haritaGen).transform, gen);
+		}
+
+		// A grid of paved roads (layer 9) around the company, two units a side. Each piece has a
+		// junction "asfaltkav" near either end; the junctions of joined pieces lie 0.2 apart.
+		static void YollarKur(Transform yollar, genScr gen)
+		{
+			float[] xler = { 26, 28, 30, 32, 34 }, zler = { 38.5f, 40.5f, 42.5f, 44.5f };
+			for (int i = 0; i < xler.Length; i++)
+				for (int j = 0; j < zler.Length; j++)
+				{
+					Vector3 a = new Vector3(xler[i], 0, zler[j]);
+					if (i + 1 < xler.Length) YolParcasi(yollar, a, new Vector3(xler[i + 1], 0, zler[j]));
+					if (j + 1 < zler.Length) YolParcasi(yollar, a, new Vector3(xler[i], 0, zler[j + 1]));
+				}
+			// The company's junctions: the piece on z 40.5 from x 30 to 32.
+			foreach (Transform yol in yollar)
+				if (yol.position == new Vector3(31, 0, 40.5f)) gen.merkezKavsaklar = new Transform[] { yol.GetChild(0), yol.GetChild(1) };
+		}
+
+		static void YolParcasi(Transform yollar, Vector3 a, Vector3 b)
+		{
+			GameObject yol = Nesne("yolGenel", yollar, (a + b) / 2);
+			Vector3 d = b - a;
+			Kutu(yol, 9, new Vector3(Mathf.Abs(d.x) + 0.3f, 0.04f, Mathf.Abs(d.z) + 0.3f));
+			Nesne("asfaltkav", yol.transform, -d / 2 + d.normalized * 0.1f);
+			Nesne("asfaltkav", yol.transform, d / 2 - d.normalized * 0.1f);
 		}
 
 		// The names of the objects that the vehicles' counts switch on, as guiScr lists them.
@@ -238,6 +260,15 @@ namespace Baslangic
 				p.enkaz1 = enkaz[0]; p.enkaz2 = enkaz[1]; p.enkaz3 = enkaz[2];
 			});
 			Resources.RegisterPrefab("Isinlan", g => Ekle<ParticleSystem>(g));
+			for (int i = 1; i <= 4; i++)
+				Resources.RegisterPrefab("Otomobiller/otomobil" + i, g =>
+				{
+					Ekle<MeshRenderer>(g);
+					Ses(g, "motor");
+					Ses(g, "korna");
+					Kutu(g, 11, new Vector3(0.06f, 0.05f, 0.12f));
+					Ekle<otomobilScr>(g);
+				});
 			Resources.RegisterPrefab("seviyeatladi", g => Ekle<MeshRenderer>(g));
 		}
 

@@ -159,10 +159,23 @@ namespace UnityEngine
 		public Component AddComponent(Type t)
 		{
 			Component c = (Component)Activator.CreateInstance(t, true);
+			if (c is MonoBehaviour && (prefab || PlayerLoop.SahneKuruluyor)) Serilestir(c);
 			c.go = this;
 			bilesenler.Add(c);
 			PlayerLoop.BilesenEklendi(c);
 			return c;
+		}
+
+		// A script placed in a scene or prefab has its public fields as the engine's serializer
+		// leaves them: a string is never null and an array never missing.
+		static void Serilestir(Component c)
+		{
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (f.GetValue(c) != null) continue;
+				if (f.FieldType == typeof(string)) f.SetValue(c, string.Empty);
+				else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+			}
 		}
 
 		public static GameObject Find(string ad)
