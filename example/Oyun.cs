@@ -47,7 +47,8 @@ namespace Baslangic
 		// Positions are screen fractions with y from the top, as the game's GUI counts them.
 		static void Fare(float x, float y) { Input.SetMouse(x * Screen.width, (1 - y) * Screen.height); }
 
-		public void Bas(float x, float y) { Fare(x, y); Input.Press(); Kare(); }
+		// A press reaches OnGUI in its frame and Update in the next, so two frames run.
+		public void Bas(float x, float y) { Fare(x, y); Input.Press(); Kare(); Kare(); }
 		public void Cek(float x, float y) { Fare(x, y); Kare(); }
 		public void Birak() { Input.Release(); Kare(); Kare(); }
 		public void Dokun(float x, float y) { Bas(x, y); Birak(); Bekle(0.2f); }

@@ -148,7 +148,17 @@ namespace Baslangic
 			Transform minibusler = Nesne("minibusler", merkez).transform;
 			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(-0.8f + i * 0.15f, 0, -0.6f)), yardimciAracScr.YAracTur.MUNIBUS);
 
-			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "Binalar", "TicaretGirisler" }) Nesne(ad, haritaGen);
+			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "TicaretGirisler" }) Nesne(ad, haritaGen);
+			// Buildings where jobs pick up and deliver: depots by the roads, ports ("li...") on the
+			// coast and airports ("ha..."). gorevYerBul never picks the last child.
+			Transform binalar = Nesne("Binalar", haritaGen).transform;
+			Vector3[] depolar = { new Vector3(26.6f, 0, 39), new Vector3(33.4f, 0, 39), new Vector3(27, 0, 44), new Vector3(33, 0, 42) };
+			for (int i = 0; i < depolar.Length; i++) Nesne("depo" + (i + 1), binalar, depolar[i]);
+			Nesne("liman1", binalar, new Vector3(27, 0, 45.6f));
+			Nesne("liman2", binalar, new Vector3(33, 0, 45.6f));
+			Nesne("havaalani1", binalar, new Vector3(25.5f, 0, 41.5f));
+			Nesne("havaalani2", binalar, new Vector3(34.5f, 0, 40));
+			Nesne("bina", binalar, new Vector3(30, 0, 37.8f));
 			YollarKur(Nesne("Yollar", haritaGen).transform, gen);
 		}
 
@@ -273,12 +283,18 @@ namespace Baslangic
 		}
 
 		// Every cargo kind: the sender "<kind>G<level>" with two materials, and the goods
-		// "<kind><quality>" and fragile "<kind>O<quality>".
+		// "<kind><quality>" and fragile "<kind>O<quality>". The senders stand as the models were
+		// exported, turned -90 about x.
 		static void KargolarKur(GameObject g)
 		{
 			foreach (string tur in new string[] { "koli", "tahta", "konteyner" })
 			{
-				for (int s = 1; s <= 8; s++) Ekle<MeshRenderer>(Nesne(tur + "G" + s, g.transform)).materials = new Material[] { new Material((Shader)null), new Material((Shader)null) };
+				for (int s = 1; s <= 8; s++)
+				{
+					GameObject gonderen = Nesne(tur + "G" + s, g.transform);
+					gonderen.transform.localEulerAngles = new Vector3(-90, 0, 0);
+					Ekle<MeshRenderer>(gonderen).materials = new Material[] { new Material((Shader)null), new Material((Shader)null) };
+				}
 				for (int k = 1; k <= 4; k++)
 				{
 					Ekle<MeshRenderer>(Nesne(tur + k, g.transform)).material.mainTexture = new Texture2D(8, 8) { name = tur + k };
