@@ -139,7 +139,11 @@ namespace Baslangic
 			Transform karakterler = Nesne("Karakterler", merkez).transform;
 			karakterler.localEulerAngles = new Vector3(-90, 0, 0);
 			for (int i = 0; i < Karakterler.Length; i++)
-				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(-0.6f + i * 0.25f, 0.35f, 0)), Karakterler[i]);
+			{
+				// In a row across the view, half a unit in front of the company.
+				Vector3 yer = new Vector3(0.94f, 0, 0.34f) * (-1.0f + 0.45f * i) + new Vector3(0, 0, -0.5f);
+				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(yer.x, -yer.z, yer.y)), Karakterler[i]);
+			}
 			Transform degiskenler = Nesne("Degiskenler", merkez).transform;
 			HashSet<string> adlar = new HashSet<string>();
 			foreach (string tur in TasitTurleri)

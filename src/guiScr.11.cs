@@ -422,11 +422,10 @@ public partial class guiScr : MonoBehaviour {
         // minibusFiyat is indexed by the owned count minus 1, so at least one minibus must already
         // be owned. The cap is five.
         if (anahtar >= minibusFiyat[minibusAlinan - 1] && minibusAlinan < 5) {
-            // The count is saved before the increment. The stored value lags one behind until the
-            // next save.
-            PlayerPrefs.SetInt("minibusalinan", minibusAlinan);
+            // The count is saved after the increment, so a restart keeps the minibus just bought.
             StartCoroutine(anahtarIslem(-minibusFiyat[minibusAlinan - 1], Vector2.zero));
             minibusAlinan++;
+            PlayerPrefs.SetInt("minibusalinan", minibusAlinan);
             minibusKullanYap();
             minibusDenet();
             icerikEkranOnay = false;
@@ -657,12 +656,11 @@ public partial class guiScr : MonoBehaviour {
     }
     public IEnumerator anahtarIslem(int islem, Vector2 baspoz) {
         anahtarIslemToplam += islem;
-        // Uses the same pre-subtract rule as paraIslem. The loop below compares against a float,
-        // so an amount like 4 spawns two keys (1.33 rounded up by the comparison), while the
-        // subtraction assumes only one.
+        // Uses the same pre-subtract rule as paraIslem: one flying key per whole third, up to
+        // three, each adding the islem/3 that is subtracted here.
         anahtarIslemCikart += (int)(islem / 3) * (int)Mathf.Clamp(islem / 3, 0, 3);
         if (islem > 0) {
-            for (int i = 0; i < Mathf.Clamp(islem / 3f, 0f, 3f); i++) {
+            for (int i = 0; i < Mathf.Clamp(islem / 3, 0, 3); i++) {
                 GameObject nesne = Instantiate(Resources.Load("kazancNesne")) as GameObject;
                 nesne.GetComponent<kazancNesneScr>().nesneTur = "anahtar";
                 nesne.GetComponent<kazancNesneScr>().degerArtisi = islem / 3;

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Baslangic;
 using UnityEngine;
 using Xunit;
@@ -41,6 +42,17 @@ namespace Testler
 			PlayerPrefs.Save();
 			return Baslat();
 		}
+
+		/// <summary>Taps the centre of the last-drawn text or texture of that name, as a player taps what is shown.</summary>
+		protected void Dokun(Oyun oyun, string yaziYaDoku)
+		{
+			GuiDrawing c = GUI.Drawings.LastOrDefault(d => d.Text == yaziYaDoku || d.Texture == yaziYaDoku);
+			Assert.True(c != null, "not on the screen: " + yaziYaDoku);
+			oyun.Dokun(c.Rect.center.x / Screen.width, c.Rect.center.y / Screen.height);
+			oyun.Bekle(0.5f);
+		}
+
+		protected static bool Ekranda(string yaziYaDoku) { return GUI.Drawings.Any(d => d.Text == yaziYaDoku || d.Texture == yaziYaDoku); }
 
 		public void Dispose()
 		{

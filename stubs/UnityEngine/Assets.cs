@@ -35,16 +35,24 @@ namespace UnityEngine
 			pikseller = (Color[])c.Clone();
 		}
 		public void Apply() { }
-		/// <summary>No renderer stands behind RenderTexture.active: the pixels read stay clear.</summary>
+		/// <summary>No renderer stands behind RenderTexture.active: the pixels read stay clear, and
+		/// the texture is named by the texts drawn into that part of the render texture.</summary>
 		public void ReadPixels(Rect r, int x, int y)
 		{
 			for (int j = 0; j < (int)r.height; j++) for (int i = 0; i < (int)r.width; i++) SetPixel(x + i, y + j, Color.clear);
+			RenderTexture rt = RenderTexture.active;
+			if (rt == null) return;
+			List<string> yazilar = new List<string>();
+			foreach (GuiDrawing c in rt.cizimler)
+				if (c.Text != null && c.Rect.xMin < r.xMax && c.Rect.xMax > r.xMin && rt.height - c.Rect.yMax < r.yMax && rt.height - c.Rect.yMin > r.yMin && !yazilar.Contains(c.Text)) yazilar.Add(c.Text);
+			name = string.Join(" ", yazilar);
 		}
 	}
 
 	public class RenderTexture : Texture
 	{
 		public static RenderTexture active;
+		internal List<GuiDrawing> cizimler = new List<GuiDrawing>();
 		public RenderTexture(int w, int h, int depth, RenderTextureFormat f) { width = w; height = h; }
 		public RenderTexture(int w, int h, int depth) : this(w, h, depth, RenderTextureFormat.Default) { }
 		public void Release() { }

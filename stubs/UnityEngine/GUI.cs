@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): immediate-mode GUI and the screen. Nothing is
 // drawn: each draw of a Repaint pass is recorded (texture name or text, rect on the screen) for
-// the start's screen listing.
+// the start's screen listing, or kept by the active render texture while one is set.
 using System;
 using System.Collections.Generic;
 
@@ -97,7 +97,9 @@ namespace UnityEngine
 			}
 			Vector3 m = matrix.MultiplyPoint3x4(new Vector3(ekran.center.x, ekran.center.y, 0));
 			ekran.x = m.x - ekran.width / 2; ekran.y = m.y - ekran.height / 2;
-			cizimler.Add(new GuiDrawing { Texture = tex, Text = yazi, Rect = ekran, Color = color });
+			GuiDrawing cizim = new GuiDrawing { Texture = tex, Text = yazi, Rect = ekran, Color = color };
+			if (RenderTexture.active != null) RenderTexture.active.cizimler.Add(cizim);
+			else cizimler.Add(cizim);
 		}
 
 		public static void DrawTexture(Rect r, Texture t) { DrawTexture(r, t, ScaleMode.StretchToFill); }

@@ -1,0 +1,65 @@
+using System.Linq;
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+namespace Testler
+{
+	/// <summary>The company screens by taps: characters (J3) and buying vehicles (J4).</summary>
+	public class SirketTesti : OyunTesti
+	{
+		[Fact]
+		public void KarakterlerIpucuylaAcilirGeriIleKapanir()
+		{
+			Oyun oyun = OgreticiBitmisBaslat();
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			foreach (string ad in Sahne.Karakterler)
+			{
+				Dokun(oyun, "karakter_" + ad);
+				Assert.Equal(ad, oyun.Gui.panelIslem);
+				Assert.Contains(GUI.Drawings, c => c.Text != null && c.Text.Length > 10 && dil.k.Any(k => k.Key.StartsWith("en_") && c.Text.StartsWith(k.Value.Split('{')[0])));
+				Dokun(oyun, dil.b["en_geri"]);
+				Assert.Equal(string.Empty, oyun.Gui.panelIslem);
+			}
+		}
+
+		Oyun IkinciKamyonaKadar(int para, int anahtar)
+		{
+			PlayerPrefs.SetInt("tasitalinankamyon", 1);
+			PlayerPrefs.SetInt("seviyeoran", 600);
+			PlayerPrefs.SetInt("seviyeOdulAlinan2", 1);
+			Oyun oyun = OgreticiBitmisBaslat(para, anahtar);
+			Assert.Equal(2, oyun.Gui.seviye);
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "uyari_arti");
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_satinal"]);
+			return oyun;
+		}
+
+		[Theory]
+		[InlineData(250, 20, 150, 20)]   // with money it costs the price, 100
+		[InlineData(50, 20, 50, 19)]     // else one key per started 100
+		public void TasitParaYaDaAnahtarlaAlinir(int para, int anahtar, int kalanPara, int kalanAnahtar)
+		{
+			Oyun oyun = IkinciKamyonaKadar(para, anahtar);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_onayla"]);
+			oyun.Bekle(4);
+			Assert.Equal(kalanPara, oyun.Gui.para);
+			Assert.Equal(kalanAnahtar, oyun.Gui.anahtar);
+			Assert.True(GameObject.Find("Tasitlar/kamyon2Gen") != null);
+			Assert.Equal(2, PlayerPrefs.GetInt("tasitalinankamyon"));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Fact]
+		public void ParaVeAnahtarYetmezseAnahtarDukkaniAcilir()
+		{
+			Oyun oyun = IkinciKamyonaKadar(0, 0);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_onayla"]);
+			Assert.Equal("muhasebeci", oyun.Gui.panelIslem);
+			Assert.True(Ekranda("anahtar1"));
+			Assert.True(GameObject.Find("Tasitlar/kamyon2Gen") == null);
+			Assert.Equal(1, PlayerPrefs.GetInt("tasitalinankamyon"));
+		}
+	}
+}
