@@ -150,7 +150,7 @@ namespace Baslangic
 				foreach (string ad in DegiskenAdlari(tur))
 					if (adlar.Add(ad)) Nesne(ad, degiskenler);
 			Transform minibusler = Nesne("minibusler", merkez).transform;
-			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(-0.8f + i * 0.15f, 0, -0.6f)), yardimciAracScr.YAracTur.MUNIBUS);
+			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(0.94f, 0, 0.34f) * (-0.6f + 0.5f * i) + new Vector3(0, 0, -1.1f)), yardimciAracScr.YAracTur.MUNIBUS);
 
 			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "TicaretGirisler" }) Nesne(ad, haritaGen);
 			// Buildings where jobs pick up and deliver: depots by the roads, ports ("li...") on the

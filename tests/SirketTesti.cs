@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Testler
 {
-	/// <summary>The company screens by taps: characters (J3) and buying vehicles (J4).</summary>
+	/// <summary>The company screens by taps: characters (J3), buying vehicles (J4), regions (J5) and minibuses (J6).</summary>
 	public class SirketTesti : OyunTesti
 	{
 		[Fact]
@@ -48,6 +48,49 @@ namespace Testler
 			Assert.Equal(kalanAnahtar, oyun.Gui.anahtar);
 			Assert.True(GameObject.Find("Tasitlar/kamyon2Gen") != null);
 			Assert.Equal(2, PlayerPrefs.GetInt("tasitalinankamyon"));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Theory]
+		[InlineData(4, false)]
+		[InlineData(5, true)]
+		public void BolgeSeviyeyleAcilirParaylaAlinir(int seviye, bool alinir)
+		{
+			PlayerPrefs.SetInt("seviyeoran", 500 * (seviye - 1) * (seviye - 1));
+			for (int i = 2; i <= seviye; i++) PlayerPrefs.SetInt("seviyeOdulAlinan" + i, 1);
+			Oyun oyun = OgreticiBitmisBaslat(12000);
+			Assert.Equal(seviye, oyun.Gui.seviye);
+			Dokun(oyun, "karakter_muhasebeci");
+			Dokun(oyun, "but_beyaz_dunya");
+			Dokun(oyun, "b2");
+			Assert.Equal(alinir, Ekranda(oyun.Gui.GetComponent<dilScr>().b["en_onayla"]));
+			if (alinir)
+			{
+				Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_onayla"]);
+				oyun.Bekle(4);
+			}
+			int bolge = alinir ? 2 : 1;
+			Assert.Equal(bolge, oyun.Gui.bolgeAlinan);
+			Assert.Equal(alinir ? 2000 : 12000, oyun.Gui.para);
+			Assert.Equal(alinir ? 2 : 0, PlayerPrefs.GetInt("bolgealinan"));
+			Assert.Equal("bolge" + bolge, GameObject.Find("Efektler/bolgeHarita").GetComponent<Renderer>().material.mainTexture.name);
+		}
+
+		[Fact]
+		public void MinibusAnahtarlaAlinirYenidenBaslayincaKalir()
+		{
+			Oyun oyun = OgreticiBitmisBaslat(0, 600);
+			Dokun(oyun, "karakter_tasiyici");
+			Dokun(oyun, "uyari_arti");
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_onayla"]);
+			oyun.Bekle(4);
+			Assert.Equal(500, oyun.Gui.anahtar);
+			Assert.Equal(2, PlayerPrefs.GetInt("minibusalinan"));
+			Assert.True(GameObject.Find("HaritaGen/Merkez_Objeler/minibusler/minibus2") != null);
+
+			Baslat();
+			Assert.True(GameObject.Find("HaritaGen/Merkez_Objeler/minibusler/minibus2") != null);
+			Assert.True(GameObject.Find("HaritaGen/Merkez_Objeler/minibusler/minibus3") == null);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 
