@@ -46,6 +46,13 @@ namespace Baslangic
 			Resources.RegisterKind("*_gKapat", typeof(Texture2D));
 			Resources.RegisterKind("yolMat", typeof(Material));
 			PrefablariKaydet();
+			// The HUD bars are wide strips: their placeholders take the shape in which guiScr
+			// shows them (guiEkScr captures them ex(0.055) high).
+			foreach (string ad in new string[] { "paraanahtar", "paraanahtar_artisiyahbeyaz", "seviye", "seviye_ust", "bilgi_tasitderece", "bilgi_tasitderece_sari", "bilgi_kargodeger", "bilgi_kargodeger_ust" })
+			{
+				int en = ad.StartsWith("paraanahtar") ? 430 : ad.StartsWith("seviye") ? 230 : 285;
+				Resources.Register("gui/arayuz/" + ad, new Texture2D(en, 55) { name = ad });
+			}
 			PlayerLoop.RegisterLevel("harita1", Harita1Kur);
 
 			GameObject gui = Nesne("GUIEkran", null);

@@ -31,10 +31,12 @@ namespace Testler
 			return oyun;
 		}
 
-		/// <summary>A start after the tutorial: PlayerPrefs as a finished tutorial leaves them.</summary>
+		/// <summary>A start after the tutorial: PlayerPrefs as a finished tutorial leaves them, with the first truck.</summary>
 		protected Oyun OgreticiBitmisBaslat(int para = 0, int anahtar = 20)
 		{
 			PlayerPrefs.SetInt("ogretici", 100);
+			if (PlayerPrefs.GetInt("tasitalinankamyon") == 0) PlayerPrefs.SetInt("tasitalinankamyon", 1);
+			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 1);
 			PlayerPrefs.SetInt("para", para);
 			PlayerPrefs.SetInt("anahtar", anahtar);
 			PlayerPrefs.SetInt("muzikses", 1);

@@ -1,0 +1,61 @@
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+namespace Testler
+{
+	/// <summary>J13: the map opens and closes with the region icons; the company camera pans, turns and zooms within its bounds.</summary>
+	public class HaritaKameraTesti : OyunTesti
+	{
+		[Fact]
+		public void HaritaAcilirKapanirBolgelerGorunur()
+		{
+			Oyun oyun = OgreticiBitmisBaslat();
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Assert.True(oyun.Gen.haritaAcDurum);
+			for (int b = 2; b <= 6; b++) Assert.True(Ekranda("b" + b));
+			Dokun(oyun, dil.b["en_tamam"]);
+			Assert.False(oyun.Gen.haritaAcDurum);
+			Assert.False(Ekranda("b2"));
+
+			Dokun(oyun, "but_beyaz_kare_dunya");
+			Assert.True(oyun.Gen.haritaAcDurum);
+			Assert.True(Ekranda("b2"));
+			Assert.Equal("dur", oyun.Gen.tasitScrD.hareketDurum);
+			Dokun(oyun, "but_beyaz_kare_dunya");
+			Assert.False(oyun.Gen.haritaAcDurum);
+			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
+		}
+
+		[Fact]
+		public void SirketKamerasiSinirlarIcindeKayarDonerYaklasir()
+		{
+			Oyun oyun = OgreticiBitmisBaslat();
+			Transform kamera = Camera.main.transform;
+
+			// A long drag pans, and the rig springs back inside x 29..36, z 37..43.
+			oyun.Bas(0.9f, 0.5f);
+			for (int i = 0; i < 8; i++) { oyun.Cek(0.1f, 0.5f); oyun.Birak(); oyun.Bas(0.9f, 0.5f); }
+			oyun.Birak();
+			oyun.Bekle(3);
+			Vector3 p = oyun.Gen.transform.position;
+			Assert.True(p.x <= 36.01f && p.x >= 29 && p.z <= 43.01f && p.z >= 37, p.ToString());
+			Assert.True(p.x > 33, "the drag moved the rig: " + p);
+
+			// Two fingers: turning one around the other turns the rig; spreading them zooms in.
+			oyun.Tus(KeyCode.E);
+			float yon = oyun.Gen.transform.eulerAngles.y;
+			oyun.Bas(0.7f, 0.5f); oyun.Cek(0.6f, 0.3f); oyun.Cek(0.5f, 0.25f); oyun.Birak();
+			float fark = ((oyun.Gen.transform.eulerAngles.y - yon) % 360 + 540) % 360 - 180;
+			Assert.True(Mathf.Abs(fark) > 20, fark.ToString());
+			oyun.Bas(0.5f, 0.25f); oyun.Cek(0.5f, 0.05f); oyun.Birak();
+			Assert.True(kamera.localPosition.z >= -4.5f && kamera.localPosition.z <= -1f, kamera.localPosition.ToString());
+			oyun.Bekle(2);
+			Assert.True(kamera.localPosition.z >= -4.01f && kamera.localPosition.z <= -1.49f, kamera.localPosition.ToString());
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+	}
+}
