@@ -56,7 +56,7 @@ namespace Testler
 
 		protected static bool Ekranda(string yaziYaDoku) { return GUI.Drawings.Any(d => d.Text == yaziYaDoku || d.Texture == yaziYaDoku); }
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
 			CultureInfo.CurrentCulture = eskiKultur;
 			if (File.Exists(PrefsYolu)) File.Delete(PrefsYolu);

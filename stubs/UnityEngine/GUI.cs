@@ -66,7 +66,7 @@ namespace UnityEngine
 
 		/// <summary>What the last Repaint pass drew, in drawing order.</summary>
 		public static List<GuiDrawing> Drawings { get { return sonCizimler; } }
-		/// <summary>Text typed on the keyboard: the focused text field takes it.</summary>
+		/// <summary>Text typed on the keyboard: the focused text field takes it; '\b' deletes a character.</summary>
 		public static void Type(string metin) { yazilan = (yazilan ?? string.Empty) + metin; }
 
 		internal static void Temizle() { secili = null; color = Color.white; depth = 0; matrix = Matrix4x4.identity; gruplar.Clear(); cizimler = new List<GuiDrawing>(); sonCizimler = new List<GuiDrawing>(); odak = string.Empty; yazilan = null; }
@@ -130,7 +130,11 @@ namespace UnityEngine
 			sonrakiAd = null; kontrolSay++;
 			Event e = Event.current;
 			if (e != null && e.type == EventType.MouseDown) odak = r.Contains(e.mousePosition) ? ad : (odak == ad ? string.Empty : odak);
-			if (odak == ad && yazilan != null) { t = (t ?? string.Empty) + yazilan; yazilan = null; }
+			if (odak == ad && yazilan != null)
+			{
+				foreach (char h in yazilan) t = h == '\b' ? (string.IsNullOrEmpty(t) ? string.Empty : t.Substring(0, t.Length - 1)) : (t ?? string.Empty) + h;
+				yazilan = null;
+			}
 			Kaydet(r, null, t);
 			return t ?? string.Empty;
 		}
