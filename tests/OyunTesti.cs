@@ -49,7 +49,7 @@ namespace Testler
 		protected void Dokun(Oyun oyun, string yaziYaDoku)
 		{
 			GuiDrawing c = GUI.Drawings.LastOrDefault(d => d.Text == yaziYaDoku || d.Texture == yaziYaDoku);
-			Assert.True(c != null, "not on the screen: " + yaziYaDoku);
+			Assert.True(c != null, "not on the screen: " + yaziYaDoku + "\n" + oyun.Durum() + "\n" + oyun.Ekran());
 			oyun.Dokun(c.Rect.center.x / Screen.width, c.Rect.center.y / Screen.height);
 			oyun.Bekle(0.5f);
 		}
