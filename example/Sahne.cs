@@ -46,6 +46,7 @@ namespace Baslangic
 			Resources.RegisterKind("*_gKapat", typeof(Texture2D));
 			Resources.RegisterKind("yolMat", typeof(Material));
 			PrefablariKaydet();
+			for (int b = 1; b <= 6; b++) Resources.Register("BolgeHarita/bolge" + b, BolgeHaritasi(b));
 			// The HUD bars are wide strips: their placeholders take the shape in which guiScr
 			// shows them (guiEkScr captures them ex(0.055) high).
 			foreach (string ad in new string[] { "paraanahtar", "paraanahtar_artisiyahbeyaz", "seviye", "seviye_ust", "bilgi_tasitderece", "bilgi_tasitderece_sari", "bilgi_kargodeger", "bilgi_kargodeger_ust" })
@@ -197,6 +198,32 @@ namespace Baslangic
 			Kutu(yol, 9, new Vector3(Mathf.Abs(d.x) + 0.3f, 0.04f, Mathf.Abs(d.z) + 0.3f));
 			Nesne("asfaltkav", yol.transform, -d / 2 + d.normalized * 0.1f);
 			Nesne("asfaltkav", yol.transform, d / 2 - d.normalized * 0.1f);
+		}
+
+		// The region map that genScr.bolgeSinirKontrol reads, 128 texels over the 100-unit world:
+		// black where the regions bought so far allow driving, half red in a one-unit border
+		// (the warning), full red beyond (sent back). Region 1 is the company's, each further
+		// region a square around its map icon (guiScr.bolgeIconPozlar).
+		static Texture2D BolgeHaritasi(int alinan)
+		{
+			Rect[] bolgeler = { new Rect(20, 34, 20, 12), new Rect(18, 66, 24, 24), new Rect(44, 32, 24, 24), new Rect(38, 2, 24, 24), new Rect(77, 4, 24, 24), new Rect(69, 47, 24, 24) };
+			Color[] renk = new Color[128 * 128];
+			for (int y = 0; y < 128; y++)
+				for (int x = 0; x < 128; x++)
+				{
+					Vector2 p = new Vector2((x - 1) / 1.28f, (y - 1) / 1.28f);
+					float uzaklik = float.MaxValue;
+					for (int i = 0; i < alinan; i++)
+					{
+						Rect r = bolgeler[i];
+						float dx = Mathf.Max(Mathf.Max(r.xMin - p.x, p.x - r.xMax), 0), dy = Mathf.Max(Mathf.Max(r.yMin - p.y, p.y - r.yMax), 0);
+						uzaklik = Mathf.Min(uzaklik, Mathf.Max(dx, dy));
+					}
+					renk[y * 128 + x] = new Color(uzaklik <= 0 ? 0 : uzaklik <= 1 ? 0.5f : 1, 0, 0, 1);
+				}
+			Texture2D t = new Texture2D(128, 128) { name = "bolge" + alinan };
+			t.SetPixels(renk);
+			return t;
 		}
 
 		// The names of the objects that the vehicles' counts switch on, as guiScr lists them.

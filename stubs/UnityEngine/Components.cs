@@ -243,8 +243,6 @@ namespace UnityEngine
 		public int cullingMask = -1;
 		public bool orthographic;
 
-		internal static void Temizle() { }
-
 		public static Camera main
 		{
 			get

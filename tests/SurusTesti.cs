@@ -1,0 +1,83 @@
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+namespace Testler
+{
+	/// <summary>J15: driving with the drag joystick and with the wheel and pedals, parking, and the region border's warning and fine.</summary>
+	public class SurusTesti : OyunTesti
+	{
+		Oyun YolaCik(int ayarjoistik, int para = 0)
+		{
+			PlayerPrefs.SetInt("ayarjoistik", ayarjoistik);
+			Oyun oyun = OgreticiBitmisBaslat(para);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, dil.b["en_tamam"]);
+			oyun.Dokun(0.5f, 0.3f);   // the first tap after the map starts the engine
+			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
+			return oyun;
+		}
+
+		[Fact]
+		public void SurukleyerekSurulurParkYerindeParkEder()
+		{
+			Oyun oyun = YolaCik(0);
+			Transform tasit = oyun.Gen.tasitObj;
+			Vector3 park = tasit.position;
+			oyun.Bas(0.75f, 0.6f); oyun.Cek(0.75f, 0.45f);
+			oyun.Bekle(3);
+			Assert.True(oyun.Gui.tmDeltaOran.y < -0.5f);
+			Assert.True(oyun.Gen.tasitScrD.tasitGuc > 0);
+			Assert.True(Vector3.Distance(park, tasit.position) > 0.1f);
+			oyun.Birak();
+			oyun.Bekle(2);
+
+			// Back on the blue park zone, the truck parks and the company view returns.
+			tasit.position = park + new Vector3(0.05f, 0.01f, 0);
+			oyun.Gen.tasitScrD.tasitGuc = 0;
+			oyun.Bekle(1);
+			Assert.True(oyun.Gen.tasitObj == null);
+			Assert.Equal("dur", GameObject.Find("Tasitlar/kamyon1Gen").GetComponent<tasitScr>().hareketDurum);
+			Assert.False(oyun.Gui.ticaretOyunu);
+		}
+
+		[Fact]
+		public void DireksiyonVePedallarlaSurulur()
+		{
+			Oyun oyun = YolaCik(1);
+			Transform tasit = oyun.Gen.tasitObj;
+			Vector3 park = tasit.position;
+			Assert.True(Ekranda("joistikust2_gaz"));
+			oyun.Bas(0.87f, 0.67f);                    // the gas pedal
+			oyun.Bekle(2);
+			Assert.Equal(-1, oyun.Gui.tmDeltaOran.y);
+			Assert.True(oyun.Gen.tasitScrD.tasitGuc > 0.1f);
+			oyun.Cek(0.3f, 0.8f);                      // the wheel, right of its centre
+			Assert.True(oyun.Gui.tmDeltaOran.x > 0);
+			oyun.Birak();
+			Assert.True(Vector3.Distance(park, tasit.position) > 0.1f);
+		}
+
+		[Theory]
+		[InlineData(0.2f, 100, true, 100)]   // in the border band: the warning only
+		[InlineData(3f, 100, false, 95)]     // past it: sent back and fined 5
+		[InlineData(3f, 5, false, 5)]        // no fine while money is not above 5
+		public void BolgeSiniriUyarirGecinceGeriGonderir(float disari, int para, bool uyari, int kalanPara)
+		{
+			Oyun oyun = YolaCik(0, para);
+			Transform tasit = oyun.Gen.tasitObj;
+			Vector3 once = tasit.position;
+			oyun.Bekle(1);
+			tasit.position = new Vector3(20 - disari, 0.01f, 40);   // region 1 ends at x 20
+			oyun.Bekle(1);
+			Assert.Equal(uyari, oyun.Gui.sinirEkranOnay);
+			oyun.Bekle(4);
+			Assert.Equal(uyari ? string.Empty : "sinirceza", oyun.Gui.miniPanelIslem);
+			if (!uyari) Assert.True(Vector3.Distance(once, tasit.position) < 0.1f, tasit.position.ToString());
+			Assert.Equal(kalanPara, oyun.Gui.para);
+		}
+	}
+}
