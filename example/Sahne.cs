@@ -198,6 +198,8 @@ namespace Baslangic
 			Kutu(yol, 9, new Vector3(Mathf.Abs(d.x) + 0.3f, 0.04f, Mathf.Abs(d.z) + 0.3f));
 			Nesne("asfaltkav", yol.transform, -d / 2 + d.normalized * 0.1f);
 			Nesne("asfaltkav", yol.transform, d / 2 - d.normalized * 0.1f);
+			// Saved inactive: genScr's region pass turns the near ones on, and traffic comes with them.
+			yol.SetActive(false);
 		}
 
 		// The region map that genScr.bolgeSinirKontrol reads, 128 texels over the 100-unit world:
