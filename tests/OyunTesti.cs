@@ -45,6 +45,22 @@ namespace Testler
 			return Baslat();
 		}
 
+		/// <summary>After the tutorial: the first truck takes a cargo job and starts on the road.</summary>
+		protected Oyun YolaCik(int ayarjoistik, float derece = 1, int para = 0)
+		{
+			PlayerPrefs.SetInt("ayarjoistik", ayarjoistik);
+			Oyun oyun = OgreticiBitmisBaslat(para);
+			PlayerPrefs.SetFloat("tamirderecederecekamyon1", derece);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, dil.b["en_tamam"]);
+			oyun.Dokun(0.5f, 0.3f);   // the first tap after the map starts the engine
+			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
+			return oyun;
+		}
+
 		/// <summary>Taps the centre of the last-drawn text or texture of that name, as a player taps what is shown.</summary>
 		protected void Dokun(Oyun oyun, string yaziYaDoku)
 		{

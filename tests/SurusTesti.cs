@@ -7,20 +7,6 @@ namespace Testler
 	/// <summary>J15: driving with the drag joystick and with the wheel and pedals, parking, and the region border's warning and fine.</summary>
 	public class SurusTesti : OyunTesti
 	{
-		Oyun YolaCik(int ayarjoistik, int para = 0)
-		{
-			PlayerPrefs.SetInt("ayarjoistik", ayarjoistik);
-			Oyun oyun = OgreticiBitmisBaslat(para);
-			dilScr dil = oyun.Gui.GetComponent<dilScr>();
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
-			Dokun(oyun, "dikbuyuk_kargo");
-			Dokun(oyun, dil.b["en_tamam"]);
-			oyun.Dokun(0.5f, 0.3f);   // the first tap after the map starts the engine
-			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
-			return oyun;
-		}
-
 		[Fact]
 		public void SurukleyerekSurulurParkYerindeParkEder()
 		{
@@ -67,7 +53,7 @@ namespace Testler
 		[InlineData(3f, 5, false, 5)]        // no fine while money is not above 5
 		public void BolgeSiniriUyarirGecinceGeriGonderir(float disari, int para, bool uyari, int kalanPara)
 		{
-			Oyun oyun = YolaCik(0, para);
+			Oyun oyun = YolaCik(0, para: para);
 			Transform tasit = oyun.Gen.tasitObj;
 			Vector3 once = tasit.position;
 			oyun.Bekle(1);
