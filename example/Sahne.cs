@@ -134,10 +134,20 @@ namespace Baslangic
 			Ekle<MeshRenderer>(zemin);
 			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
 			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
-			// Blue 0 is land and 1 open sea (genScr.denizKontrol): the sea lies north of z = 46.
-			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
+			// Blue 0 is land and 1 sea (genScr.denizKontrol): a bay north of the company's ports,
+			// and water at every goods point that ships trade at.
 			Color[] harita = new Color[1024 * 1024];
-			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, i / 1024 >= 46 * 10.24f ? 1 : 0, 1);
+			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, 0, 1);
+			for (int y = 471; y < 1024; y++) for (int x = 297; x <= 379; x++) harita[y * 1024 + x].b = 1;
+			foreach (Vector3[] yerler in guiScr.ticaretObjeler.Values)
+			{
+				if (yerler[1] == Vector3.zero) continue;
+				int cx = (int)(yerler[1].x * 10.24f), cy = (int)(yerler[1].z * 10.24f), r = 12;
+				for (int y = Mathf.Max(0, cy - r); y <= Mathf.Min(1023, cy + r); y++)
+					for (int x = Mathf.Max(0, cx - r); x <= Mathf.Min(1023, cx + r); x++)
+						if ((x - cx) * (x - cx) + (y - cy) * (y - cy) < r * r) harita[y * 1024 + x].b = 1;
+			}
+			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
 			denizHarita.SetPixels(harita);
 			Ekle<MeshRenderer>(deniz).material.SetTexture("_HaritaM", denizHarita);
 
@@ -160,7 +170,19 @@ namespace Baslangic
 			Transform minibusler = Nesne("minibusler", merkez).transform;
 			for (int i = 1; i <= 5; i++) YardimciAracKur(Nesne("minibus" + i, minibusler, new Vector3(0.94f, 0, 0.34f) * (-0.6f + 0.5f * i) + new Vector3(0, 0, -1.1f)), yardimciAracScr.YAracTur.MUNIBUS);
 
-			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler", "TicaretGirisler" }) Nesne(ad, haritaGen);
+			foreach (string ad in new string[] { "Daglar", "DaglarCiz", "Kopruler" }) Nesne(ad, haritaGen);
+			// A goods point for each vehicle kind that trades it, named by the goods and tagged
+			// with the kind; saved inactive, the region pass shows them in a trade run.
+			Transform ticaret = Nesne("TicaretGirisler", haritaGen).transform;
+			foreach (KeyValuePair<string, Vector3[]> mal in guiScr.ticaretObjeler)
+				for (int k = 0; k < 3; k++)
+				{
+					if (mal.Value[k] == Vector3.zero) continue;
+					GameObject giris = Nesne(mal.Key, ticaret, mal.Value[k]);
+					giris.tag = TasitTurleri[k];
+					Ekle<girisEfektScr>(giris);
+					giris.SetActive(false);
+				}
 			// Buildings where jobs pick up and deliver: depots by the roads, ports ("li...") on the
 			// coast and airports ("ha..."). gorevYerBul never picks the last child.
 			Transform binalar = Nesne("Binalar", haritaGen).transform;
@@ -208,7 +230,7 @@ namespace Baslangic
 		// region a square around its map icon (guiScr.bolgeIconPozlar).
 		static Texture2D BolgeHaritasi(int alinan)
 		{
-			Rect[] bolgeler = { new Rect(20, 34, 20, 12), new Rect(18, 66, 24, 24), new Rect(44, 32, 24, 24), new Rect(38, 2, 24, 24), new Rect(77, 4, 24, 24), new Rect(69, 47, 24, 24) };
+			Rect[] bolgeler = { new Rect(4, 10, 33, 48), new Rect(18, 58, 24, 37), new Rect(37, 28, 33, 32), new Rect(37, 0, 28, 28), new Rect(65, 0, 35, 35), new Rect(70, 35, 30, 45) };
 			Color[] renk = new Color[128 * 128];
 			for (int y = 0; y < 128; y++)
 				for (int x = 0; x < 128; x++)
@@ -252,7 +274,8 @@ namespace Baslangic
 			for (int t = 0; t < TasitTurleri.Length; t++)
 				for (int i = 1; i <= 10; i++)
 				{
-					Vector3 park = new Vector3(29.9f + i * 0.66f, 0, 40.4f + i * 0.24f + t * 0.6f);
+					// Trucks and planes in a row across the view, ships in the bay.
+					Vector3 park = t == 1 ? new Vector3(29.5f + i * 0.7f, 0, 46.8f) : new Vector3(29.9f + i * 0.66f, 0, 40.4f + i * 0.24f + t * 0.3f);
 					GameObject g = Nesne(TasitTurleri[t] + i + "Gen", tasitlar, park);
 					TasitKur(g, (tasitScr.tasitTur)t);
 				}

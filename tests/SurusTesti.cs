@@ -57,7 +57,7 @@ namespace Testler
 			Transform tasit = oyun.Gen.tasitObj;
 			Vector3 once = tasit.position;
 			oyun.Bekle(1);
-			tasit.position = new Vector3(20 - disari, 0.01f, 40);   // region 1 ends at x 20
+			tasit.position = new Vector3(4 - disari, 0.01f, 40);   // region 1 ends at x 4
 			oyun.Bekle(1);
 			Assert.Equal(uyari, oyun.Gui.sinirEkranOnay);
 			oyun.Bekle(4);
