@@ -1,0 +1,78 @@
+using System.Linq;
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+namespace Testler
+{
+	/// <summary>J19: a trade run: buy goods at a goods point into the truck, then at the company stock them in the warehouse or discard them.</summary>
+	public class TicaretTesti : OyunTesti
+	{
+		static int DepodaKac(string ad) { return Enumerable.Range(0, 80).Count(i => PlayerPrefs.GetString("depoObjeler" + i) == ad); }
+		static int TasittaKac(string ad) { return Enumerable.Range(0, 4).Count(i => PlayerPrefs.GetString("tasitDepokamyon1" + i) == ad); }
+
+		// The vehicle placed at a point, stopped, as driving there would leave it.
+		static void TasitiKoy(Oyun oyun, Vector3 yer)
+		{
+			oyun.Gen.tasitObj.position = yer + new Vector3(0, 0.01f, 0);
+			oyun.Gen.tasitScrD.tasitGuc = 0;
+			oyun.Bekle(3);
+		}
+
+		// Trade run with the first truck: buy adet wood, drive back to the park spot.
+		Oyun OdunAlGeriDon(int adet)
+		{
+			Oyun oyun = OgreticiBitmisBaslat(100);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_ticaret");
+			Assert.True(oyun.Gui.ticaretOyunu);
+			Dokun(oyun, dil.b["en_tamam"]);
+			Vector3 park = oyun.Gen.tasitObj.position;
+			TasitiKoy(oyun, guiScr.ticaretObjeler["odun"][0]);
+			Assert.Equal("ticaretobje", oyun.Gui.miniPanelIslem);
+			for (int i = 0; i < adet; i++) Dokun(oyun, "but_yesil_arti");
+			Dokun(oyun, dil.b["en_onayla"]);
+			oyun.Bekle(3);
+			Assert.Equal(100 - adet * 10, oyun.Gui.para);                // half the price of 20
+			Assert.Equal(adet, TasittaKac("odun"));
+			TasitiKoy(oyun, park);
+			Assert.True(oyun.Gen.tasitObj == null);
+			Assert.True(Ekranda(dil.b["en_depola"]));
+			return oyun;
+		}
+
+		[Fact]
+		public void AlinanMalDepoyaKonurYenidenBaslayincaKalir()
+		{
+			Oyun oyun = OdunAlGeriDon(2);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_depola"]);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_depola"]);
+			oyun.Bekle(3);
+			Assert.Equal(2, DepodaKac("odun"));
+			Assert.Equal(0, TasittaKac("odun"));
+
+			oyun = Baslat();
+			Dokun(oyun, "karakter_depocu");
+			Dokun(oyun, "but_beyaz_depo");
+			Assert.True(Ekranda("odun"));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Fact]
+		public void MalAtilabilirDoluDepoKabulEtmez()
+		{
+			for (int i = 0; i < 20; i++) PlayerPrefs.SetString("depoObjeler" + i, "pamuk");
+			Oyun oyun = OdunAlGeriDon(2);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_depola"]);
+			Assert.True(Ekranda(oyun.Gui.GetComponent<dilScr>().m["en_depo_dolu"]));
+			Assert.Equal(0, DepodaKac("odun"));
+			Assert.Equal(2, TasittaKac("odun"));
+
+			Dokun(oyun, "but_kirmizi_carpi");
+			Assert.Equal(1, TasittaKac("odun"));
+			Assert.Equal(0, DepodaKac("odun"));
+		}
+	}
+}
