@@ -200,7 +200,7 @@ namespace Baslangic
 		// junction "asfaltkav" near either end; the junctions of joined pieces lie 0.2 apart.
 		static void YollarKur(Transform yollar, genScr gen)
 		{
-			float[] xler = { 26, 28, 30, 32, 34 }, zler = { 38.5f, 40.5f, 42.5f, 44.5f };
+			float[] xler = { 26, 28, 30, 31.4f, 33, 34.5f }, zler = { 38.5f, 40.5f, 42.5f, 44.5f };
 			for (int i = 0; i < xler.Length; i++)
 				for (int j = 0; j < zler.Length; j++)
 				{
@@ -208,9 +208,11 @@ namespace Baslangic
 					if (i + 1 < xler.Length) YolParcasi(yollar, a, new Vector3(xler[i + 1], 0, zler[j]));
 					if (j + 1 < zler.Length) YolParcasi(yollar, a, new Vector3(xler[i], 0, zler[j + 1]));
 				}
-			// The company's junctions: the piece on z 40.5 from x 30 to 32.
+			// The company's junctions: the piece on x 31.4 whose lanes pass the company parking's
+			// entrance (31.472, 41.513), where otomobilScr asks genScr for a spot.
 			foreach (Transform yol in yollar)
-				if (yol.position == new Vector3(31, 0, 40.5f)) gen.merkezKavsaklar = new Transform[] { yol.GetChild(0), yol.GetChild(1) };
+				if (yol.position == new Vector3(31.4f, 0, 41.5f)) gen.merkezKavsaklar = new Transform[] { yol.GetChild(0), yol.GetChild(1) };
+			TrafikIsigiKur(yollar.parent.Find("Merkez_Objeler"), new Vector3(33, 0, 40.5f));
 		}
 
 		static void YolParcasi(Transform yollar, Vector3 a, Vector3 b)
@@ -218,8 +220,9 @@ namespace Baslangic
 			GameObject yol = Nesne("yolGenel", yollar, (a + b) / 2);
 			Vector3 d = b - a;
 			Kutu(yol, 9, new Vector3(Mathf.Abs(d.x) + 0.3f, 0.04f, Mathf.Abs(d.z) + 0.3f));
-			Nesne("asfaltkav", yol.transform, -d / 2 + d.normalized * 0.1f);
-			Nesne("asfaltkav", yol.transform, d / 2 - d.normalized * 0.1f);
+			// Each junction faces into its piece, so the lanes lie to the right of the way in.
+			Nesne("asfaltkav", yol.transform, -d / 2 + d.normalized * 0.1f).transform.rotation = Quaternion.LookRotation(d);
+			Nesne("asfaltkav", yol.transform, d / 2 - d.normalized * 0.1f).transform.rotation = Quaternion.LookRotation(-d);
 			// Saved inactive: genScr's region pass turns the near ones on, and traffic comes with them.
 			yol.SetActive(false);
 		}
@@ -248,6 +251,33 @@ namespace Baslangic
 			Texture2D t = new Texture2D(128, 128) { name = "bolge" + alinan };
 			t.SetPixels(renk);
 			return t;
+		}
+
+		// Traffic lights at a junction: two groups that trafikisikScr turns in turn, each light
+		// with its four-material body, its three lamps and a layer-13 collider that stops cars.
+		static void TrafikIsigiKur(Transform ust, Vector3 yer)
+		{
+			GameObject isik = Nesne("trafikisik", ust);
+			isik.transform.position = yer;
+			trafikisikScr s = Ekle<trafikisikScr>(isik);
+			Transform[][] gruplar = new Transform[2][];
+			for (int g = 0; g < 2; g++)
+			{
+				gruplar[g] = new Transform[2];
+				for (int k = 0; k < 2; k++)
+				{
+					Vector3 yon = Quaternion.Euler(0, g * 90 + k * 180, 0) * Vector3.forward;
+					GameObject lamba = Nesne("isik" + g + k, isik.transform, yon * 0.35f);
+					Ekle<MeshRenderer>(lamba).materials = new Material[] { new Material((Shader)null), new Material((Shader)null), new Material((Shader)null), new Material((Shader)null) };
+					Nesne("isikkirmizi", lamba.transform);
+					Nesne("isiksari", lamba.transform).SetActive(false);
+					Nesne("isikyesil", lamba.transform).SetActive(false);
+					Kutu(Nesne("collider", lamba.transform), 13, new Vector3(0.3f, 0.1f, 0.3f));
+					gruplar[g][k] = lamba.transform;
+				}
+			}
+			s.trafikisiklar1 = gruplar[0];
+			s.trafikisiklar2 = gruplar[1];
 		}
 
 		// The names of the objects that the vehicles' counts switch on, as guiScr lists them.
@@ -339,7 +369,7 @@ namespace Baslangic
 					Ekle<MeshRenderer>(g);
 					Ses(g, "motor");
 					Ses(g, "korna");
-					Kutu(g, 11, new Vector3(0.06f, 0.05f, 0.12f));
+					Kutu(g, 11, new Vector3(0.06f, 0.05f, 0.2f));
 					Ekle<otomobilScr>(g);
 				});
 			Resources.RegisterPrefab("seviyeatladi", g => Ekle<MeshRenderer>(g));
