@@ -67,7 +67,7 @@ namespace UnityEngine
 		public bool isTrigger;
 	}
 
-	/// <summary>An axis-aligned box around the object's world position, scaled by its lossy scale.</summary>
+	/// <summary>A box around the object's position, turned and scaled with it.</summary>
 	public class BoxCollider : Collider
 	{
 		public Vector3 center;
@@ -192,14 +192,18 @@ namespace UnityEngine
 				foreach (BoxCollider b in g.GetComponents<BoxCollider>())
 				{
 					if (!b.enabled) continue;
+					// The box turns and scales with its object: the ray is tested in the box's frame.
 					Vector3 s = g.transform.lossyScale;
-					Vector3 merkez = g.transform.position + Vector3.Scale(s, b.center);
-					Vector3 yari = new Vector3(Math.Abs(s.x * b.size.x), Math.Abs(s.y * b.size.y), Math.Abs(s.z * b.size.z)) / 2;
+					if (s.x == 0 || s.y == 0 || s.z == 0) continue;
+					Quaternion ters = Quaternion.Inverse(g.transform.rotation);
+					Vector3 yo = ters * (o - g.transform.position), yd = ters * d;
+					yo = new Vector3(yo.x / s.x, yo.y / s.y, yo.z / s.z);
+					yd = new Vector3(yd.x / s.x, yd.y / s.y, yd.z / s.z);
 					float t; Vector3 n;
-					if (Kutu(o, d, merkez - yari, merkez + yari, out t, out n) && t <= uzaklik && t < enYakin)
+					if (Kutu(yo, yd, b.center - b.size / 2, b.center + b.size / 2, out t, out n) && t <= uzaklik && t < enYakin)
 					{
 						enYakin = t;
-						h.point = o + d * t; h.normal = n; h.distance = t; h.collider = b;
+						h.point = o + d * t; h.normal = (g.transform.rotation * n).normalized; h.distance = t; h.collider = b;
 					}
 				}
 			}

@@ -1,0 +1,78 @@
+using System.Linq;
+using Baslangic;
+using UnityEngine;
+using Xunit;
+
+namespace Testler
+{
+	/// <summary>J22: traffic cars on the roads, the company parking detour, stopping behind another car, removal when far; the traffic lights' cycle.</summary>
+	public class TrafikTesti : OyunTesti
+	{
+		static otomobilScr[] Arabalar()
+		{
+			GameObject genel = GameObject.Find("OtomobilGenel");
+			return genel == null ? new otomobilScr[0] : genel.GetComponentsInChildren<otomobilScr>();
+		}
+
+		[Fact]
+		public void ArabalarYollardaGiderSirketParkinaSaparUzaktaKaybolur()
+		{
+			Oyun oyun = OgreticiBitmisBaslat();
+			otomobilScr[] arabalar = Arabalar();
+			Assert.InRange(arabalar.Length, 1, 20);
+			Assert.Equal(arabalar.Length, oyun.Gen.otomobilSay);
+			Vector3[] once = arabalar.Select(a => a.transform.position).ToArray();
+			oyun.Bekle(3);
+			Assert.True(arabalar.Count(a => a != null && Vector3.Distance(a.transform.position, once[System.Array.IndexOf(arabalar, a)]) > 0.2f) > arabalar.Length / 2, "they drive");
+
+			bool parkaSapti = false;
+			for (int i = 0; i < 60 && !parkaSapti; i++) { oyun.Bekle(1); parkaSapti = Arabalar().Any(a => a.ozelRotaYapiliyor && a.ozelRota1.Length == 4); }
+			Assert.True(parkaSapti, "a car takes the company parking's detour");
+
+			// A car blocked ahead (another car, a red light) stops and stays until it may go on.
+			otomobilScr duran = null;
+			for (int i = 0; i < 300 && duran == null; i++) { PlayerLoop.Frame(); duran = Arabalar().FirstOrDefault(a => !a.onserbest && !a.geciciOnserbest && a.onserbestBekle > 0.5f); }
+			Assert.True(duran != null, "a car stopped behind something");
+			Vector3 durdu = duran.transform.position;
+			for (int i = 0; i < 10; i++) PlayerLoop.Frame();
+			Assert.True(Vector3.Distance(durdu, duran.transform.position) < 0.001f);
+
+			// Cars more than 10 from the driven vehicle remove themselves.
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+			oyun.Gen.tasitObj.position = new Vector3(10, 0.01f, 20);
+			oyun.Bekle(2);
+			Assert.Empty(Arabalar().Where(a => Vector3.Distance(a.transform.position, oyun.Gen.tasitObj.position) > 10));
+			Assert.Equal(Arabalar().Length, oyun.Gen.otomobilSay);
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Fact]
+		public void TrafikIsigiBesSaniyedeDonerSariBirBucukSaniye()
+		{
+			OgreticiBitmisBaslat();
+			trafikisikScr isik = Object.FindObjectOfType<trafikisikScr>();
+			Transform[] lambalar = isik.trafikisiklar1.Concat(isik.trafikisiklar2).ToArray();
+			System.Func<Transform, string, bool> yanik = (t, lamba) => t.Find(lamba).gameObject.activeSelf;
+			System.Func<bool> sariVar = () => lambalar.Any(t => yanik(t, "isiksari"));
+
+			int kare = 0;
+			while (!sariVar() && kare++ < 400) PlayerLoop.Frame();      // a switch begins
+			for (int i = 0; i < 30; i++) PlayerLoop.Frame();
+			Assert.True(sariVar(), "yellow for 1.5 s");
+			for (int i = 0; i < 20; i++) PlayerLoop.Frame();
+			Assert.False(sariVar());
+			Transform yesil = lambalar.Single(t => t == isik.trafikisiklar1[0] || t == isik.trafikisiklar2[0] ? yanik(t, "isikyesil") : false);
+			Transform kirmizi = yesil == isik.trafikisiklar1[0] ? isik.trafikisiklar2[0] : isik.trafikisiklar1[0];
+			Assert.True(yanik(kirmizi, "isikkirmizi"));
+			Assert.False(yesil.Find("collider").gameObject.activeSelf);
+			Assert.True(kirmizi.Find("collider").gameObject.activeSelf, "a red light stops cars");
+
+			kare = 50;
+			while (!sariVar() && kare++ < 400) PlayerLoop.Frame();
+			Assert.InRange(kare, 148, 152);                                // every 5 s
+		}
+	}
+}
