@@ -13,6 +13,7 @@ namespace Baslangic
 	{
 		public static int Main(string[] args)
 		{
+			if (args.Length > 0 && args[0] == "haritaUret") return HaritaUret();
 			Oyun oyun = new Oyun();
 			if (!oyun.Yukle()) Console.WriteLine("yukleme bitmedi");
 			Console.Write(oyun.Ekran());
@@ -50,5 +51,29 @@ namespace Baslangic
 		}
 
 		static float Sayi(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+		/// <summary>dotnet run --project example -- haritaUret: the map-tile tool's scene, run until the tile is built.</summary>
+		static int HaritaUret()
+		{
+			PlayerLoop.Reset();
+			PlayerLoop.LoadScene(Sahne.HaritaUretKur);
+			Renderer kare = GameObject.Find("harita").GetComponent<Renderer>();
+			for (int i = 0; i < 3000 && kare.materials[1].GetTexture("_DenizM") == null; i++) PlayerLoop.Frame();
+			PlayerLoop.Frame();
+			Mesh mesh = kare.GetComponent<MeshFilter>().mesh;
+			Console.WriteLine("harita karesi: " + mesh.vertices.Length + " kose, " + mesh.triangles.Length / 3 + " ucgen, ekran " + Screen.width + "x" + Screen.height);
+			foreach (string ad in new string[] { "_ToprakM", "_Renk", "_DenizM" })
+			{
+				Texture2D t = (Texture2D)kare.materials[ad == "_DenizM" ? 1 : 0].GetTexture(ad);
+				Color[] p = t == null ? new Color[0] : t.GetPixels();
+				int dolu = 0;
+				foreach (Color c in p) if (c.a > 0) dolu++;
+				Console.WriteLine(ad + ": " + (t == null ? "yok" : t.width + "x" + t.height + ", " + dolu + " dolu piksel"));
+			}
+			int yol = 0, bina = 0;
+			foreach (Transform c in kare.transform) { if (c.name == "yolcizgi") yol++; if (c.name.StartsWith("bina")) bina++; }
+			Console.WriteLine("yol cizgisi: " + yol + ", bina: " + bina);
+			return 0;
+		}
 	}
 }

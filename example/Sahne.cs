@@ -66,6 +66,36 @@ namespace Baslangic
 			Ekle<Camera>(ek);
 			Ekle<guiEkScr>(ek);
 			Ekle<OpenIABEventManager>(Nesne("OpenIABEventManager", null));
+			MenuArkaplanKur();
+		}
+
+		/// <summary>The menu backdrop behind the loading screen: the moving landscape, its lights and a menu truck.</summary>
+		static void MenuArkaplanKur()
+		{
+			GameObject menu = Nesne("MenuArkaplan", null);
+			menuGenScr gen = Ekle<menuGenScr>(menu);
+			gen.arkaObj = Nesne("arka", menu.transform).transform;
+			gen.daglar = new GameObject[3];
+			for (int i = 0; i < 3; i++) gen.daglar[i] = Resources.RegisterPrefab("Menu/dag" + (i + 1), g => Ekle<MeshRenderer>(g));
+			gen.agaclar = new GameObject[2];
+			for (int i = 0; i < 2; i++) gen.agaclar[i] = Resources.RegisterPrefab("Menu/agac" + (i + 1), g => Ekle<MeshRenderer>(g));
+			Nesne("Directional light_harita", null);
+			Nesne("flare", null);
+			Ekle<menuTasitScr>(Nesne("menuKamyon", null, new Vector3(0, 0.01f, -1))).tasitTurD = tasitScr.tasitTur.kamyon;
+		}
+
+		/// <summary>The map-tile tool's scene: a camera and one tile that haritaScr builds.</summary>
+		public static void HaritaUretKur()
+		{
+			Resources.RegisterKind("yolMat", typeof(Material));
+			GameObject kamera = Nesne("Main Camera", null, new Vector3(5, 10, 5));
+			kamera.tag = "MainCamera";
+			kamera.transform.eulerAngles = new Vector3(90, 0, 0);
+			Ekle<Camera>(kamera);
+			GameObject kare = Nesne("harita", null, new Vector3(30, 0, 0));
+			Ekle<MeshFilter>(kare);
+			Ekle<MeshRenderer>(kare).materials = new Material[] { new Material((Shader)null) { name = "harita" }, new Material((Shader)null) { name = "deniz" } };
+			Ekle<haritaScr>(kare);
 		}
 
 		/// <summary>Level "harita1": the map, the company, the vehicles and the effects.</summary>
@@ -83,6 +113,10 @@ namespace Baslangic
 				Ses(kamera, klip);
 
 			EfektlerKur();
+			// A sound of the place that starts a little after the level.
+			GameObject ortam = Nesne("ortamSes", GameObject.Find("Efektler").transform);
+			Ses(ortam, "kus").enabled = false;
+			Ekle<sesGecBasla>(ortam);
 			HaritaGenKur(gen);
 			TasitlarKur();
 
@@ -160,8 +194,13 @@ namespace Baslangic
 			{
 				// In a row across the view, half a unit in front of the company.
 				Vector3 yer = new Vector3(0.94f, 0, 0.34f) * (-1.0f + 0.45f * i) + new Vector3(0, 0, -0.5f);
-				KarakterKur(Nesne(Karakterler[i], karakterler, new Vector3(yer.x, -yer.z, yer.y)), Karakterler[i]);
+				GameObject karakter = Nesne(Karakterler[i], karakterler, new Vector3(yer.x, -yer.z, yer.y));
+				karakter.transform.localEulerAngles = new Vector3(270, 180, 0);   // upright, facing the view
+				KarakterKur(karakter, Karakterler[i]);
 			}
+			// The warehouse keeper walks up and down in front of his store.
+			Transform depocu = karakterler.Find("depocu");
+			depocu.GetComponent<karakterScr>().voltaPoz = new Vector3[] { depocu.position + new Vector3(0.3f, 0, 0), depocu.position - new Vector3(0.3f, 0, 0) };
 			Transform degiskenler = Nesne("Degiskenler", merkez).transform;
 			HashSet<string> adlar = new HashSet<string>();
 			foreach (string tur in TasitTurleri)
@@ -363,6 +402,7 @@ namespace Baslangic
 				p.enkaz1 = enkaz[0]; p.enkaz2 = enkaz[1]; p.enkaz3 = enkaz[2];
 			});
 			Resources.RegisterPrefab("Isinlan", g => Ekle<ParticleSystem>(g));
+			Resources.RegisterPrefab("Yollar/asfaltkav", g => Ekle<MeshRenderer>(g));
 			for (int i = 1; i <= 4; i++)
 				Resources.RegisterPrefab("Otomobiller/otomobil" + i, g =>
 				{

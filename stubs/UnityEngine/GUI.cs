@@ -160,6 +160,7 @@ namespace UnityEngine
 		public static bool fullScreen;
 		public static int sleepTimeout;
 		public static void SetResolution(int w, int h, bool tam) { width = w; height = h; fullScreen = tam; }
+		internal static void Temizle() { width = 1280; height = 720; }
 	}
 
 	public class TouchScreenKeyboard
