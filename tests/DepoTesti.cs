@@ -9,8 +9,6 @@ namespace Testler
 	/// <summary>J20: the depocu's orders (sell, remove, skip the wait) and the warehouse (stock list, discard, upgrade).</summary>
 	public class DepoTesti : OyunTesti
 	{
-		static int DepodaKac(string ad) { return Enumerable.Range(0, 80).Count(i => PlayerPrefs.GetString("depoObjeler" + i) == ad); }
-
 		static double KalanDakika(int sira)
 		{
 			return (DateTime.Parse(PlayerPrefs.GetString("ticaretSatisSure" + sira)) - DateTime.Now).TotalMinutes;

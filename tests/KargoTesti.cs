@@ -13,14 +13,6 @@ namespace Testler
 			return new Vector3(PlayerPrefs.GetFloat("gorevkamyon1" + alan + "x"), 0, PlayerPrefs.GetFloat("gorevkamyon1" + alan + "z"));
 		}
 
-		// The truck placed at a zone, stopped, as driving there would leave it.
-		static void TasitiKoy(Oyun oyun, Vector3 yer)
-		{
-			oyun.Gen.tasitObj.position = yer + new Vector3(0, 0.01f, 0);
-			oyun.Gen.tasitScrD.tasitGuc = 0;
-			oyun.Bekle(2);
-		}
-
 		static bool KargoYuklu()
 		{
 			foreach (Transform t in GameObject.Find("Tasitlar/kamyon1Gen").GetComponentsInChildren<Transform>()) if (t.name == "kargoObj") return true;

@@ -12,14 +12,6 @@ namespace Testler
 
 		void Adim(int beklenen) { Assert.Equal(beklenen, PlayerPrefs.GetInt("ogretici")); }
 
-		// The vehicle placed at a zone, stopped, as driving there would leave it.
-		void TasitiKoy(float x, float z)
-		{
-			oyun.Gen.tasitObj.position = new Vector3(x, 0.01f, z);
-			oyun.Gen.tasitScrD.tasitGuc = 0;
-			oyun.Bekle(2);
-		}
-
 		[Fact]
 		public void OgreticiSonunaKadarGider()
 		{
@@ -40,11 +32,11 @@ namespace Testler
 			Assert.True(oyun.Gen.tasitScrD.tasitGuc > 0);
 			oyun.Cek(0.9f, 0.6f); oyun.Cek(0.6f, 0.6f); oyun.Birak();
 
-			TasitiKoy(27.874f, 42.574f); Adim(9);      // the pickup zone
+			TasitiKoy(oyun, new Vector3(27.874f, 0, 42.574f)); Adim(9);      // the pickup zone
 			oyun.Dokun(0.5f, 0.74f); oyun.Bekle(7);    // confirm: the forklift loads the cargo
 			Adim(11);
 			oyun.Dokun(0.5f, 0.9f); Adim(12);
-			TasitiKoy(29.5f, 44.45f); Adim(14);        // the destination
+			TasitiKoy(oyun, new Vector3(29.5f, 0, 44.45f)); Adim(14);        // the destination
 
 			// The unloading wait runs on the clock: let it pass.
 			PlayerPrefs.SetString("gorevkamyon1bitirzaman", DateTime.Now.AddHours(-1).ToString());

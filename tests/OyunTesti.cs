@@ -51,15 +51,32 @@ namespace Testler
 			PlayerPrefs.SetInt("ayarjoistik", ayarjoistik);
 			Oyun oyun = OgreticiBitmisBaslat(para);
 			PlayerPrefs.SetFloat("tamirderecederecekamyon1", derece);
-			dilScr dil = oyun.Gui.GetComponent<dilScr>();
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
-			Dokun(oyun, "dikbuyuk_kargo");
-			Dokun(oyun, dil.b["en_tamam"]);
+			KargoyaCik(oyun);
 			oyun.Dokun(0.5f, 0.3f);   // the first tap after the map starts the engine
 			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
 			return oyun;
 		}
+
+		/// <summary>The first truck takes a cargo job; the map shows it and closes.</summary>
+		protected void KargoyaCik(Oyun oyun)
+		{
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Assert.True(oyun.Gen.haritaAcDurum);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+		}
+
+		/// <summary>The driven vehicle placed at a point, stopped, as driving there would leave it.</summary>
+		protected static void TasitiKoy(Oyun oyun, Vector3 yer)
+		{
+			oyun.Gen.tasitObj.position = new Vector3(yer.x, 0.01f, yer.z);
+			oyun.Gen.tasitScrD.tasitGuc = 0;
+			oyun.Bekle(3);
+		}
+
+		/// <summary>How many of the goods the warehouse holds.</summary>
+		protected static int DepodaKac(string ad) { return Enumerable.Range(0, 80).Count(i => PlayerPrefs.GetString("depoObjeler" + i) == ad); }
 
 		/// <summary>Taps the centre of the last-drawn text or texture of that name, as a player taps what is shown.</summary>
 		protected void Dokun(Oyun oyun, string yaziYaDoku)

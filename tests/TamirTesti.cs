@@ -8,8 +8,6 @@ namespace Testler
 	/// <summary>J17: repair at the mechanic (the free kick for kamyon1, then a part from the warehouse), and found items on traffic cars.</summary>
 	public class TamirTesti : OyunTesti
 	{
-		static int DepodaKac(string ad) { return Enumerable.Range(0, 80).Count(i => PlayerPrefs.GetString("depoObjeler" + i) == ad); }
-
 		[Fact]
 		public void UstaTekmeVeParcaylaTamirEder()
 		{

@@ -8,16 +8,7 @@ namespace Testler
 	/// <summary>J19: a trade run: buy goods at a goods point into the truck, then at the company stock them in the warehouse or discard them.</summary>
 	public class TicaretTesti : OyunTesti
 	{
-		static int DepodaKac(string ad) { return Enumerable.Range(0, 80).Count(i => PlayerPrefs.GetString("depoObjeler" + i) == ad); }
 		static int TasittaKac(string ad) { return Enumerable.Range(0, 4).Count(i => PlayerPrefs.GetString("tasitDepokamyon1" + i) == ad); }
-
-		// The vehicle placed at a point, stopped, as driving there would leave it.
-		static void TasitiKoy(Oyun oyun, Vector3 yer)
-		{
-			oyun.Gen.tasitObj.position = yer + new Vector3(0, 0.01f, 0);
-			oyun.Gen.tasitScrD.tasitGuc = 0;
-			oyun.Bekle(3);
-		}
 
 		// Trade run with the first truck: buy adet wood, drive back to the park spot.
 		Oyun OdunAlGeriDon(int adet)

@@ -38,10 +38,7 @@ namespace Testler
 			Assert.True(Vector3.Distance(durdu, duran.transform.position) < 0.001f);
 
 			// Cars more than 10 from the driven vehicle remove themselves.
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
-			Dokun(oyun, "dikbuyuk_kargo");
-			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+			KargoyaCik(oyun);
 			oyun.Gen.tasitObj.position = new Vector3(10, 0.01f, 20);
 			oyun.Bekle(2);
 			Assert.Empty(Arabalar().Where(a => Vector3.Distance(a.transform.position, oyun.Gen.tasitObj.position) > 10));
