@@ -19,7 +19,6 @@ namespace UnityEngine
 		int adim;
 		public float progress { get; private set; }
 		public bool isDone { get; private set; }
-		public bool allowSceneActivation = true;
 
 		// First frame: half way; second frame: the old scene goes and the level is built.
 		internal void Ilerle()
@@ -37,9 +36,6 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isPlaying { get { return true; } }
-		public static string loadedLevelName { get; internal set; }
-		public static int targetFrameRate = -1;
 
 		public static SystemLanguage systemLanguage
 		{
@@ -60,7 +56,6 @@ namespace UnityEngine
 		public static AsyncOperation LoadLevelAsync(string ad)
 		{
 			AsyncOperation a = new AsyncOperation { seviye = ad };
-			loadedLevelName = ad;
 			PlayerLoop.yuklenecek.Add(a);
 			return a;
 		}
@@ -103,7 +98,6 @@ namespace UnityEngine
 		public static string GetString(string k) { return GetString(k, string.Empty); }
 		public static string GetString(string k, string d) { JsonElement e; return Veri.TryGetValue(k, out e) && e.ValueKind == JsonValueKind.String ? e.GetString() : d; }
 		public static bool HasKey(string k) { return Veri.ContainsKey(k); }
-		public static void DeleteKey(string k) { kirli |= Veri.Remove(k); }
 		public static void DeleteAll() { Veri.Clear(); kirli = true; }
 		public static void Save()
 		{
@@ -138,10 +132,8 @@ namespace UnityEngine
 	{
 		static readonly HttpClient istemci = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		Task<string> is_;
-		public string url;
 		public WWW(string url)
 		{
-			this.url = url;
 			string api = Environment.GetEnvironmentVariable("GAME_API");
 			if (string.IsNullOrEmpty(api)) { is_ = Task.FromResult(string.Empty); error = "No GAME_API"; return; }
 			Uri u = new Uri(url);

@@ -27,7 +27,6 @@ namespace UnityEngine
 		public Texture2D(int w, int h) { width = w; height = h; pikseller = new Color[w * h]; }
 		public Texture2D(int w, int h, TextureFormat f, bool mipmap) : this(w, h) { }
 		public Color[] GetPixels() { return (Color[])pikseller.Clone(); }
-		public Color GetPixel(int x, int y) { return pikseller[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
 		public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pikseller[y * width + x] = c; }
 		public void SetPixels(Color[] c)
 		{
@@ -54,8 +53,6 @@ namespace UnityEngine
 		public static RenderTexture active;
 		internal List<GuiDrawing> cizimler = new List<GuiDrawing>();
 		public RenderTexture(int w, int h, int depth, RenderTextureFormat f) { width = w; height = h; }
-		public RenderTexture(int w, int h, int depth) : this(w, h, depth, RenderTextureFormat.Default) { }
-		public void Release() { }
 	}
 
 	public class Shader : Object
@@ -68,24 +65,19 @@ namespace UnityEngine
 		public Shader shader;
 		public Color color = Color.white;
 		public Texture mainTexture;
-		public Vector2 mainTextureScale = Vector2.one;
-		public Vector2 mainTextureOffset;
+		public Vector2 mainTextureScale = new Vector2(1, 1);
 		Dictionary<string, float> sayilar = new Dictionary<string, float>();
 		Dictionary<string, Texture> dokular = new Dictionary<string, Texture>();
-		Dictionary<string, Color> renkler = new Dictionary<string, Color>();
 		public Material(Shader s) { shader = s; name = s == null ? string.Empty : s.name; }
 		public Material(Material m)
 		{
-			name = m.name; shader = m.shader; color = m.color; mainTexture = m.mainTexture; mainTextureScale = m.mainTextureScale; mainTextureOffset = m.mainTextureOffset;
-			sayilar = new Dictionary<string, float>(m.sayilar); dokular = new Dictionary<string, Texture>(m.dokular); renkler = new Dictionary<string, Color>(m.renkler);
+			name = m.name; shader = m.shader; color = m.color; mainTexture = m.mainTexture; mainTextureScale = m.mainTextureScale;
+			sayilar = new Dictionary<string, float>(m.sayilar); dokular = new Dictionary<string, Texture>(m.dokular);
 		}
 		public void SetFloat(string ad, float v) { sayilar[ad] = v; }
 		public float GetFloat(string ad) { float v; return sayilar.TryGetValue(ad, out v) ? v : 0; }
 		public void SetTexture(string ad, Texture t) { if (ad == "_MainTex") mainTexture = t; else dokular[ad] = t; }
 		public Texture GetTexture(string ad) { Texture t; return ad == "_MainTex" ? mainTexture : dokular.TryGetValue(ad, out t) ? t : null; }
-		public void SetColor(string ad, Color c) { if (ad == "_Color") color = c; else renkler[ad] = c; }
-		public Color GetColor(string ad) { Color c; return ad == "_Color" ? color : renkler.TryGetValue(ad, out c) ? c : Color.clear; }
-		public bool HasProperty(string ad) { return true; }
 	}
 
 	public class Mesh : Object
@@ -94,9 +86,7 @@ namespace UnityEngine
 		public Vector3[] normals = new Vector3[0];
 		public Vector4[] tangents = new Vector4[0];
 		public Vector2[] uv = new Vector2[0];
-		public Color[] colors = new Color[0];
 		public int[] triangles = new int[0];
-		public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; tangents = new Vector4[0]; uv = new Vector2[0]; triangles = new int[0]; }
 		public void RecalculateNormals()
 		{
 			Vector3[] n = new Vector3[vertices.Length];
@@ -109,12 +99,10 @@ namespace UnityEngine
 			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
 			normals = n;
 		}
-		public void RecalculateBounds() { }
 	}
 
 	public class AudioClip : Object
 	{
-		public float length = 1;
 	}
 
 	public static class Resources
@@ -163,7 +151,7 @@ namespace UnityEngine
 			if (uretilen.TryGetValue(anahtar, out o)) return o;
 			string ad = yol.Substring(yol.LastIndexOf('/') + 1);
 			if (tur == typeof(Texture) || tur == typeof(Texture2D)) o = new Texture2D(Texture2D.PlaceholderSize, Texture2D.PlaceholderSize);
-			else if (tur == typeof(RenderTexture)) o = new RenderTexture(Texture2D.PlaceholderSize, Texture2D.PlaceholderSize, 24);
+			else if (tur == typeof(RenderTexture)) o = new RenderTexture(Texture2D.PlaceholderSize, Texture2D.PlaceholderSize, 24, RenderTextureFormat.Default);
 			else if (tur == typeof(AudioClip)) o = new AudioClip();
 			else if (tur == typeof(Material)) o = new Material((Shader)null);
 			else if (tur == typeof(Mesh)) o = new Mesh();
@@ -174,6 +162,5 @@ namespace UnityEngine
 			uretilen[anahtar] = o;
 			return o;
 		}
-		public static T Load<T>(string yol) where T : Object { return (T)Load(yol, typeof(T)); }
 	}
 }

@@ -28,7 +28,6 @@ namespace UnityEngine
 		bool kendi;
 		public bool enabled = true;
 		public ShadowCastingMode shadowCastingMode = ShadowCastingMode.On;
-		public bool receiveShadows = true;
 
 		public Material[] sharedMaterials { get { return (Material[])paylasilan.Clone(); } set { paylasilan = (Material[])value.Clone(); kendi = false; } }
 		public Material sharedMaterial { get { return paylasilan.Length > 0 ? paylasilan[0] : null; } set { paylasilan = new Material[] { value }; kendi = false; } }
@@ -64,7 +63,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	/// <summary>A box around the object's position, turned and scaled with it.</summary>
@@ -77,7 +75,6 @@ namespace UnityEngine
 	public class MeshCollider : Collider
 	{
 		public Mesh sharedMesh;
-		public bool convex;
 	}
 
 	public class Projector : Behaviour
@@ -89,21 +86,14 @@ namespace UnityEngine
 	{
 		public bool enableEmission = true;
 		public bool isPlaying;
-		public bool loop = true;
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class AnimationState
 	{
 		public string name;
 		public float speed = 1;
-		public float time;
 		public float length = 1;
-		public WrapMode wrapMode;
 	}
-
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	/// <summary>Plays no frames: a clip plays for its length (1 s by default) of game time.</summary>
 	public class Animation : Behaviour, System.Collections.IEnumerable
@@ -116,9 +106,7 @@ namespace UnityEngine
 			get { AnimationState s; if (!durumlar.TryGetValue(ad, out s)) { s = new AnimationState { name = ad }; durumlar[ad] = s; } return s; }
 		}
 		public bool Play(string ad) { calan = ad; AnimationState s = this[ad]; bitis = Time.time + s.length / Math.Max(0.0001f, Math.Abs(s.speed)); return true; }
-		public bool CrossFade(string ad) { return Play(ad); }
-		public void Stop() { calan = null; }
-		public bool isPlaying { get { return calan != null && (Time.time < bitis || this[calan].wrapMode == WrapMode.Loop); } }
+		public bool isPlaying { get { return calan != null && Time.time < bitis; } }
 		public bool IsPlaying(string ad) { return calan == ad && isPlaying; }
 		internal void KopyaHazirla() { durumlar = new Dictionary<string, AnimationState>(); calan = null; }
 		public System.Collections.IEnumerator GetEnumerator() { return new List<AnimationState>(durumlar.Values).GetEnumerator(); }
@@ -129,13 +117,9 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1;
 		public float pitch = 1;
-		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		public bool isPlaying;
 		bool duraklatildi;
 		public void Play() { isPlaying = clip != null; duraklatildi = false; }
-		public void PlayOneShot(AudioClip c) { }
 		public void Stop() { isPlaying = false; duraklatildi = false; }
 		public void Pause() { if (isPlaying) { isPlaying = false; duraklatildi = true; } }
 		public void UnPause() { if (duraklatildi) { isPlaying = true; duraklatildi = false; } }
@@ -147,7 +131,6 @@ namespace UnityEngine
 		Vector3 yon;
 		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; yon = direction.normalized; }
 		public Vector3 direction { get { return yon; } set { yon = value.normalized; } }
-		public Vector3 GetPoint(float d) { return origin + yon * d; }
 	}
 
 	public struct RaycastHit
@@ -157,14 +140,6 @@ namespace UnityEngine
 		public float distance;
 		public Collider collider;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
-	}
-
-	public struct LayerMask
-	{
-		public int value;
-		public static implicit operator int(LayerMask m) { return m.value; }
-		public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
-		public static int NameToLayer(string ad) { return -1; }
 	}
 
 	public static class Physics
@@ -232,20 +207,13 @@ namespace UnityEngine
 		}
 	}
 
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
-
 	/// <summary>A plain pinhole camera over the whole screen.</summary>
 	public class Camera : Behaviour
 	{
 		public float fieldOfView = 60;
-		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000;
 		public float depth;
 		public RenderTexture targetTexture;
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public Color backgroundColor;
-		public int cullingMask = -1;
-		public bool orthographic;
 
 		public static Camera main
 		{

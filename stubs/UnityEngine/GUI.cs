@@ -7,8 +7,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
 	public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
 
@@ -30,9 +28,6 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public int fontSize;
-		public TextAnchor alignment;
-		public FontStyle fontStyle;
-		public bool wordWrap;
 		/// <summary>A plain size: each character half the font size wide, one line the font size high.</summary>
 		public Vector2 CalcSize(GUIContent c)
 		{
@@ -44,8 +39,6 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public GUIStyle label = new GUIStyle();
-		public GUIStyle button = new GUIStyle();
-		public GUIStyle box = new GUIStyle();
 		public GUIStyle textField = new GUIStyle();
 		public GUIStyle textArea = new GUIStyle();
 	}
@@ -105,9 +98,6 @@ namespace UnityEngine
 		public static void DrawTexture(Rect r, Texture t) { DrawTexture(r, t, ScaleMode.StretchToFill); }
 		public static void DrawTexture(Rect r, Texture t, ScaleMode s) { if (t == null) Debug.LogWarning("null texture passed to GUI.DrawTexture"); else Kaydet(r, t.name, null); }
 		public static void Label(Rect r, string t) { Kaydet(r, null, t); }
-		public static void Label(Rect r, string t, GUIStyle s) { Kaydet(r, null, t); }
-		public static void Label(Rect r, Texture t) { Kaydet(r, t == null ? null : t.name, null); }
-		public static void Box(Rect r, string t) { Kaydet(r, null, t); }
 
 		public static void BeginGroup(Rect r)
 		{
@@ -118,10 +108,8 @@ namespace UnityEngine
 
 		public static void SetNextControlName(string ad) { sonrakiAd = ad; }
 		public static string GetNameOfFocusedControl() { return odak.StartsWith("#") ? string.Empty : odak; }
-		public static void FocusControl(string ad) { odak = ad ?? string.Empty; }
 
 		public static string TextField(Rect r, string t) { return Alan(r, t, skin.textField); }
-		public static string TextField(Rect r, string t, int max) { return Alan(r, t, skin.textField); }
 		public static string TextArea(Rect r, string t) { return Alan(r, t, skin.textArea); }
 
 		static string Alan(Rect r, string t, GUIStyle s)
@@ -142,7 +130,6 @@ namespace UnityEngine
 
 	public static class GUIUtility
 	{
-		public static int hotControl;
 		public static void RotateAroundPivot(float aci, Vector2 pivot)
 		{
 			Matrix4x4 t = Matrix4x4.TRS(new Vector3(pivot.x, pivot.y, 0), Quaternion.Euler(0, 0, aci), Vector3.one);
@@ -157,18 +144,13 @@ namespace UnityEngine
 		public static int height = 720;
 		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
 		public static bool autorotateToLandscapeLeft, autorotateToLandscapeRight, autorotateToPortrait, autorotateToPortraitUpsideDown;
-		public static bool fullScreen;
-		public static int sleepTimeout;
-		public static void SetResolution(int w, int h, bool tam) { width = w; height = h; fullScreen = tam; }
+		public static void SetResolution(int w, int h, bool tam) { width = w; height = h; }
 		internal static void Temizle() { width = 1280; height = 720; }
 	}
 
 	public class TouchScreenKeyboard
 	{
-		public string text;
-		public bool active;
-		public bool done;
 		/// <summary>A desktop player has no on-screen keyboard: typing reaches the focused field.</summary>
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType t) { return new TouchScreenKeyboard { text = text }; }
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType t) { return new TouchScreenKeyboard(); }
 	}
 }

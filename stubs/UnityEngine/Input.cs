@@ -6,15 +6,11 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 	public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8, Used = 12 }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
-		public TouchPhase phase;
 	}
 
 	public class Event
@@ -23,12 +19,10 @@ namespace UnityEngine
 		public EventType type;
 		internal Vector2 ekranPoz;
 		public KeyCode keyCode;
-		public Event() { }
 		internal Event(EventType t) { type = t; ekranPoz = Input.GuiPoz(); }
 		internal Event(EventType t, Vector2 poz) { type = t; ekranPoz = poz; }
 		/// <summary>The pointer in the current GUI space: y from the top, less the open groups' offset.</summary>
 		public Vector2 mousePosition { get { return ekranPoz - GUI.GrupKayma(); } set { ekranPoz = value + GUI.GrupKayma(); } }
-		public void Use() { type = EventType.Used; }
 	}
 
 	public static class Input
@@ -38,12 +32,11 @@ namespace UnityEngine
 		static List<Event> bekleyen = new List<Event>();
 		static List<Event> sonOlaylar = new List<Event>();
 		static HashSet<KeyCode> tusInis = new HashSet<KeyCode>(), tusCikis = new HashSet<KeyCode>(), tusBasili = new HashSet<KeyCode>();
-		static Dictionary<string, float> eksenler = new Dictionary<string, float>();
 
 		internal static void Temizle()
 		{
 			mousePosition = Vector3.zero; basili = inis = cikis = false;
-			bekleyen.Clear(); sonOlaylar.Clear(); tusInis.Clear(); tusCikis.Clear(); tusBasili.Clear(); eksenler.Clear();
+			bekleyen.Clear(); sonOlaylar.Clear(); tusInis.Clear(); tusCikis.Clear(); tusBasili.Clear();
 		}
 
 		internal static Vector2 GuiPoz() { return new Vector2(mousePosition.x, Screen.height - mousePosition.y); }
@@ -60,7 +53,6 @@ namespace UnityEngine
 			Event d = new Event(EventType.KeyDown); d.keyCode = k; bekleyen.Add(d);
 			Event u = new Event(EventType.KeyUp); u.keyCode = k; bekleyen.Add(u);
 		}
-		public static void SetAxis(string ad, float v) { eksenler[ad] = v; }
 
 		// Start of a frame: what the last frame's events did is what Update now reports.
 		internal static void KareBasi()
@@ -87,16 +79,10 @@ namespace UnityEngine
 		public static bool GetButton(string ad) { return ad == "Fire1" && basili; }
 		public static bool GetButtonDown(string ad) { return ad == "Fire1" && inis; }
 		public static bool GetButtonUp(string ad) { return ad == "Fire1" && cikis; }
-		public static bool GetMouseButton(int b) { return b == 0 && basili; }
-		public static bool GetMouseButtonDown(int b) { return b == 0 && inis; }
-		public static bool GetMouseButtonUp(int b) { return b == 0 && cikis; }
-		public static bool GetKey(KeyCode k) { return tusBasili.Contains(k); }
-		public static bool GetKeyDown(KeyCode k) { return tusInis.Contains(k); }
 		public static bool GetKeyUp(KeyCode k) { return tusCikis.Contains(k); }
-		public static float GetAxis(string ad) { float v; return eksenler.TryGetValue(ad, out v) ? v : 0; }
+		public static float GetAxis(string ad) { return 0; }
 		public static int touchCount { get { return 0; } }
 		public static Touch GetTouch(int i) { throw new ArgumentException("Index out of bounds."); }
-		public static bool multiTouchEnabled = true;
 	}
 
 	public static class Time
@@ -104,8 +90,6 @@ namespace UnityEngine
 		public static float deltaTime { get { return 1f / 30f; } }
 		public static float time { get; private set; }
 		public static float fixedTime { get { return time; } }
-		public static float realtimeSinceStartup { get { return time; } }
-		public static float timeScale = 1;
 		public static int frameCount { get; private set; }
 		internal static void Ilerle() { frameCount++; if (frameCount > 1) time += deltaTime; }
 		internal static void Temizle() { time = 0; frameCount = 0; }

@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal bool yokEdildi;
 		string ad = string.Empty;
 		public virtual string name { get { return ad; } set { ad = value ?? string.Empty; } }
-		public int GetInstanceID() { return id; }
 		public override int GetHashCode() { return id; }
 		public override bool Equals(object o) { return o is Object && ((Object)o).id == id; }
 		public override string ToString() { return name; }
@@ -54,11 +53,8 @@ namespace UnityEngine
 		public Transform transform { get { return go.transform; } }
 		public override string name { get { return go.name; } set { go.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
-		public bool CompareTag(string t) { return go.tag == t; }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
-		public Component GetComponent(Type t) { return go.GetComponent(t); }
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool inactive) { return go.GetComponentsInChildren<T>(inactive); }
 	}
@@ -76,7 +72,6 @@ namespace UnityEngine
 				if (go != null && go.activeInHierarchy && this is MonoBehaviour) PlayerLoop.Mesaj(this, value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return acik && go != null && go.activeInHierarchy; } }
 	}
 
 	public class GameObject : Object
@@ -118,28 +113,17 @@ namespace UnityEngine
 			if (once != sonra) PlayerLoop.AktiflikDegisti(this, sonra);
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T GetComponent<T>()
 		{
 			foreach (Component c in bilesenler) if (c is T && !c.yokEdildi) return (T)(object)c;
 			return default(T);
 		}
-		public Component GetComponent(Type t)
-		{
-			foreach (Component c in bilesenler) if (t.IsInstanceOfType(c) && !c.yokEdildi) return c;
-			return null;
-		}
 		public T[] GetComponents<T>()
 		{
 			List<T> l = new List<T>();
 			foreach (Component c in bilesenler) if (c is T && !c.yokEdildi) l.Add((T)(object)c);
 			return l.ToArray();
-		}
-		public T GetComponentInChildren<T>()
-		{
-			T[] l = GetComponentsInChildren<T>(false);
-			return l.Length > 0 ? l[0] : default(T);
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool inactive)
@@ -192,11 +176,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject g in PlayerLoop.TumNesneler(true)) if (g.tag == tag) return g;
-			return null;
-		}
 	}
 
 	public enum Space { World, Self }
@@ -261,7 +240,6 @@ namespace UnityEngine
 		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
-		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 s = lossyScale, y = Quaternion.Inverse(rotation) * (p - position);
@@ -269,17 +247,11 @@ namespace UnityEngine
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 TransformDirection(float x, float y, float z) { return rotation * new Vector3(x, y, z); }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		public void LookAt(Transform t) { LookAt(t.position); }
 		public void LookAt(Vector3 p) { if (p != position) rotation = Quaternion.LookRotation(p - position); }
-		public void LookAt(Vector3 p, Vector3 up) { LookAt(p); }
 		public void Rotate(Vector3 e) { Rotate(e, Space.Self); }
 		public void Rotate(Vector3 e, Space s) { if (s == Space.Self) localRotation = localRotation * Quaternion.Euler(e); else rotation = Quaternion.Euler(e) * rotation; }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(Vector3 d) { position += TransformDirection(d); }
-		public void Translate(Vector3 d, Space s) { position += s == Space.Self ? TransformDirection(d) : d; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 	}
 
 	public class YieldInstruction { }
@@ -315,10 +287,6 @@ namespace UnityEngine
 			return c;
 		}
 		public void StopAllCoroutines() { foreach (Coroutine c in rutinler) c.bitti = true; rutinler.Clear(); }
-		public void StopCoroutine(Coroutine c) { if (c != null) { c.bitti = true; rutinler.Remove(c); } }
-		public void Invoke(string ad, float t) { StartCoroutine(Cagir(ad, t)); }
-		IEnumerator Cagir(string ad, float t) { yield return new WaitForSeconds(t); PlayerLoop.Mesaj(this, ad); }
-		public static void print(object o) { Debug.Log(o); }
 	}
 
 	// Instantiate: a deep copy of the hierarchy with its components; fields that pointed into the
