@@ -77,7 +77,7 @@ namespace Baslangic
 			guiScr g = Gui;
 			if (g == null) return "durum: yok";
 			genScr gen = Gen;
-			string tasit = gen == null || gen.tasitObj == null ? "-" : string.Format(CultureInfo.InvariantCulture, "{0} ({1:0.00}, {2:0.00}) {3} {4:0.00} {5} {6}", gen.tasitObj.name, gen.tasitObj.position.x, gen.tasitObj.position.z, gen.tasitScrD.hareketDurum, gen.tasitScrD.tasitGuc, g.tmDeltaOran, g.panelEkranOnay);
+			string tasit = gen == null || gen.tasitObj == null ? "-" : string.Format(CultureInfo.InvariantCulture, "{0} ({1:0.00}, {2:0.00}) {3} guc {4:0.00}", gen.tasitObj.name, gen.tasitObj.position.x, gen.tasitObj.position.z, gen.tasitScrD.hareketDurum, gen.tasitScrD.tasitGuc);
 			return string.Format(CultureInfo.InvariantCulture, "durum: {0} kamera: {1} para: {2} anahtar: {3} seviye: {4} seviyeoran: {5} ogretici: {6} panel: {7}/{8} tasit: {9}",
 				g.durum, gen == null ? "-" : gen.kameraDurum, g.para, g.anahtar, g.seviye, g.seviyeOran, PlayerPrefs.GetInt("ogretici"), g.panelIslem, g.miniPanelIslem, tasit);
 		}
