@@ -24,13 +24,10 @@ namespace Testler
 		{
 			Oyun oyun = OgreticiBitmisBaslat();
 			dilScr dil = oyun.Gui.GetComponent<dilScr>();
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
-			Dokun(oyun, "dikbuyuk_kargo");
+			KargoyaCik(oyun);
 			Vector3 alis = Yer("poz");
 			Assert.NotEqual(Vector3.zero, alis);
 			Assert.True(GameObject.Find("Efektler/GirisEfekt") != null);
-			Dokun(oyun, dil.b["en_tamam"]);
 
 			TasitiKoy(oyun, alis);
 			Assert.Equal("kargo", oyun.Gui.miniPanelIslem);
