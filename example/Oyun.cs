@@ -51,6 +51,8 @@ namespace Baslangic
 		public void Bas(float x, float y) { Fare(x, y); Input.Press(); Kare(); Kare(); }
 		public void Cek(float x, float y) { Fare(x, y); Kare(); }
 		public void Birak() { Input.Release(); Kare(); Kare(); }
+		/// <summary>Moves to the point in the frame of the release, so a flick ends with a drag.</summary>
+		public void Birak(float x, float y) { Fare(x, y); Birak(); }
 		public void Dokun(float x, float y) { Bas(x, y); Birak(); Bekle(0.2f); }
 		public void Tus(KeyCode k) { Input.Key(k); Kare(); Kare(); }
 		public void Yaz(string metin) { GUI.Type(metin); Kare(); }

@@ -6,7 +6,7 @@ namespace Baslangic
 {
 	/// <summary>
 	/// dotnet run --project example: loads the game into the company view, prints the screen
-	/// listing, then reads commands from standard input: dokun X Y, bas X Y, cek X Y, birak,
+	/// listing, then reads commands from standard input: dokun X Y, bas X Y, cek X Y, birak [X Y],
 	/// tus K, yaz METIN, bekle S, ekran.
 	/// </summary>
 	public static class Program
@@ -32,7 +32,7 @@ namespace Baslangic
 						case "dokun": oyun.Dokun(Sayi(s[0]), Sayi(s[1])); break;
 						case "bas": oyun.Bas(Sayi(s[0]), Sayi(s[1])); break;
 						case "cek": oyun.Cek(Sayi(s[0]), Sayi(s[1])); break;
-						case "birak": oyun.Birak(); break;
+						case "birak": if (s.Length > 1) oyun.Birak(Sayi(s[0]), Sayi(s[1])); else oyun.Birak(); break;
 						case "tus": oyun.Tus((KeyCode)Enum.Parse(typeof(KeyCode), arg, true)); break;
 						case "yaz": oyun.Yaz(arg); break;
 						case "bekle": oyun.Bekle(Sayi(s[0])); break;

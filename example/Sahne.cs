@@ -169,10 +169,12 @@ namespace Baslangic
 			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
 			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
 			// Blue 0 is land and 1 sea (genScr.denizKontrol): a bay north of the company's ports,
-			// and water at every goods point that ships trade at.
+			// a channel from it to the ships' parking east of the company, and water at every
+			// goods point that ships trade at.
 			Color[] harita = new Color[1024 * 1024];
 			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, 0, 1);
 			for (int y = 471; y < 1024; y++) for (int x = 297; x <= 379; x++) harita[y * 1024 + x].b = 1;
+			for (int y = 397; y < 1024; y++) for (int x = 356; x <= 381; x++) harita[y * 1024 + x].b = 1;
 			foreach (Vector3[] yerler in guiScr.ticaretObjeler.Values)
 			{
 				if (yerler[1] == Vector3.zero) continue;
@@ -311,7 +313,7 @@ namespace Baslangic
 					Nesne("isikkirmizi", lamba.transform);
 					Nesne("isiksari", lamba.transform).SetActive(false);
 					Nesne("isikyesil", lamba.transform).SetActive(false);
-					Kutu(Nesne("collider", lamba.transform), 13, new Vector3(0.3f, 0.1f, 0.3f));
+					Kutu(Nesne("collider", lamba.transform), 13, new Vector3(0.3f, 0.2f, 0.3f));
 					gruplar[g][k] = lamba.transform;
 				}
 			}
@@ -340,11 +342,17 @@ namespace Baslangic
 		static void TasitlarKur()
 		{
 			Transform tasitlar = Nesne("Tasitlar", null).transform;
+			Vector3 sag = new Vector3(0.94f, 0, 0.342f) * 0.5f, geri = new Vector3(-0.342f, 0, 0.94f) * 0.45f;
 			for (int t = 0; t < TasitTurleri.Length; t++)
 				for (int i = 1; i <= 10; i++)
 				{
-					// Trucks and planes in a row across the view, ships in the bay.
-					Vector3 park = t == 1 ? new Vector3(29.5f + i * 0.7f, 0, 46.8f) : new Vector3(29.9f + i * 0.66f, 0, 40.4f + i * 0.24f + t * 0.3f);
+					// Two rows of five around the view that guiScr turns to for the kind: trucks
+					// behind the characters, planes in front of the minibuses (rows across the
+					// view), ships on the water east of the company.
+					int a = (i - 1) % 5, b = (i - 1) / 5;
+					Vector3 park = t == 0 ? new Vector3(32.45f, 0, 40.7f) - a * sag + b * geri
+						: t == 1 ? new Vector3(34.95f + a * 0.45f, 0, 39.3f + b * 0.6f)
+						: new Vector3(31.15f, 0, 38.49f) + a * sag - b * geri;
 					GameObject g = Nesne(TasitTurleri[t] + i + "Gen", tasitlar, park);
 					TasitKur(g, (tasitScr.tasitTur)t);
 				}
@@ -357,7 +365,7 @@ namespace Baslangic
 			s.tasitTurSec = tur;
 			s.sesParametre = new Vector3(1, 1, 1);
 			s.anaBody = Nesne("anaBody", g.transform).transform;
-			Kutu(s.anaBody.gameObject, 12, new Vector3(0.1f, 0.05f, 0.3f));
+			Kutu(s.anaBody.gameObject, 12, new Vector3(0.1f, 0.1f, 0.3f));
 			s.onBody = Nesne("onBody", s.anaBody).transform;
 			Ekle<MeshRenderer>(s.onBody.gameObject);
 			s.ileriObj = Nesne("ileriObj", g.transform).transform;
@@ -369,6 +377,7 @@ namespace Baslangic
 			s.pervaneler = new Transform[0];
 			s.direksiyonlar = new Transform[0];
 			Nesne("kargo", s.anaBody, new Vector3(0, 0.04f, -0.05f));
+			Nesne("ticaret", s.anaBody, new Vector3(0, 0.04f, -0.05f));
 			Ses(g, "motor");
 			return s;
 		}
@@ -397,6 +406,7 @@ namespace Baslangic
 				for (int i = 0; i < 3; i++)
 				{
 					enkaz[i] = Nesne("enkaz" + (i + 1), g.transform).transform;
+					enkaz[i].localScale = new Vector3(0.1f, 0.1f, 0.1f);   // patlamaScr grows them to full size
 					Ekle<MeshRenderer>(enkaz[i].gameObject).sharedMaterials = new Material[] { new Material((Shader)null), new Material((Shader)null) };
 				}
 				p.enkaz1 = enkaz[0]; p.enkaz2 = enkaz[1]; p.enkaz3 = enkaz[2];

@@ -36,6 +36,13 @@ namespace Testler
 			Oyun oyun = OgreticiBitmisBaslat();
 			Transform kamera = Camera.main.transform;
 
+			// A flick coasts: after the release the rig keeps moving, ever slower.
+			oyun.Bas(0.5f, 0.5f); oyun.Cek(0.45f, 0.5f); oyun.Birak(0.35f, 0.5f);
+			Vector3 a = oyun.Gen.transform.position; oyun.Kare();
+			Vector3 b = oyun.Gen.transform.position; oyun.Kare();
+			float adim1 = Vector3.Distance(a, b), adim2 = Vector3.Distance(b, oyun.Gen.transform.position);
+			Assert.True(adim1 > adim2 && adim2 > 0.001f, adim1 + " " + adim2);
+
 			// A long drag pans, and the rig springs back inside x 29..36, z 37..43.
 			oyun.Bas(0.9f, 0.5f);
 			for (int i = 0; i < 8; i++) { oyun.Cek(0.1f, 0.5f); oyun.Birak(); oyun.Bas(0.9f, 0.5f); }

@@ -18,11 +18,11 @@ namespace Testler
 			oyun = Baslat();
 			oyun.Dokun(0.5f, 0.61f); Adim(1);          // "start"
 			oyun.Dokun(0.48f, 0.42f); Adim(2);         // the driver
-			oyun.Dokun(0.33f, 0.26f); Adim(3);         // the free first truck's spot
+			oyun.Dokun(0.59f, 0.36f); Adim(3);         // the free first truck's spot
 			oyun.Dokun(0.72f, 0.90f); Adim(4);         // buy
 			oyun.Dokun(0.58f, 0.84f); oyun.Bekle(2); Adim(5);
 			Assert.Equal(1, PlayerPrefs.GetInt("tasitalinankamyon"));
-			oyun.Dokun(0.33f, 0.26f); Adim(6);         // the truck
+			oyun.Dokun(0.59f, 0.36f); Adim(6);         // the truck
 			oyun.Dokun(0.38f, 0.6f); oyun.Bekle(3); Adim(7);   // cargo
 			oyun.Dokun(0.5f, 0.9f); Adim(8);           // close the map
 
@@ -49,10 +49,13 @@ namespace Testler
 			Assert.Equal(100, oyun.Gui.seviyeOran);
 			oyun.Dokun(0.5f, 0.61f); Adim(20);
 
-			// Step 20: move the camera by a drag on the ground, then zoom with two fingers.
+			// Step 20: back at the truck's spot it asks for a drag on the ground, then a zoom with two fingers.
+			oyun.Bekle(2);
+			Assert.True(Ekranda("parmak2") && !Ekranda("parmak_acik1"), "the drag hint first");
 			Vector3 once = oyun.Gen.transform.position;
 			oyun.Bas(0.5f, 0.5f); oyun.Cek(0.3f, 0.5f); oyun.Cek(0.1f, 0.5f); oyun.Birak();
 			Assert.True(Vector3.Distance(once, oyun.Gen.transform.position) > 0.8f);
+			Assert.True(Ekranda("parmak_acik1"), "then the zoom hint");
 			oyun.Tus(KeyCode.E);
 			oyun.Bas(0.7f, 0.5f); oyun.Cek(0.8f, 0.5f); oyun.Cek(0.9f, 0.5f); oyun.Birak();
 			Adim(100);

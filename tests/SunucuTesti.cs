@@ -139,7 +139,7 @@ namespace Testler
 		}
 
 		[Fact]
-		public void KilitUyarisiKapanmazSunucusuzDaKalir()
+		public void KilitUyarisiKapanmazSunucusuzDaKalirBosTurleKalkar()
 		{
 			SunucuBaslat("klit");
 			Oyun oyun = Baslat2();
@@ -151,6 +151,12 @@ namespace Testler
 			oyun = Baslat2();
 			Assert.True(UyariAcilana(oyun));
 			Assert.Equal(1, PlayerPrefs.GetInt("klit"));
+
+			// An answer with an empty type lifts it.
+			SunucuBaslat("");
+			oyun = Baslat2();
+			Assert.True(Olana(oyun, () => PlayerPrefs.GetInt("klit") == 0));
+			Assert.False(UyariAcilana(oyun));
 		}
 
 		[Fact]

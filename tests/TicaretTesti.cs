@@ -28,6 +28,7 @@ namespace Testler
 			oyun.Bekle(3);
 			Assert.Equal(100 - adet * 10, oyun.Gui.para);                // half the price of 20
 			Assert.Equal(adet, TasittaKac("odun"));
+			Assert.Equal(Enumerable.Repeat("odun(Clone)", adet), oyun.Gen.tasitObj.Find("anaBody/ticaret").Cast<Transform>().Select(t => t.name));
 			TasitiKoy(oyun, park);
 			Assert.True(oyun.Gen.tasitObj == null);
 			Assert.True(Ekranda(dil.b["en_depola"]));

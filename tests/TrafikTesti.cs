@@ -70,6 +70,25 @@ namespace Testler
 			kare = 50;
 			while (!sariVar() && kare++ < 400) PlayerLoop.Frame();
 			Assert.InRange(kare, 148, 152);                                // every 5 s
+
+			// A car that reaches a red light waits there until it turns green.
+			otomobilScr araba = null;
+			GameObject kirmiziKutu = null;
+			for (int i = 0; i < 3000 && araba == null; i++)
+			{
+				PlayerLoop.Frame();
+				foreach (otomobilScr a in Arabalar())
+					foreach (Transform t in lambalar)
+					{
+						GameObject c = t.Find("collider").gameObject;
+						if (!a.onserbest && c.activeSelf && Vector3.Distance(a.transform.position, c.transform.position) < 0.3f && Vector3.Dot(a.transform.forward, c.transform.position - a.transform.position) > 0) { araba = a; kirmiziKutu = c; }
+					}
+			}
+			Assert.True(araba != null, "a car stops at a red light");
+			Vector3 durdu = araba.transform.position;
+			while (kirmiziKutu.activeSelf) { PlayerLoop.Frame(); Assert.True(Vector3.Distance(durdu, araba.transform.position) < 0.001f, "it waits while red"); }
+			for (int i = 0; i < 90; i++) PlayerLoop.Frame();
+			Assert.True(Vector3.Distance(durdu, araba.transform.position) > 0.05f, "it goes on green");
 		}
 	}
 }

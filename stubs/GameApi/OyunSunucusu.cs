@@ -1,6 +1,6 @@
 // Stand-in for the game's web server (game-api.example). It answers the four calls guiScr.3.cs
 // makes, in the JSON the code reads: the version check (a notice of the type given at the start,
-// none by default), promo codes (each usable once), the support message (printed) and the
+// none by default; an empty type lifts a stored forced-update notice), promo codes (each usable once), the support message (printed) and the
 // special-permission check, which always refuses.
 using System;
 using System.Collections.Generic;
@@ -63,7 +63,7 @@ namespace GameApi
 			}
 			if (q["ver"] != null)
 			{
-				if (string.IsNullOrEmpty(uyariTur)) return Json(new Dictionary<string, object> { { "islem", "tamam" } });
+				if (uyariTur == null) return Json(new Dictionary<string, object> { { "islem", "tamam" } });
 				object mesaj = uyariMesaj == null ? null : new Dictionary<string, string> { { "tr", uyariMesaj } };
 				return Json(new Dictionary<string, object> { { "islem", "uyari" }, { "tur", uyariTur }, { "mesaj", mesaj } });
 			}

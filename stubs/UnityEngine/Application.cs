@@ -113,7 +113,8 @@ namespace UnityEngine
 		public static string deviceName { get { return Environment.MachineName; } }
 		public static string processorType { get { return "CPU"; } }
 		public static int processorCount { get { return Environment.ProcessorCount; } }
-		public static string deviceUniqueIdentifier { get { return (Environment.MachineName + Environment.UserName).GetHashCode().ToString("x8"); } }
+		/// <summary>The same on every start on one machine, as the engine's is.</summary>
+		public static string deviceUniqueIdentifier { get { return Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName + Environment.UserName))).ToLowerInvariant(); } }
 	}
 
 	public static class Debug
