@@ -350,7 +350,9 @@ public partial class guiScr : MonoBehaviour
 	void anahtarObjeBul () {
 		TimeSpan zamanAraligi;
 		if (PlayerPrefs.GetString ("anahtarobjebulzaman") == string.Empty) {
-			zamanAraligi = DateTime.Now - DateTime.Now.AddMinutes(-60); //1 Saat
+			// On first run the elapsed time is treated as 2 hours, so the first find can happen
+			// at once.
+			zamanAraligi = DateTime.Now - DateTime.Now.AddMinutes(-120); //2 Saat
 		} else {
 			zamanAraligi = DateTime.Now.AddSeconds(-0.001) - DateTime.Parse (PlayerPrefs.GetString ("anahtarobjebulzaman"));
 		}

@@ -6,7 +6,7 @@ public partial class guiScr : MonoBehaviour {
 		if(iconEkranTasitOnay!=""&&!icerikEkranOnay){ //Eðer Araç Ïconlarý Gösterilebilirse ve Ýçerik Ekraný Yok Ýse
 			iconEkranSirala(); //Araçlarý Sýrala (Kameraya Yakýn Olan Diðerlerini Geçebilsin)
 			for(int t1=0;t1<10;t1++){ //Araçlarý Sýrasýna GÖre Gösterim Yap  
-				if(iconEkranTasitOnay=="kamyon"||iconEkranTasitOnay=="gemi"||iconEkranTasitOnay=="ucak"){ //Eðer Araç Kamyon, Gemi veya Uçak Ýse
+				if((iconEkranTasitOnay=="kamyon"||iconEkranTasitOnay=="gemi"||iconEkranTasitOnay=="ucak")&&IESira[t1]!=0){ //Eðer Araç Kamyon, Gemi veya Uçak Ýse
 					Vector3 tasitIconYonDon=Camera.main.WorldToScreenPoint(tasitObjelerParkPoz[iconEkranTasitOnay+IESira[t1]]+new Vector3(0,0.08f,0)); //Pozisyon Belirle
 					// IESira holds numbers from 1 upward, so the test passes when the owned count
 					// is at least this number; for example, with 3 owned, vehicles 1 to 3 get full
@@ -96,7 +96,7 @@ public partial class guiScr : MonoBehaviour {
 					// slot 0 and is drawn first, so nearer icons are drawn later and sit on top. A
 					// depth of zero or less (behind the camera) never beats the zero-filled
 					// entries, so the sort can leave fewer than ten real numbers and later slots
-					// keep the value 0.
+					// keep the value 0; those slots get no icon.
 					if(tasitIconYonDon.z>IEDizi[t2]){ //Kameraya En Yakýn Aracý Tespit Et
 						for(int t3=9;t3>t2;t3--){ //Dizi Deðerlerini Kaydýr
 							IEDizi[t3]=IEDizi[t3-1]; //Son Deðeri Önce Týr

@@ -18,6 +18,8 @@ namespace Testler
 			Assert.True(oyun.Gui.tmDeltaOran.y < -0.5f);
 			Assert.True(oyun.Gen.tasitScrD.tasitGuc > 0);
 			Assert.True(Vector3.Distance(park, tasit.position) > 0.1f);
+			oyun.Cek(1f, 0.45f); oyun.Bekle(1); oyun.Cek(0.75f, 0.45f);   // a right turn, to the east
+			oyun.Bekle(2);
 			oyun.Birak();
 			oyun.Bekle(2);
 
@@ -28,6 +30,14 @@ namespace Testler
 			Assert.True(oyun.Gen.tasitObj == null);
 			Assert.Equal("dur", GameObject.Find("Tasitlar/kamyon1Gen").GetComponent<tasitScr>().hareketDurum);
 			Assert.False(oyun.Gui.ticaretOyunu);
+
+			// Still facing east, the driver's panel stays whole when the park row falls behind the camera.
+			oyun.Bas(0.5f, 0.9f); oyun.Cek(0.5f, 0.6f); oyun.Cek(0.5f, 0.3f); oyun.Birak();
+			Dokun(oyun, "karakter_sofor");
+			for (int i = 0; i < 4; i++) { oyun.Bas(0.5f, 0.3f); oyun.Cek(0.5f, 0.6f); oyun.Cek(0.5f, 0.9f); oyun.Birak(); }
+			oyun.Bekle(2);
+			Assert.True(Ekranda(oyun.Gui.GetComponent<dilScr>().b["en_geri"]));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 
 		[Fact]
