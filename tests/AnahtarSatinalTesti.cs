@@ -5,24 +5,24 @@ using Xunit;
 
 namespace Testler
 {
-	/// <summary>J7: the key shop goes through the billing stand-in, which answers unpaid.</summary>
+	/// <summary>J7: a key pack tapped in the key shop goes through the billing stand-in, which answers unpaid.</summary>
 	public class AnahtarSatinalTesti : OyunTesti
 	{
 		[Fact]
 		public void OdenmemisSatisAnahtarVermezOdenmisVerir()
 		{
 			Oyun oyun = OgreticiBitmisBaslat(anahtar: 20);
-			satinalScr satinal = oyun.Gui.GetComponent<satinalScr>();
-			Assert.True(satinal.satinalAyarlandi);
-			Assert.NotEqual("$", oyun.Gui.anahtarfiyat[0]);
+			Dokun(oyun, "karakter_muhasebeci");
+			Dokun(oyun, "but_beyaz_anahtar");
+			Assert.True(Ekranda(oyun.Gui.anahtarfiyat[0]) && oyun.Gui.anahtarfiyat[0] != "$", "the store's price");
 			try
 			{
-				satinal.anahtarSatinal(1);
+				Dokun(oyun, "anahtar1");
 				oyun.Bekle(4);
 				Assert.Equal(20, oyun.Gui.anahtar);
 
 				OpenIAB.SetPaidForTest(true);
-				satinal.anahtarSatinal(1);
+				Dokun(oyun, "anahtar1");
 				oyun.Bekle(4);
 				Assert.Equal(45, oyun.Gui.anahtar);
 				Assert.Equal(45, PlayerPrefs.GetInt("anahtar"));

@@ -11,21 +11,30 @@ namespace Testler
 		[Fact]
 		public void OdulIkonlariSayacaUcarToplamDogruOlur()
 		{
-			// 4 is not a whole number of thirds: one icon of 1 flies, the other 3 are added at once.
-			int kazanc = 4;
+			PlayerPrefs.SetInt("seviyeoran", 600);                   // level 2, its reward not yet collected
+			PlayerPrefs.SetString("ticaretSatis0", "odun"); PlayerPrefs.SetInt("ticaretSatisSay0", 2);
+			PlayerPrefs.SetString("depoObjeler0", "odun"); PlayerPrefs.SetString("depoObjeler1", "odun");
 			Oyun oyun = OgreticiBitmisBaslat(100, 20);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
 			Assert.True(Ekranda("100 20"), "the money and key bar");
-			Assert.True(Ekranda("1"), "the level bar");
+			Assert.True(Ekranda("2"), "the level bar");
 
-			oyun.Gui.StartCoroutine(oyun.Gui.anahtarIslem(kazanc, Vector2.zero));
-			oyun.Gui.StartCoroutine(oyun.Gui.paraIslem(kazanc, Vector2.zero));
-			oyun.Bekle(0.5f);
-			Assert.True(Object.FindObjectOfType<kazancNesneScr>() != null);
-			Assert.True(Ekranda("ana_anahtar") && Ekranda("ana_para"), "the flying icons");
+			// 20 keys and 40 money are not whole numbers of thirds: three icons fly, the rest is added at once.
+			Assert.Equal("seviyeatladi", oyun.Gui.miniPanelIslem);
+			Dokun(oyun, dil.b["en_topla"]);
+			Assert.True(Ekranda("ana_anahtar") && Object.FindObjectOfType<kazancNesneScr>() != null, "the flying keys");
 			oyun.Bekle(5);
-			Assert.Equal(20 + kazanc, oyun.Gui.anahtar);
-			Assert.Equal(100 + kazanc, oyun.Gui.para);
-			Assert.True(Ekranda((100 + kazanc) + " " + (20 + kazanc)));
+			Assert.Equal(40, oyun.Gui.anahtar);
+			Assert.True(Ekranda("100 40"));
+
+			Dokun(oyun, "karakter_depocu");
+			GuiDrawing sat = GUI.Drawings.First(c => c.Text == dil.b["en_sat"]);
+			oyun.Dokun(sat.Rect.center.x / Screen.width, sat.Rect.center.y / Screen.height);
+			Assert.True(Ekranda("ana_para"), "the flying money");
+			oyun.Bekle(5);
+			Assert.Equal(140, oyun.Gui.para);
+			Dokun(oyun, dil.b["en_geri"]);
+			Assert.True(Ekranda("140 40"));
 			Assert.True(Object.FindObjectOfType<kazancNesneScr>() == null, "the icons are gone");
 		}
 	}

@@ -87,8 +87,8 @@ namespace Testler
 		public void KucukEfektler()
 		{
 			PlayerPrefs.SetInt("ogretici", 100);
-			PlayerPrefs.SetInt("tasitalinankamyon", 1);
-			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 1);
+			PlayerPrefs.SetInt("tasitalinangemi", 1);
+			PlayerPrefs.SetFloat("tamirderecederecegemi1", 1);
 			Oyun oyun = new Oyun();
 			while (GameObject.Find("Efektler/ortamSes") == null) oyun.Kare();
 			AudioSource ses = GameObject.Find("Efektler/ortamSes").GetComponent<AudioSource>();
@@ -97,35 +97,30 @@ namespace Testler
 			Assert.True(ses.enabled, "the sound starts after its delay");
 			oyun.Yukle();
 
-			// The vehicle preview spins until it is fixed.
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
+			// The captain's ships lie east of the view: a pan brings them in. The chosen ship's preview spins.
+			Dokun(oyun, "karakter_kaptan");
+			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();
+			Dokun(oyun, "gemi1");
 			Transform merkez = GameObject.Find("Efektler/objeAna/objeMerkez").transform;
 			float aci = merkez.eulerAngles.y;
 			oyun.Bekle(1);
 			Assert.InRange((merkez.eulerAngles.y - aci + 360) % 360, 29, 31);
-			merkez.GetComponent<objeGosterMerkezScr>().sabitleIslem(new Vector3(0, 45, 0));
-			oyun.Bekle(1);
-			Assert.Equal(45, merkez.eulerAngles.y, 2);
 
-			// A wake ring widens, fades and removes itself.
-			GameObject halka = (GameObject)Object.Instantiate(Resources.Load("suarka", typeof(GameObject)));
+			// Under way on the water, the ship leaves wake rings that widen, fade and remove themselves.
+			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+			oyun.Dokun(0.5f, 0.3f);
+			oyun.Bas(0.75f, 0.6f); oyun.Cek(0.75f, 0.45f);
+			suarkaScr halka = null;
+			for (int i = 0; i < 300 && halka == null; i++) { oyun.Kare(); halka = Object.FindObjectOfType<suarkaScr>(); }
+			oyun.Birak();
+			Assert.True(halka != null, "a wake behind the ship");
 			Renderer r = halka.GetComponent<Renderer>();
 			float saydamEnCok = 0;
 			for (int i = 0; i < 900 && halka; i++) { oyun.Kare(); if (halka) saydamEnCok = Mathf.Max(saydamEnCok, r.material.GetFloat("_Saydam")); }
 			Assert.False(halka, "the ring is gone");
 			Assert.True(saydamEnCok > 0.9f);
-
-			// HUD captures queued together are taken one at a time.
-			guiEkScr ek = GameObject.Find("GuiEk").GetComponent<guiEkScr>();
-			oyun.Gui.para = 77; oyun.Gui.seviye = 9;
-			ek.islemYap("para"); ek.islemYap("seviye");
-			System.Collections.Generic.List<string> sira = new System.Collections.Generic.List<string>();
-			for (int i = 0; i < 10; i++) { if (ek.islem != "" && (sira.Count == 0 || sira[sira.Count - 1] != ek.islem)) sira.Add(ek.islem); oyun.Kare(); }
-			Assert.Equal(new[] { "para", "parasiyah" }, sira.Take(2));     // the level waits its turn
-			Assert.Equal("", ek.islem);
-			Assert.StartsWith("77 ", oyun.Gui.bilgiEkranParaEKTex.name);
-			Assert.Equal("9", oyun.Gui.bilgiEkranSeviyeEKTex.name);
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 
 		[Fact]

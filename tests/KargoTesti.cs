@@ -8,10 +8,7 @@ namespace Testler
 	/// <summary>J14: a cargo job end to end after the tutorial, with a restart between pickup and delivery.</summary>
 	public class KargoTesti : OyunTesti
 	{
-		static Vector3 Yer(string alan)
-		{
-			return new Vector3(PlayerPrefs.GetFloat("gorevkamyon1" + alan + "x"), 0, PlayerPrefs.GetFloat("gorevkamyon1" + alan + "z"));
-		}
+		static Vector3 Yer(string alan) { return GorevYeri("kamyon1", alan); }
 
 		static bool KargoYuklu()
 		{

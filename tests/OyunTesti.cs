@@ -57,14 +57,20 @@ namespace Testler
 			return oyun;
 		}
 
-		/// <summary>The first truck takes a cargo job; the map shows it and closes.</summary>
-		protected void KargoyaCik(Oyun oyun)
+		/// <summary>A truck, the first by default, takes a cargo job; the map shows it and closes.</summary>
+		protected void KargoyaCik(Oyun oyun, string kamyon = "kamyon1")
 		{
 			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");
+			Dokun(oyun, kamyon);
 			Dokun(oyun, "dikbuyuk_kargo");
 			Assert.True(oyun.Gen.haritaAcDurum);
 			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+		}
+
+		/// <summary>The job's pickup ("poz") or delivery ("bitirpoz") point, as the game stored it.</summary>
+		protected static Vector3 GorevYeri(string tasit, string alan)
+		{
+			return new Vector3(PlayerPrefs.GetFloat("gorev" + tasit + alan + "x"), 0, PlayerPrefs.GetFloat("gorev" + tasit + alan + "z"));
 		}
 
 		/// <summary>The driven vehicle placed at a point, stopped, as driving there would leave it.</summary>

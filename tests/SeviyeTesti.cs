@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Baslangic;
 using UnityEngine;
@@ -5,32 +6,40 @@ using Xunit;
 
 namespace Testler
 {
-	/// <summary>J16: level points raise the level at the thresholds; the level-up panel's "collect" gives 20 keys and the repair parts.</summary>
+	/// <summary>J16: the level vehicle's cargo job (the blue star) earns level points; at the threshold the level rises and the level-up panel's "collect" gives 20 keys and the repair parts.</summary>
 	public class SeviyeTesti : OyunTesti
 	{
 		[Fact]
 		public void SeviyePuaniSeviyeAtlatirToplaOdulVerir()
 		{
-			PlayerPrefs.SetInt("seviyeoran", 600);
+			PlayerPrefs.SetInt("tasitalinankamyon", 2);
+			PlayerPrefs.SetFloat("tamirderecederecekamyon2", 1);
+			PlayerPrefs.SetInt("seviyeoran", 1950);                  // level 2, 50 points below level 3
 			PlayerPrefs.SetInt("seviyeOdulAlinan2", 1);
 			Oyun oyun = OgreticiBitmisBaslat(0, 20);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
 			Assert.Equal(2, oyun.Gui.seviye);
+			Dokun(oyun, "karakter_sofor");
+			Assert.True(Ekranda("ana_yildizmavi"), "the level truck's star");
+			Dokun(oyun, dil.b["en_geri"]);
 
-			// The game's own test hook, as the inspector sets it: 1399 points stay below level 3.
-			oyun.Gui.TestInt = 1399; oyun.Gui.TestOnay = true;
-			oyun.Bekle(4);
-			Assert.Equal(1999, oyun.Gui.seviyeOran);
+			KargoyaCik(oyun, "kamyon2");
+			TasitiKoy(oyun, GorevYeri("kamyon2", "poz"));
+			Dokun(oyun, dil.b["en_onayla"]);
+			oyun.Bekle(8);
+			TasitiKoy(oyun, GorevYeri("kamyon2", "bitirpoz"));
+			oyun.Bekle(10);
+			PlayerPrefs.SetString("gorevkamyon2tasimazaman", DateTime.Now.AddHours(-1).ToString());   // the unloading's time passes
+			oyun.Bekle(1);
 			Assert.Equal(2, oyun.Gui.seviye);
-			Assert.Equal(string.Empty, oyun.Gui.miniPanelIslem);
-
-			oyun.Gui.TestInt = 1; oyun.Gui.TestOnay = true;
-			oyun.Bekle(4);
-			Assert.Equal(2000, PlayerPrefs.GetInt("seviyeoran"));
+			Dokun(oyun, dil.b["en_al"]);
+			oyun.Bekle(6);
+			Assert.Equal(2050, PlayerPrefs.GetInt("seviyeoran"));
 			Assert.Equal(3, oyun.Gui.seviye);
 			Assert.Equal("seviyeatladi", oyun.Gui.miniPanelIslem);
 			Assert.True(Ekranda("tamirkamyon3"));
 
-			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_topla"]);
+			Dokun(oyun, dil.b["en_topla"]);
 			oyun.Bekle(4);
 			Assert.Equal(40, oyun.Gui.anahtar);
 			Assert.Equal(1, PlayerPrefs.GetInt("seviyeOdulAlinan3"));

@@ -37,11 +37,12 @@ namespace Testler
 			for (int i = 0; i < 10; i++) PlayerLoop.Frame();
 			Assert.True(Vector3.Distance(durdu, duran.transform.position) < 0.001f);
 
-			// Cars more than 10 from the driven vehicle remove themselves.
+			// Cars more than 10 from the driven vehicle remove themselves; nearer ones stay.
 			KargoyaCik(oyun);
-			oyun.Gen.tasitObj.position = new Vector3(10, 0.01f, 20);
+			oyun.Gen.tasitObj.position = new Vector3(22, 0.01f, 41.5f);   // west of the roads
 			oyun.Bekle(2);
-			Assert.Empty(Arabalar().Where(a => Vector3.Distance(a.transform.position, oyun.Gen.tasitObj.position) > 10));
+			Assert.NotEmpty(Arabalar());
+			Assert.DoesNotContain(Arabalar(), a => Vector3.Distance(a.transform.position, oyun.Gen.tasitObj.position) > 10);
 			Assert.Equal(Arabalar().Length, oyun.Gen.otomobilSay);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}

@@ -14,7 +14,6 @@ namespace OnePF
 
 	public class SkuDetails
 	{
-		public string Sku;
 		public string Price;
 	}
 
@@ -51,7 +50,7 @@ namespace OnePF
 			OpenIABEventManager y = Yonetici();
 			if (y == null || !acik) return;
 			Inventory e = new Inventory();
-			for (int i = 0; i < skus.Length; i++) e.urunler[skus[i]] = new SkuDetails { Sku = skus[i], Price = "$" + (0.99m + 2 * i).ToString(System.Globalization.CultureInfo.InvariantCulture) };
+			for (int i = 0; i < skus.Length; i++) e.urunler[skus[i]] = new SkuDetails { Price = "$" + (0.99m + 2 * i).ToString(System.Globalization.CultureInfo.InvariantCulture) };
 			y.QueryInventorySucceeded(e);
 		}
 

@@ -62,6 +62,5 @@ namespace SimpleJSON
 			}
 		}
 
-		public override string ToString() { return var ? eleman.GetRawText() : string.Empty; }
 	}
 }

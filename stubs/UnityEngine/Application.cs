@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+	public enum RuntimePlatform { IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 	public enum SystemLanguage { English = 10, French = 14, German = 15, Spanish = 34, Turkish = 37, Unknown = 42 }
 
 	public class AsyncOperation : YieldInstruction
@@ -91,8 +91,7 @@ namespace UnityEngine
 		public static void SetInt(string k, int v) { Koy(k, v); }
 		public static void SetFloat(string k, float v) { Koy(k, v); }
 		public static void SetString(string k, string v) { Koy(k, v ?? string.Empty); }
-		public static int GetInt(string k) { return GetInt(k, 0); }
-		public static int GetInt(string k, int d) { JsonElement e; return Veri.TryGetValue(k, out e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out d) ? d : d; }
+		public static int GetInt(string k) { JsonElement e; int d; return Veri.TryGetValue(k, out e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out d) ? d : 0; }
 		public static float GetFloat(string k) { return GetFloat(k, 0); }
 		public static float GetFloat(string k, float d) { JsonElement e; return Veri.TryGetValue(k, out e) && e.ValueKind == JsonValueKind.Number ? e.GetSingle() : d; }
 		public static string GetString(string k) { return GetString(k, string.Empty); }
@@ -136,18 +135,17 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			string api = Environment.GetEnvironmentVariable("GAME_API");
-			if (string.IsNullOrEmpty(api)) { is_ = Task.FromResult(string.Empty); error = "No GAME_API"; return; }
+			if (string.IsNullOrEmpty(api)) { is_ = Task.FromResult(string.Empty); return; }
 			Uri u = new Uri(url);
 			is_ = Getir(api.TrimEnd('/') + u.PathAndQuery);
 		}
 		async Task<string> Getir(string adres)
 		{
 			try { return await istemci.GetStringAsync(adres).ConfigureAwait(false); }
-			catch (Exception e) { error = e.Message; return string.Empty; }
+			catch (Exception) { return string.Empty; }
 		}
 		public bool isDone { get { return is_.IsCompleted; } }
 		public string text { get { return is_.IsCompleted ? is_.Result : string.Empty; } }
-		public string error { get; private set; }
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? string.Empty); }
 	}
 }

@@ -7,7 +7,7 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine.Rendering
 {
-	public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+	public enum ShadowCastingMode { Off, On }
 }
 
 namespace UnityEngine.Audio
@@ -52,7 +52,6 @@ namespace UnityEngine
 	}
 
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
 
 	public class MeshFilter : Component
 	{
@@ -146,13 +145,7 @@ namespace UnityEngine
 	{
 		public const int DefaultRaycastLayers = ~(1 << 2);
 
-		public static bool Raycast(Vector3 o, Vector3 d) { RaycastHit h; return Raycast(o, d, out h, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 o, Vector3 d, float uzaklik) { RaycastHit h; return Raycast(o, d, out h, uzaklik, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 o, Vector3 d, float uzaklik, int maske) { RaycastHit h; return Raycast(o, d, out h, uzaklik, maske); }
-		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h) { return Raycast(o, d, out h, float.PositiveInfinity, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float uzaklik) { return Raycast(o, d, out h, uzaklik, DefaultRaycastLayers); }
-		public static bool Raycast(Ray r, out RaycastHit h) { return Raycast(r.origin, r.direction, out h, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray r, out RaycastHit h, float uzaklik) { return Raycast(r.origin, r.direction, out h, uzaklik, DefaultRaycastLayers); }
 		public static bool Raycast(Ray r, out RaycastHit h, float uzaklik, int maske) { return Raycast(r.origin, r.direction, out h, uzaklik, maske); }
 
 		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float uzaklik, int maske)

@@ -6,9 +6,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
-	public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
+	public enum ScaleMode { StretchToFill, ScaleToFit = 2 }
+	public enum ScreenOrientation { LandscapeLeft = 3, AutoRotation = 5 }
+	public enum TouchScreenKeyboardType { Default }
 
 	/// <summary>One thing drawn in the last Repaint pass.</summary>
 	public class GuiDrawing
@@ -16,7 +16,6 @@ namespace UnityEngine
 		public string Texture;
 		public string Text;
 		public Rect Rect;
-		public Color Color;
 	}
 
 	public class GUIContent
@@ -90,7 +89,7 @@ namespace UnityEngine
 			}
 			Vector3 m = matrix.MultiplyPoint3x4(new Vector3(ekran.center.x, ekran.center.y, 0));
 			ekran.x = m.x - ekran.width / 2; ekran.y = m.y - ekran.height / 2;
-			GuiDrawing cizim = new GuiDrawing { Texture = tex, Text = yazi, Rect = ekran, Color = color };
+			GuiDrawing cizim = new GuiDrawing { Texture = tex, Text = yazi, Rect = ekran };
 			if (RenderTexture.active != null) RenderTexture.active.cizimler.Add(cizim);
 			else cizimler.Add(cizim);
 		}

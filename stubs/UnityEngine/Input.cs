@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
-	public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8, Used = 12 }
+	public enum EventType { MouseDown = 0, MouseUp = 1, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8 }
 
 	public struct Touch
 	{
@@ -22,7 +22,7 @@ namespace UnityEngine
 		internal Event(EventType t) { type = t; ekranPoz = Input.GuiPoz(); }
 		internal Event(EventType t, Vector2 poz) { type = t; ekranPoz = poz; }
 		/// <summary>The pointer in the current GUI space: y from the top, less the open groups' offset.</summary>
-		public Vector2 mousePosition { get { return ekranPoz - GUI.GrupKayma(); } set { ekranPoz = value + GUI.GrupKayma(); } }
+		public Vector2 mousePosition { get { return ekranPoz - GUI.GrupKayma(); } }
 	}
 
 	public static class Input
