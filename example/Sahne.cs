@@ -12,6 +12,8 @@ namespace Baslangic
 	{
 		public static readonly string[] Karakterler = { "sofor", "pilot", "kaptan", "tasiyici", "sismanusta", "muhasebeci", "depocu" };
 		public static readonly string[] TasitTurleri = { "kamyon", "gemi", "ucak" };
+		/// <summary>The lines of the road grid around the company: roads along x at each z, along z at each x.</summary>
+		public static readonly float[] YolX = { 26, 28, 30, 31.4f, 33, 34.5f }, YolZ = { 38.5f, 40.5f, 42.5f, 44.5f };
 
 		static GameObject Nesne(string ad, Transform ust, Vector3 poz)
 		{
@@ -241,7 +243,7 @@ namespace Baslangic
 		// junction "asfaltkav" near either end; the junctions of joined pieces lie 0.2 apart.
 		static void YollarKur(Transform yollar, genScr gen)
 		{
-			float[] xler = { 26, 28, 30, 31.4f, 33, 34.5f }, zler = { 38.5f, 40.5f, 42.5f, 44.5f };
+			float[] xler = YolX, zler = YolZ;
 			for (int i = 0; i < xler.Length; i++)
 				for (int j = 0; j < zler.Length; j++)
 				{

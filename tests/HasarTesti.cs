@@ -13,8 +13,8 @@ namespace Testler
 			Oyun oyun = YolaCik(0, 0.05f);
 			tasitScr tasit = oyun.Gen.tasitScrD;
 			Vector3 park = tasit.transform.position;
-			tasit.transform.position = new Vector3(29, 0.01f, 36.5f);   // south of the roads, on grass
-			oyun.Bas(0.75f, 0.6f); oyun.Cek(0.5f, 0.6f);                 // to the west
+			Sur(oyun, new Vector3(29, 0, 36.5f));                         // south of the roads, on grass
+			oyun.Bas(0.75f, 0.6f); oyun.Cek(0.5f, 0.6f);                 // on, full power
 			for (int i = 0; i < 120 && tasit.patladi == 0; i++) oyun.Bekle(0.5f);
 			oyun.Birak();
 			Assert.Equal(101, tasit.patladi);

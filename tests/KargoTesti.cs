@@ -26,7 +26,7 @@ namespace Testler
 			Assert.NotEqual(Vector3.zero, alis);
 			Assert.True(GameObject.Find("Efektler/GirisEfekt") != null);
 
-			TasitiKoy(oyun, alis);
+			Sur(oyun, alis);
 			Assert.Equal("kargo", oyun.Gui.miniPanelIslem);
 			int fiyat = PlayerPrefs.GetInt("gorevkamyon1fiyat");
 			Dokun(oyun, dil.b["en_onayla"]);
@@ -44,7 +44,7 @@ namespace Testler
 			Dokun(oyun, "kamyon1");
 			Dokun(oyun, dil.b["en_tamam"]);
 
-			TasitiKoy(oyun, teslim);
+			Sur(oyun, teslim);
 			oyun.Bekle(10);                              // the carrier minibus comes
 			Assert.Equal(1, PlayerPrefs.GetInt("gorevkamyon1bekle"));
 			Assert.NotEqual(string.Empty, PlayerPrefs.GetString("gorevkamyon1tasimazaman"));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Baslangic;
 using UnityEngine;
 using Xunit;
@@ -32,11 +33,11 @@ namespace Testler
 			Assert.True(oyun.Gen.tasitScrD.tasitGuc > 0);
 			oyun.Cek(0.9f, 0.6f); oyun.Cek(0.6f, 0.6f); oyun.Birak();
 
-			TasitiKoy(oyun, new Vector3(27.874f, 0, 42.574f)); Adim(9);      // the pickup zone
+			Sur(oyun, new Vector3(27.874f, 0, 42.574f)); Adim(9);      // the pickup zone
 			oyun.Dokun(0.5f, 0.74f); oyun.Bekle(7);    // confirm: the forklift loads the cargo
 			Adim(11);
 			oyun.Dokun(0.5f, 0.9f); Adim(12);
-			TasitiKoy(oyun, new Vector3(29.5f, 0, 44.45f)); Adim(14);        // the destination
+			Sur(oyun, new Vector3(29.5f, 0, 44.45f)); Adim(14);        // the destination
 
 			// The unloading wait runs on the clock: let it pass.
 			PlayerPrefs.SetString("gorevkamyon1bitirzaman", DateTime.Now.AddHours(-1).ToString());
@@ -47,6 +48,9 @@ namespace Testler
 			oyun.Dokun(0.58f, 0.84f); oyun.Bekle(8); Adim(19);   // get the profit
 			Assert.Equal(10, oyun.Gui.para);
 			Assert.Equal(100, oyun.Gui.seviyeOran);
+			// DONE, once the walking depocu's icon is not over it.
+			Vector2 tamam = new Vector2(0.5f * Screen.width, 0.61f * Screen.height);
+			for (int i = 0; i < 300 && GUI.Drawings.Any(d => d.Texture != null && d.Texture.StartsWith("karakter_") && d.Rect.Contains(tamam)); i++) oyun.Kare();
 			oyun.Dokun(0.5f, 0.61f); Adim(20);
 
 			// Step 20: back at the truck's spot it asks for a drag on the ground, then a zoom with two fingers.

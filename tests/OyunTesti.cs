@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -36,7 +37,7 @@ namespace Testler
 		{
 			PlayerPrefs.SetInt("ogretici", 100);
 			if (PlayerPrefs.GetInt("tasitalinankamyon") == 0) PlayerPrefs.SetInt("tasitalinankamyon", 1);
-			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 1);
+			if (!PlayerPrefs.HasKey("tamirderecederecekamyon1")) PlayerPrefs.SetFloat("tamirderecederecekamyon1", 1);
 			PlayerPrefs.SetInt("para", para);
 			PlayerPrefs.SetInt("anahtar", anahtar);
 			PlayerPrefs.SetInt("muzikses", 1);
@@ -49,8 +50,8 @@ namespace Testler
 		protected Oyun YolaCik(int ayarjoistik, float derece = 1, int para = 0)
 		{
 			PlayerPrefs.SetInt("ayarjoistik", ayarjoistik);
-			Oyun oyun = OgreticiBitmisBaslat(para);
 			PlayerPrefs.SetFloat("tamirderecederecekamyon1", derece);
+			Oyun oyun = OgreticiBitmisBaslat(para);
 			KargoyaCik(oyun);
 			oyun.Dokun(0.5f, 0.3f);   // the first tap after the map starts the engine
 			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
@@ -73,12 +74,59 @@ namespace Testler
 			return new Vector3(PlayerPrefs.GetFloat("gorev" + tasit + alan + "x"), 0, PlayerPrefs.GetFloat("gorev" + tasit + alan + "z"));
 		}
 
-		/// <summary>The driven vehicle placed at a point, stopped, as driving there would leave it.</summary>
-		protected static void TasitiKoy(Oyun oyun, Vector3 yer)
+		/// <summary>
+		/// Drives the vehicle to a point with the drag joystick, as a player steers: onto the nearest
+		/// road, along the roads and straight on to the point. It ends there, or where the game stops
+		/// the truck or opens a panel; then it lets 3 seconds pass.
+		/// </summary>
+		protected static void Sur(Oyun oyun, Vector3 hedef)
 		{
-			oyun.Gen.tasitObj.position = new Vector3(yer.x, 0.01f, yer.z);
-			oyun.Gen.tasitScrD.tasitGuc = 0;
+			genScr gen = oyun.Gen;
+			tasitScr tasit = gen.tasitScrD;
+			List<Vector3> rota = Rota(tasit.transform.position, hedef);
+			oyun.Bas(0.5f, 0.6f);
+			for (int k = 1, kare = 0; kare < 9000 && tasit.hareketDurum == "oyunda" && !oyun.Gui.panelEkranOnay; kare++)
+			{
+				Vector3 p = new Vector3(tasit.transform.position.x, 0, tasit.transform.position.z), a = rota[k - 1], yon = (rota[k] - a).normalized;
+				bool son = k == rota.Count - 1;
+				float gidilen = Vector3.Dot(p - a, yon), kalan = son ? Vector3.Distance(p, rota[k]) : Vector3.Distance(a, rota[k]) - gidilen;
+				if (kalan < 0.15f) { if (son) break; k++; continue; }
+				// Steer at a point 0.4 ahead on the way, carefully: under 0.2 power a bump does no
+				// harm (tasitScr.arizaYap), and on grass the truck gets 0.3 of the push.
+				Vector3 bak = son && yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + 0.4f);
+				float aci = Mathf.Clamp(((Quaternion.LookRotation(bak - p).eulerAngles.y - gen.transform.eulerAngles.y) % 360 + 540) % 360 - 180, -80, 80) * Mathf.Deg2Rad;
+				bool yolda = Vector3.Distance(p, YolaIn(p)) < 0.15f;
+				// The drag joystick reaches 0.2 of the screen's height (guiScr.tmDeltaSinir).
+				float itis = (yolda ? 0.19f : 0.6f) * 0.2f * Screen.height;
+				oyun.Cek(0.5f + itis * Mathf.Sin(aci) / Screen.width, 0.6f - itis * Mathf.Cos(aci) / Screen.height);
+			}
+			oyun.Birak();
 			oyun.Bekle(3);
+		}
+
+		// The way: onto the nearest road, to its junction toward the point, along the grid to the
+		// point's road, and off it to the point.
+		static List<Vector3> Rota(Vector3 bas, Vector3 hedef)
+		{
+			bas.y = hedef.y = 0;
+			Vector3 b1 = YolaIn(bas), h1 = YolaIn(hedef), k1 = Kavsak(b1, h1), k2 = Kavsak(h1, k1);
+			return new List<Vector3> { bas, b1, k1, new Vector3(k2.x, 0, k1.z), k2, h1, hedef };
+		}
+
+		static float EnYakin(float[] l, float v) { return l.OrderBy(a => Math.Abs(a - v)).First(); }
+
+		static Vector3 YolaIn(Vector3 p)
+		{
+			Vector3 a = new Vector3(Mathf.Clamp(p.x, Sahne.YolX[0], Sahne.YolX.Last()), 0, EnYakin(Sahne.YolZ, p.z));
+			Vector3 b = new Vector3(EnYakin(Sahne.YolX, p.x), 0, Mathf.Clamp(p.z, Sahne.YolZ[0], Sahne.YolZ.Last()));
+			return Vector3.Distance(a, p) < Vector3.Distance(b, p) ? a : b;
+		}
+
+		// The junction on the road through y that leads best toward h.
+		static Vector3 Kavsak(Vector3 y, Vector3 h)
+		{
+			if (Sahne.YolZ.Contains(y.z)) return new Vector3(Sahne.YolX.OrderBy(x => Math.Abs(y.x - x) + Math.Abs(x - h.x)).ThenBy(x => Math.Abs(y.x - x)).First(), 0, y.z);
+			return new Vector3(y.x, 0, Sahne.YolZ.OrderBy(z => Math.Abs(y.z - z) + Math.Abs(z - h.z)).ThenBy(z => Math.Abs(y.z - z)).First());
 		}
 
 		/// <summary>How many of the goods the warehouse holds.</summary>

@@ -24,10 +24,11 @@ namespace Testler
 			Dokun(oyun, dil.b["en_geri"]);
 
 			KargoyaCik(oyun, "kamyon2");
-			TasitiKoy(oyun, GorevYeri("kamyon2", "poz"));
+			Sur(oyun, GorevYeri("kamyon2", "poz"));
 			Dokun(oyun, dil.b["en_onayla"]);
-			oyun.Bekle(8);
-			TasitiKoy(oyun, GorevYeri("kamyon2", "bitirpoz"));
+			oyun.Bekle(8);                                          // loaded, the map shows the way
+			Dokun(oyun, dil.b["en_tamam"]);
+			Sur(oyun, GorevYeri("kamyon2", "bitirpoz"));
 			oyun.Bekle(10);
 			PlayerPrefs.SetString("gorevkamyon2tasimazaman", DateTime.Now.AddHours(-1).ToString());   // the unloading's time passes
 			oyun.Bekle(1);

@@ -24,9 +24,7 @@ namespace Testler
 			oyun.Bekle(2);
 
 			// Back on the blue park zone, the truck parks and the company view returns.
-			tasit.position = park + new Vector3(0.05f, 0.01f, 0);
-			oyun.Gen.tasitScrD.tasitGuc = 0;
-			oyun.Bekle(1);
+			Sur(oyun, park);
 			Assert.True(oyun.Gen.tasitObj == null);
 			Assert.Equal("dur", GameObject.Find("Tasitlar/kamyon1Gen").GetComponent<tasitScr>().hareketDurum);
 			Assert.False(oyun.Gui.ticaretOyunu);
@@ -58,21 +56,18 @@ namespace Testler
 		}
 
 		[Theory]
-		[InlineData(0.2f, 100, true, 100)]   // in the border band: the warning only
-		[InlineData(3f, 100, false, 95)]     // past it: sent back and fined 5
-		[InlineData(3f, 5, false, 5)]        // no fine while money is not above 5
+		[InlineData(0.7f, 100, true, 100)]   // in the border band: the warning only
+		[InlineData(2f, 100, false, 95)]     // past it: sent back and fined 5
+		[InlineData(2f, 5, false, 5)]        // no fine while money is not above 5
 		public void BolgeSiniriUyarirGecinceGeriGonderir(float disari, int para, bool uyari, int kalanPara)
 		{
 			Oyun oyun = YolaCik(0, para: para);
 			Transform tasit = oyun.Gen.tasitObj;
-			Vector3 once = tasit.position;
-			oyun.Bekle(1);
-			tasit.position = new Vector3(4 - disari, 0.01f, 40);   // region 1 ends at x 4
-			oyun.Bekle(1);
+			Sur(oyun, new Vector3(37 + disari, 0, 38));   // region 1 ends at x 37, south of the water
 			Assert.Equal(uyari, oyun.Gui.sinirEkranOnay);
 			oyun.Bekle(4);
 			Assert.Equal(uyari ? string.Empty : "sinirceza", oyun.Gui.miniPanelIslem);
-			if (!uyari) Assert.True(Vector3.Distance(once, tasit.position) < 0.1f, tasit.position.ToString());
+			if (!uyari) Assert.True(tasit.position.x < 37.5f, "back at its last place inside: " + tasit.position);
 			Assert.Equal(kalanPara, oyun.Gui.para);
 		}
 	}

@@ -13,8 +13,8 @@ namespace Testler
 		public void UstaTekmeVeParcaylaTamirEder()
 		{
 			PlayerPrefs.SetString("depoObjeler0", "tamirkamyon1");
-			Oyun oyun = OgreticiBitmisBaslat();
 			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 0);   // as a wreck leaves it
+			Oyun oyun = OgreticiBitmisBaslat();
 			Dokun(oyun, "karakter_sismanusta");
 
 			Dokun(oyun, "ana_tekme");                             // the free kick, kamyon1 only

@@ -21,7 +21,7 @@ namespace Testler
 			Assert.True(oyun.Gui.ticaretOyunu);
 			Dokun(oyun, dil.b["en_tamam"]);
 			Vector3 park = oyun.Gen.tasitObj.position;
-			TasitiKoy(oyun, guiScr.ticaretObjeler["odun"][0]);
+			Sur(oyun, guiScr.ticaretObjeler["odun"][0]);
 			Assert.Equal("ticaretobje", oyun.Gui.miniPanelIslem);
 			for (int i = 0; i < adet; i++) Dokun(oyun, "but_yesil_arti");
 			Dokun(oyun, dil.b["en_onayla"]);
@@ -29,7 +29,7 @@ namespace Testler
 			Assert.Equal(100 - adet * 10, oyun.Gui.para);                // half the price of 20
 			Assert.Equal(adet, TasittaKac("odun"));
 			Assert.Equal(Enumerable.Repeat("odun(Clone)", adet), oyun.Gen.tasitObj.Find("anaBody/ticaret").Cast<Transform>().Select(t => t.name));
-			TasitiKoy(oyun, park);
+			Sur(oyun, park);
 			Assert.True(oyun.Gen.tasitObj == null);
 			Assert.True(Ekranda(dil.b["en_depola"]));
 			return oyun;

@@ -39,8 +39,7 @@ namespace Testler
 
 			// Cars more than 10 from the driven vehicle remove themselves; nearer ones stay.
 			KargoyaCik(oyun);
-			oyun.Gen.tasitObj.position = new Vector3(22, 0.01f, 41.5f);   // west of the roads
-			oyun.Bekle(2);
+			Sur(oyun, new Vector3(24, 0, 40.5f));   // west of the roads
 			Assert.NotEmpty(Arabalar());
 			Assert.DoesNotContain(Arabalar(), a => Vector3.Distance(a.transform.position, oyun.Gen.tasitObj.position) > 10);
 			Assert.Equal(Arabalar().Length, oyun.Gen.otomobilSay);
