@@ -243,13 +243,12 @@ namespace Baslangic
 		// junction "asfaltkav" near either end; the junctions of joined pieces lie 0.2 apart.
 		static void YollarKur(Transform yollar, genScr gen)
 		{
-			float[] xler = YolX, zler = YolZ;
-			for (int i = 0; i < xler.Length; i++)
-				for (int j = 0; j < zler.Length; j++)
+			for (int i = 0; i < YolX.Length; i++)
+				for (int j = 0; j < YolZ.Length; j++)
 				{
-					Vector3 a = new Vector3(xler[i], 0, zler[j]);
-					if (i + 1 < xler.Length) YolParcasi(yollar, a, new Vector3(xler[i + 1], 0, zler[j]));
-					if (j + 1 < zler.Length) YolParcasi(yollar, a, new Vector3(xler[i], 0, zler[j + 1]));
+					Vector3 a = new Vector3(YolX[i], 0, YolZ[j]);
+					if (i + 1 < YolX.Length) YolParcasi(yollar, a, new Vector3(YolX[i + 1], 0, YolZ[j]));
+					if (j + 1 < YolZ.Length) YolParcasi(yollar, a, new Vector3(YolX[i], 0, YolZ[j + 1]));
 				}
 			// The company's junctions: the piece on x 31.4 whose lanes pass the company parking's
 			// entrance (31.472, 41.513), where otomobilScr asks genScr for a spot.

@@ -56,7 +56,7 @@ namespace Testler
 			oyun.Tus(KeyCode.E);
 			float yon = oyun.Gen.transform.eulerAngles.y;
 			oyun.Bas(0.7f, 0.5f); oyun.Cek(0.6f, 0.3f); oyun.Cek(0.5f, 0.25f); oyun.Birak();
-			float fark = ((oyun.Gen.transform.eulerAngles.y - yon) % 360 + 540) % 360 - 180;
+			float fark = AciFarki(yon, oyun.Gen.transform.eulerAngles.y);
 			Assert.True(Mathf.Abs(fark) > 20, fark.ToString());
 			oyun.Bas(0.5f, 0.25f); oyun.Cek(0.5f, 0.05f); oyun.Birak();
 			Assert.True(kamera.localPosition.z >= -4.5f && kamera.localPosition.z <= -1f, kamera.localPosition.ToString());

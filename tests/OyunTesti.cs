@@ -93,8 +93,8 @@ namespace Testler
 				if (kalan < 0.15f) { if (son) break; k++; continue; }
 				// Steer at a point 0.4 ahead on the way, carefully: under 0.2 power a bump does no
 				// harm (tasitScr.arizaYap), and on grass the truck gets 0.3 of the push.
-				Vector3 bak = son && yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + 0.4f);
-				float aci = Mathf.Clamp(((Quaternion.LookRotation(bak - p).eulerAngles.y - gen.transform.eulerAngles.y) % 360 + 540) % 360 - 180, -80, 80) * Mathf.Deg2Rad;
+				Vector3 bak = yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + 0.4f);
+				float aci = Mathf.Clamp(AciFarki(gen.transform.eulerAngles.y, Quaternion.LookRotation(bak - p).eulerAngles.y), -80, 80) * Mathf.Deg2Rad;
 				bool yolda = Vector3.Distance(p, YolaIn(p)) < 0.15f;
 				// The drag joystick reaches 0.2 of the screen's height (guiScr.tmDeltaSinir).
 				float itis = (yolda ? 0.19f : 0.6f) * 0.2f * Screen.height;
@@ -103,6 +103,9 @@ namespace Testler
 			oyun.Birak();
 			oyun.Bekle(3);
 		}
+
+		/// <summary>The turn from one heading to another, in degrees from -180 to 180.</summary>
+		protected static float AciFarki(float once, float sonra) { return ((sonra - once) % 360 + 540) % 360 - 180; }
 
 		// The way: onto the nearest road, to its junction toward the point, along the grid to the
 		// point's road, and off it to the point.

@@ -1,7 +1,7 @@
 // Stand-in for the game's web server (game-api.example). It answers the four calls guiScr.3.cs
 // makes, in the JSON the code reads: the version check (a notice of the type given at the start,
-// none by default; an empty type lifts a stored forced-update notice), promo codes (each usable once), the support message (printed) and the
-// special-permission check, which always refuses.
+// none by default; an empty type lifts a stored forced-update notice), promo codes (each usable
+// once), the support message (printed) and the special-permission check, which always refuses.
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -61,6 +61,5 @@ namespace SimpleJSON
 				return double.TryParse(Value, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (int)d : 0;
 			}
 		}
-
 	}
 }
