@@ -170,20 +170,25 @@ namespace Baslangic
 			Ekle<MeshRenderer>(zemin);
 			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
 			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
-			// Blue 0 is land and 1 sea (genScr.denizKontrol): a bay north of the company's ports,
-			// a channel from it to the ships' parking east of the company, and water at every
-			// goods point that ships trade at.
+			// Blue 0 is land and 1 deep sea (genScr.denizKontrol): a bay north of the company's
+			// ports, a channel from it to the ships' parking east of the company, and water at
+			// every goods point that ships trade at. Each water is first drawn three pixels wider
+			// as shallows (0.1), where a ship runs aground.
 			Color[] harita = new Color[1024 * 1024];
 			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, 0, 1);
-			for (int y = 471; y < 1024; y++) for (int x = 297; x <= 379; x++) harita[y * 1024 + x].b = 1;
-			for (int y = 397; y < 1024; y++) for (int x = 356; x <= 381; x++) harita[y * 1024 + x].b = 1;
-			foreach (Vector3[] yerler in guiScr.ticaretObjeler.Values)
+			for (int kenar = 3; kenar >= 0; kenar -= 3)
 			{
-				if (yerler[1] == Vector3.zero) continue;
-				int cx = (int)(yerler[1].x * 10.24f), cy = (int)(yerler[1].z * 10.24f), r = 12;
-				for (int y = Mathf.Max(0, cy - r); y <= Mathf.Min(1023, cy + r); y++)
-					for (int x = Mathf.Max(0, cx - r); x <= Mathf.Min(1023, cx + r); x++)
-						if ((x - cx) * (x - cx) + (y - cy) * (y - cy) < r * r) harita[y * 1024 + x].b = 1;
+				float su = kenar > 0 ? 0.1f : 1;
+				for (int y = 471 - kenar; y < 1024; y++) for (int x = 297 - kenar; x <= 379 + kenar; x++) harita[y * 1024 + x].b = su;
+				for (int y = 397 - kenar; y < 1024; y++) for (int x = 356 - kenar; x <= 381 + kenar; x++) harita[y * 1024 + x].b = su;
+				foreach (Vector3[] yerler in guiScr.ticaretObjeler.Values)
+				{
+					if (yerler[1] == Vector3.zero) continue;
+					int cx = (int)(yerler[1].x * 10.24f), cy = (int)(yerler[1].z * 10.24f), r = 12 + kenar;
+					for (int y = Mathf.Max(0, cy - r); y <= Mathf.Min(1023, cy + r); y++)
+						for (int x = Mathf.Max(0, cx - r); x <= Mathf.Min(1023, cx + r); x++)
+							if ((x - cx) * (x - cx) + (y - cy) * (y - cy) < r * r) harita[y * 1024 + x].b = su;
+				}
 			}
 			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
 			denizHarita.SetPixels(harita);
@@ -227,14 +232,15 @@ namespace Baslangic
 					giris.SetActive(false);
 				}
 			// Buildings where jobs pick up and deliver: depots by the roads, ports ("li...") on the
-			// coast and airports ("ha..."). gorevYerBul never picks the last child.
+			// bay's shore, turned so that a ship's point (-1, 0, 0) lies in the water and a truck's
+			// (0.5, 0, 0) on land, and airports ("ha..."). gorevYerBul never picks the last child.
 			Transform binalar = Nesne("Binalar", haritaGen).transform;
 			Vector3[] depolar = { new Vector3(26.6f, 0, 39), new Vector3(33.4f, 0, 39), new Vector3(27, 0, 44), new Vector3(33, 0, 42) };
 			for (int i = 0; i < depolar.Length; i++) Nesne("depo" + (i + 1), binalar, depolar[i]);
-			Nesne("liman1", binalar, new Vector3(27, 0, 45.6f));
-			Nesne("liman2", binalar, new Vector3(33, 0, 45.6f));
+			Nesne("liman1", binalar, new Vector3(30, 0, 45.6f)).transform.eulerAngles = new Vector3(0, 90, 0);
+			Nesne("liman2", binalar, new Vector3(33, 0, 45.6f)).transform.eulerAngles = new Vector3(0, 90, 0);
 			Nesne("havaalani1", binalar, new Vector3(25.5f, 0, 41.5f));
-			Nesne("havaalani2", binalar, new Vector3(34.5f, 0, 40));
+			Nesne("havaalani2", binalar, new Vector3(34.5f, 0, 38));
 			Nesne("bina", binalar, new Vector3(30, 0, 37.8f));
 			YollarKur(Nesne("Yollar", haritaGen).transform, gen);
 		}

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Baslangic;
 using UnityEngine;
 using Xunit;
@@ -28,6 +29,25 @@ namespace Testler
 			Assert.Equal("dur", tasit.hareketDurum);
 			Assert.True(Vector2.Distance(new Vector2(park.x, park.z), new Vector2(tasit.transform.position.x, tasit.transform.position.z)) < 0.01f);
 			Assert.Equal(0, tasit.patladi);
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		/// <summary>A ship steered out of the channel runs aground in the shallows, explodes and is back at the company.</summary>
+		[Fact]
+		public void GemiSiglikdaKarayaOturur()
+		{
+			Oyun oyun = GemiyleYolaCik();
+			tasitScr tasit = oyun.Gen.tasitScrD;
+			Vector3 park = tasit.transform.position;
+			Sur(oyun, new List<Vector3> { new Vector3(34.3f, 0, 39.6f) });   // west, onto the shore
+			for (int i = 0; i < 40 && tasit.patladi == 0; i++) oyun.Bekle(0.25f);
+			Assert.Equal(101, tasit.patladi);
+			Assert.True(GameObject.Find("patlama(Clone)") != null, "the explosion");
+			Assert.Equal(0f, PlayerPrefs.GetFloat("gorevgemi1fiyatkabul"));
+
+			oyun.Bekle(8);
+			Assert.True(oyun.Gen.tasitObj == null, oyun.Durum());
+			Assert.True(Vector2.Distance(new Vector2(park.x, park.z), new Vector2(tasit.transform.position.x, tasit.transform.position.z)) < 0.01f);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 	}

@@ -46,6 +46,22 @@ namespace Testler
 			return Baslat();
 		}
 
+		/// <summary>After the tutorial with a ship: the captain's first ship takes a cargo job and starts.</summary>
+		protected Oyun GemiyleYolaCik()
+		{
+			PlayerPrefs.SetInt("tasitalinangemi", 1);
+			PlayerPrefs.SetFloat("tamirderecederecegemi1", 1);
+			Oyun oyun = OgreticiBitmisBaslat();
+			Dokun(oyun, "karakter_kaptan");
+			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();   // a pan brings the ships in
+			Dokun(oyun, "gemi1");
+			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
+			oyun.Dokun(0.5f, 0.3f);
+			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
+			return oyun;
+		}
+
 		/// <summary>After the tutorial: the first truck takes a cargo job and starts on the road.</summary>
 		protected Oyun YolaCik(int ayarjoistik, float derece = 1, int para = 0)
 		{
@@ -79,11 +95,14 @@ namespace Testler
 		/// road, along the roads and straight on to the point. It ends there, or where the game stops
 		/// the truck or opens a panel; then it lets 3 seconds pass.
 		/// </summary>
-		protected static void Sur(Oyun oyun, Vector3 hedef)
+		protected static void Sur(Oyun oyun, Vector3 hedef) { Sur(oyun, Rota(oyun.Gen.tasitScrD.transform.position, hedef)); }
+
+		/// <summary>The same along given points, from where the vehicle stands.</summary>
+		protected static void Sur(Oyun oyun, List<Vector3> rota)
 		{
 			genScr gen = oyun.Gen;
 			tasitScr tasit = gen.tasitScrD;
-			List<Vector3> rota = Rota(tasit.transform.position, hedef);
+			rota.Insert(0, new Vector3(tasit.transform.position.x, 0, tasit.transform.position.z));
 			oyun.Bas(0.5f, 0.6f);
 			for (int k = 1, kare = 0; kare < 9000 && tasit.hareketDurum == "oyunda" && !oyun.Gui.panelEkranOnay; kare++)
 			{
@@ -95,7 +114,8 @@ namespace Testler
 				// harm (tasitScr.arizaYap), and on grass the truck gets 0.3 of the push.
 				Vector3 bak = yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + 0.4f);
 				float aci = Mathf.Clamp(AciFarki(gen.transform.eulerAngles.y, Quaternion.LookRotation(bak - p).eulerAngles.y), -80, 80) * Mathf.Deg2Rad;
-				bool yolda = Vector3.Distance(p, YolaIn(p)) < 0.15f;
+				Vector3 yoldan = p - YolaIn(p);
+				bool yolda = Mathf.Max(Mathf.Abs(yoldan.x), Mathf.Abs(yoldan.z)) < 0.15f;   // on the pavement, square at the corners
 				// The drag joystick reaches 0.2 of the screen's height (guiScr.tmDeltaSinir).
 				float itis = (yolda ? 0.19f : 0.6f) * 0.2f * Screen.height;
 				oyun.Cek(0.5f + itis * Mathf.Sin(aci) / Screen.width, 0.6f - itis * Mathf.Cos(aci) / Screen.height);
@@ -113,7 +133,7 @@ namespace Testler
 		{
 			bas.y = hedef.y = 0;
 			Vector3 b1 = YolaIn(bas), h1 = YolaIn(hedef), k1 = Kavsak(b1, h1), k2 = Kavsak(h1, k1);
-			return new List<Vector3> { bas, b1, k1, new Vector3(k2.x, 0, k1.z), k2, h1, hedef };
+			return new List<Vector3> { b1, k1, new Vector3(k2.x, 0, k1.z), k2, h1, hedef };
 		}
 
 		static float EnYakin(float[] l, float v) { return l.OrderBy(a => Math.Abs(a - v)).First(); }
