@@ -41,7 +41,7 @@ public class satinalScr : MonoBehaviour {
 	void urunlerGeldi (Inventory envanter) {
 		for(int i = 0 ; i < urunler.Length ; i++){
 			SkuDetails urun = envanter.GetSkuDetails(urunler[i]);
-			if(urun != null) guiScrD.anahtarfiyat[i] = urun.Price;
+			guiScrD.anahtarfiyat[i] = urun.Price;
 		}
 		satinalAyarlandi = true;
 	}
@@ -56,6 +56,6 @@ public class satinalScr : MonoBehaviour {
 
 	void tuketildi (Purchase satis) {
 		int paket = System.Array.IndexOf(urunler, satis.Sku);
-		if(paket >= 0) guiScrD.StartCoroutine(guiScrD.anahtarIslem(anahtarAdet[paket], Vector2.zero));
+		guiScrD.StartCoroutine(guiScrD.anahtarIslem(anahtarAdet[paket], Vector2.zero));
 	}
 }

@@ -17,7 +17,7 @@ namespace Testler
 			Oyun oyun = OgreticiBitmisBaslat(100, 20);
 			dilScr dil = oyun.Gui.GetComponent<dilScr>();
 			Assert.True(Ekranda("100 20"), "the money and key bar");
-			Assert.True(Ekranda("2"), "the level bar");
+			Assert.Contains(GUI.Drawings, d => d.Texture == "2" && d.Rect.xMax < Screen.width / 2f);   // the level bar, drawn with its text
 
 			// 20 keys and 40 money are not whole numbers of thirds: three icons fly, the rest is added at once.
 			Assert.Equal("seviyeatladi", oyun.Gui.miniPanelIslem);

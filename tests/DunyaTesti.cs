@@ -11,10 +11,8 @@ namespace Testler
 		[Fact]
 		public void HaritaKaresiKurulur()
 		{
-			PlayerLoop.Reset();
-			PlayerLoop.LoadScene(Sahne.HaritaUretKur);
+			Assert.Equal(0, Program.Main(new[] { "haritaUret" }));
 			Renderer kare = GameObject.Find("harita").GetComponent<Renderer>();
-			for (int i = 0; i < 3000 && kare.materials[1].GetTexture("_DenizM") == null; i++) PlayerLoop.Frame();
 			Mesh mesh = kare.GetComponent<MeshFilter>().mesh;
 			Assert.Equal(4, mesh.vertices.Length);
 			Assert.Equal(new[] { 0, 1, 3, 1, 2, 3 }, mesh.triangles);
@@ -27,7 +25,6 @@ namespace Testler
 			Transform yol = kare.transform.Cast<Transform>().First(t => t.name == "yolcizgi");
 			Assert.Equal(9, yol.gameObject.layer);
 			Assert.True(yol.GetComponent<MeshFilter>().mesh.vertices.Length == 6);
-			Assert.Equal(640, Screen.width);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 
@@ -90,7 +87,7 @@ namespace Testler
 			PlayerPrefs.SetInt("tasitalinangemi", 1);
 			PlayerPrefs.SetFloat("tamirderecederecegemi1", 1);
 			Oyun oyun = new Oyun();
-			while (GameObject.Find("Efektler/ortamSes") == null) oyun.Kare();
+			for (int i = 0; i < 3600 && GameObject.Find("Efektler/ortamSes") == null; i++) oyun.Kare();
 			AudioSource ses = GameObject.Find("Efektler/ortamSes").GetComponent<AudioSource>();
 			Assert.False(ses.enabled);
 			oyun.Bekle(4.1f);

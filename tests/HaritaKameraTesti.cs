@@ -52,16 +52,24 @@ namespace Testler
 			Assert.True(p.x <= 36.01f && p.x >= 29 && p.z <= 43.01f && p.z >= 37, p.ToString());
 			Assert.True(p.x > 33, "the drag moved the rig: " + p);
 
-			// Two fingers: turning one around the other turns the rig; spreading them zooms in.
+			// Two fingers: turning one around the other turns the rig; spreading them moves the
+			// camera in and pinching moves it out, and released it eases back within -4..-1.5.
 			oyun.Tus(KeyCode.E);
 			float yon = oyun.Gen.transform.eulerAngles.y;
 			oyun.Bas(0.7f, 0.5f); oyun.Cek(0.6f, 0.3f); oyun.Cek(0.5f, 0.25f); oyun.Birak();
 			float fark = AciFarki(yon, oyun.Gen.transform.eulerAngles.y);
 			Assert.True(Mathf.Abs(fark) > 20, fark.ToString());
-			oyun.Bas(0.5f, 0.25f); oyun.Cek(0.5f, 0.05f); oyun.Birak();
-			Assert.True(kamera.localPosition.z >= -4.5f && kamera.localPosition.z <= -1f, kamera.localPosition.ToString());
+			float z = kamera.localPosition.z;
+			oyun.Bas(0.5f, 0.25f); oyun.Cek(0.7f, 0.05f);
+			Assert.True(kamera.localPosition.z > z + 2, z + " " + kamera.localPosition);   // in, past the near limit
+			oyun.Birak();
 			oyun.Bekle(2);
-			Assert.True(kamera.localPosition.z >= -4.01f && kamera.localPosition.z <= -1.49f, kamera.localPosition.ToString());
+			Assert.InRange(kamera.localPosition.z, -1.51f, -1.49f);
+			oyun.Bas(0.7f, 0.05f); oyun.Cek(0.4f, 0.45f);
+			Assert.True(kamera.localPosition.z < -4.2f, kamera.localPosition.ToString());   // out, past the far limit
+			oyun.Birak();
+			oyun.Bekle(2);
+			Assert.InRange(kamera.localPosition.z, -4.01f, -3.99f);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 	}

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Baslangic;
 using UnityEngine;
 using Xunit;
@@ -8,6 +9,14 @@ namespace Testler
 	/// <summary>The company screens by taps: characters (J3), buying vehicles (J4), regions (J5) and minibuses (J6).</summary>
 	public class SirketTesti : OyunTesti
 	{
+		// A character's own hints: its named texts, and for the three vehicle characters the
+		// vehicle texts but another's purchase hint.
+		static bool KendiMetni(string ad, string anahtar)
+		{
+			if (anahtar.StartsWith("en_" + ad + "_") || anahtar == "en_tasit_satin_al_" + ad) return true;
+			return (ad == "sofor" || ad == "pilot" || ad == "kaptan") && anahtar.StartsWith("en_tasit_") && !anahtar.StartsWith("en_tasit_satin_al_");
+		}
+
 		[Fact]
 		public void KarakterlerIpucuylaAcilirGeriIleKapanir()
 		{
@@ -17,7 +26,7 @@ namespace Testler
 			{
 				Dokun(oyun, "karakter_" + ad);
 				Assert.Equal(ad, oyun.Gui.panelIslem);
-				Assert.Contains(GUI.Drawings, c => c.Text != null && c.Text.Length > 10 && dil.k.Any(k => k.Key.StartsWith("en_") && c.Text.StartsWith(k.Value.Split('{')[0])));
+				Assert.Contains(GUI.Drawings, c => c.Text != null && dil.k.Any(k => KendiMetni(ad, k.Key) && Regex.IsMatch(c.Text, "^" + Regex.Escape(k.Value).Replace(@"\{0}", ".+") + "$")));
 				Dokun(oyun, dil.b["en_geri"]);
 				Assert.Equal(string.Empty, oyun.Gui.panelIslem);
 			}

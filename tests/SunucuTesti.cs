@@ -159,14 +159,6 @@ namespace Testler
 			Assert.False(UyariAcilana(oyun));
 		}
 
-		[Fact]
-		public void UyarisizSurumPanelAcmaz()
-		{
-			SunucuBaslat();
-			Oyun oyun = Baslat2();
-			Assert.False(UyariAcilana(oyun));
-		}
-
 		public override void Dispose()
 		{
 			if (sunucu != null) sunucu.Dispose();

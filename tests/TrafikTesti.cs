@@ -31,10 +31,10 @@ namespace Testler
 
 			// A car blocked ahead (another car, a red light) stops and stays until it may go on.
 			otomobilScr duran = null;
-			for (int i = 0; i < 300 && duran == null; i++) { PlayerLoop.Frame(); duran = Arabalar().FirstOrDefault(a => !a.onserbest && !a.geciciOnserbest && a.onserbestBekle > 0.5f); }
+			for (int i = 0; i < 300 && duran == null; i++) { oyun.Kare(); duran = Arabalar().FirstOrDefault(a => !a.onserbest && !a.geciciOnserbest && a.onserbestBekle > 0.5f); }
 			Assert.True(duran != null, "a car stopped behind something");
 			Vector3 durdu = duran.transform.position;
-			for (int i = 0; i < 10; i++) PlayerLoop.Frame();
+			for (int i = 0; i < 10; i++) oyun.Kare();
 			Assert.True(Vector3.Distance(durdu, duran.transform.position) < 0.001f);
 
 			// Cars more than 10 from the driven vehicle remove themselves; nearer ones stay.
@@ -49,17 +49,17 @@ namespace Testler
 		[Fact]
 		public void TrafikIsigiBesSaniyedeDonerSariBirBucukSaniye()
 		{
-			OgreticiBitmisBaslat();
+			Oyun oyun = OgreticiBitmisBaslat();
 			trafikisikScr isik = Object.FindObjectOfType<trafikisikScr>();
 			Transform[] lambalar = isik.trafikisiklar1.Concat(isik.trafikisiklar2).ToArray();
 			System.Func<Transform, string, bool> yanik = (t, lamba) => t.Find(lamba).gameObject.activeSelf;
 			System.Func<bool> sariVar = () => lambalar.Any(t => yanik(t, "isiksari"));
 
 			int kare = 0;
-			while (!sariVar() && kare++ < 400) PlayerLoop.Frame();      // a switch begins
-			for (int i = 0; i < 30; i++) PlayerLoop.Frame();
+			while (!sariVar() && kare++ < 400) oyun.Kare();      // a switch begins
+			for (int i = 0; i < 30; i++) oyun.Kare();
 			Assert.True(sariVar(), "yellow for 1.5 s");
-			for (int i = 0; i < 20; i++) PlayerLoop.Frame();
+			for (int i = 0; i < 20; i++) oyun.Kare();
 			Assert.False(sariVar());
 			Transform yesil = lambalar.Single(t => t == isik.trafikisiklar1[0] || t == isik.trafikisiklar2[0] ? yanik(t, "isikyesil") : false);
 			Transform kirmizi = yesil == isik.trafikisiklar1[0] ? isik.trafikisiklar2[0] : isik.trafikisiklar1[0];
@@ -68,7 +68,7 @@ namespace Testler
 			Assert.True(kirmizi.Find("collider").gameObject.activeSelf, "a red light stops cars");
 
 			kare = 50;
-			while (!sariVar() && kare++ < 400) PlayerLoop.Frame();
+			while (!sariVar() && kare++ < 400) oyun.Kare();
 			Assert.InRange(kare, 148, 152);                                // every 5 s
 
 			// A car that reaches a red light waits there until it turns green.
@@ -76,7 +76,7 @@ namespace Testler
 			GameObject kirmiziKutu = null;
 			for (int i = 0; i < 3000 && araba == null; i++)
 			{
-				PlayerLoop.Frame();
+				oyun.Kare();
 				foreach (otomobilScr a in Arabalar())
 					foreach (Transform t in lambalar)
 					{
@@ -86,8 +86,9 @@ namespace Testler
 			}
 			Assert.True(araba != null, "a car stops at a red light");
 			Vector3 durdu = araba.transform.position;
-			while (kirmiziKutu.activeSelf) { PlayerLoop.Frame(); Assert.True(Vector3.Distance(durdu, araba.transform.position) < 0.001f, "it waits while red"); }
-			for (int i = 0; i < 90; i++) PlayerLoop.Frame();
+			for (int i = 0; i < 200 && kirmiziKutu.activeSelf; i++) { oyun.Kare(); Assert.True(Vector3.Distance(durdu, araba.transform.position) < 0.001f, "it waits while red"); }
+			Assert.False(kirmiziKutu.activeSelf, "the light turns green");
+			for (int i = 0; i < 90; i++) oyun.Kare();
 			Assert.True(Vector3.Distance(durdu, araba.transform.position) > 0.05f, "it goes on green");
 		}
 	}

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum FilterMode { Point }
-	public enum TextureWrapMode { Repeat, Clamp }
+	public enum TextureWrapMode { Clamp }
 	public enum TextureFormat { ARGB32 = 5 }
 	public enum RenderTextureFormat { ARGB32 = 0, Default = 7 }
 

@@ -56,7 +56,6 @@ namespace UnityEngine
 	public class MeshFilter : Component
 	{
 		public Mesh mesh;
-		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
 	}
 
 	public class Collider : Component
@@ -84,7 +83,6 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public bool enableEmission = true;
-		public bool isPlaying;
 	}
 
 	public class AnimationState
@@ -118,7 +116,6 @@ namespace UnityEngine
 		public float pitch = 1;
 		public bool isPlaying;
 		bool duraklatildi;
-		public void Play() { isPlaying = clip != null; duraklatildi = false; }
 		public void Stop() { isPlaying = false; duraklatildi = false; }
 		public void Pause() { if (isPlaying) { isPlaying = false; duraklatildi = true; } }
 		public void UnPause() { if (duraklatildi) { isPlaying = true; duraklatildi = false; } }
@@ -205,7 +202,6 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60;
 		public float farClipPlane = 1000;
-		public float depth;
 		public RenderTexture targetTexture;
 
 		public static Camera main

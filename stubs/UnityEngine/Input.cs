@@ -20,7 +20,6 @@ namespace UnityEngine
 		internal Vector2 ekranPoz;
 		public KeyCode keyCode;
 		internal Event(EventType t) { type = t; ekranPoz = Input.GuiPoz(); }
-		internal Event(EventType t, Vector2 poz) { type = t; ekranPoz = poz; }
 		/// <summary>The pointer in the current GUI space: y from the top, less the open groups' offset.</summary>
 		public Vector2 mousePosition { get { return ekranPoz - GUI.GrupKayma(); } }
 	}
@@ -31,12 +30,12 @@ namespace UnityEngine
 		static bool basili, inis, cikis;
 		static List<Event> bekleyen = new List<Event>();
 		static List<Event> sonOlaylar = new List<Event>();
-		static HashSet<KeyCode> tusInis = new HashSet<KeyCode>(), tusCikis = new HashSet<KeyCode>(), tusBasili = new HashSet<KeyCode>();
+		static HashSet<KeyCode> tusCikis = new HashSet<KeyCode>();
 
 		internal static void Temizle()
 		{
 			mousePosition = Vector3.zero; basili = inis = cikis = false;
-			bekleyen.Clear(); sonOlaylar.Clear(); tusInis.Clear(); tusCikis.Clear(); tusBasili.Clear();
+			bekleyen.Clear(); sonOlaylar.Clear(); tusCikis.Clear();
 		}
 
 		internal static Vector2 GuiPoz() { return new Vector2(mousePosition.x, Screen.height - mousePosition.y); }
@@ -57,13 +56,12 @@ namespace UnityEngine
 		// Start of a frame: what the last frame's events did is what Update now reports.
 		internal static void KareBasi()
 		{
-			inis = cikis = false; tusInis.Clear(); tusCikis.Clear();
+			inis = cikis = false; tusCikis.Clear();
 			foreach (Event e in sonOlaylar)
 			{
 				if (e.type == EventType.MouseDown) { basili = true; inis = true; }
 				else if (e.type == EventType.MouseUp) { basili = false; cikis = true; }
-				else if (e.type == EventType.KeyDown) { tusInis.Add(e.keyCode); tusBasili.Add(e.keyCode); }
-				else if (e.type == EventType.KeyUp) { tusCikis.Add(e.keyCode); tusBasili.Remove(e.keyCode); }
+				else if (e.type == EventType.KeyUp) tusCikis.Add(e.keyCode);
 			}
 			sonOlaylar.Clear();
 		}

@@ -15,7 +15,6 @@ namespace UnityEngine
 		public virtual string name { get { return ad; } set { ad = value ?? string.Empty; } }
 		public override int GetHashCode() { return id; }
 		public override bool Equals(object o) { return o is Object && ((Object)o).id == id; }
-		public override string ToString() { return name; }
 
 		static bool Yok(Object o) { return (object)o == null || o.yokEdildi; }
 		public static bool operator ==(Object a, Object b) { bool ay = Yok(a), by = Yok(b); if (ay || by) return ay && by; return a.id == b.id; }
@@ -35,7 +34,6 @@ namespace UnityEngine
 		}
 
 		public static Object Instantiate(Object o) { return Kopyala.Yap(o, null, null); }
-		public static Object Instantiate(Object o, Vector3 p, Quaternion r) { return Kopyala.Yap(o, p, r); }
 		public static T Instantiate<T>(T o) where T : Object { return (T)Kopyala.Yap(o, null, null); }
 		public static T Instantiate<T>(T o, Vector3 p, Quaternion r) where T : Object { return (T)Kopyala.Yap(o, p, r); }
 
@@ -85,7 +83,6 @@ namespace UnityEngine
 		public int layer;
 		public bool isStatic;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string ad)
 		{
 			name = ad;
@@ -94,15 +91,12 @@ namespace UnityEngine
 			bilesenler.Add(tr);
 			PlayerLoop.KokEkle(this);
 		}
-		// A copy made by Instantiate: filled in by Kopyala.
-		internal GameObject(bool bos) { }
 		internal void TransformAta(Transform t) { tr = t; }
 
 		public Transform transform { get { return tr; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return aktif; } }
 		public bool activeInHierarchy { get { return aktif && (tr.parent == null || tr.parent.gameObject.activeInHierarchy); } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool deger)
 		{
@@ -178,7 +172,7 @@ namespace UnityEngine
 
 	}
 
-	public enum Space { World, Self }
+	public enum Space { Self }
 
 	public class Transform : Component, IEnumerable
 	{
@@ -189,7 +183,6 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent { get { return ust; } set { SetParent(value, true); } }
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position; Quaternion rot = rotation;
@@ -236,8 +229,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 InverseTransformPoint(Vector3 p)
@@ -248,7 +239,6 @@ namespace UnityEngine
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 TransformDirection(float x, float y, float z) { return rotation * new Vector3(x, y, z); }
 
-		public void LookAt(Transform t) { LookAt(t.position); }
 		public void LookAt(Vector3 p) { if (p != position) rotation = Quaternion.LookRotation(p - position); }
 		public void Rotate(Vector3 e, Space s) { localRotation = localRotation * Quaternion.Euler(e); }
 	}
