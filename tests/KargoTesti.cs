@@ -17,6 +17,15 @@ namespace Testler
 			return false;
 		}
 
+		// The unloading runs on the clock: let it pass, then take the pay.
+		void KazanciAl(Oyun oyun, string tasit)
+		{
+			PlayerPrefs.SetString("gorev" + tasit + "tasimazaman", DateTime.Now.AddHours(-1).ToString());
+			oyun.Bekle(1);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_al"]);
+			oyun.Bekle(6);
+		}
+
 		[Fact]
 		public void KargoIsiBastanSonaYapilir()
 		{
@@ -60,11 +69,7 @@ namespace Testler
 			Assert.Equal(1, PlayerPrefs.GetInt("gorevkamyon1bekle"));
 			Assert.NotEqual(string.Empty, PlayerPrefs.GetString("gorevkamyon1tasimazaman"));
 
-			// The unloading runs on the clock: let it pass.
-			PlayerPrefs.SetString("gorevkamyon1tasimazaman", DateTime.Now.AddHours(-1).ToString());
-			oyun.Bekle(1);
-			Dokun(oyun, dil.b["en_al"]);
-			oyun.Bekle(6);
+			KazanciAl(oyun, "kamyon1");
 			Assert.Equal(fiyat, oyun.Gui.para);
 			Assert.Equal(0, PlayerPrefs.GetInt("gorevkamyon1bekle"));
 			Assert.Equal(Vector3.zero, Yer("bitirpoz"));
@@ -92,10 +97,7 @@ namespace Testler
 			Sur(oyun, new List<Vector3> { new Vector3(31.5f, 0, 47.3f), teslim });   // out and in, should it be the same port
 			oyun.Bekle(10);
 			Assert.Equal(1, PlayerPrefs.GetInt("gorevgemi1bekle"));
-			PlayerPrefs.SetString("gorevgemi1tasimazaman", DateTime.Now.AddHours(-1).ToString());
-			oyun.Bekle(1);
-			Dokun(oyun, dil.b["en_al"]);
-			oyun.Bekle(6);
+			KazanciAl(oyun, "gemi1");
 			Assert.Equal(fiyat, oyun.Gui.para);
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
