@@ -171,24 +171,22 @@ namespace Baslangic
 			Kutu(zemin, 10, new Vector3(100, 0.02f, 100));
 			GameObject deniz = Nesne("haritaDeniz", haritaGen, new Vector3(50, 0.01f, 50));
 			// Blue 0 is land and 1 deep sea (genScr.denizKontrol): a bay north of the company's
-			// ports, a channel from it to the ships' parking east of the company, and water at
-			// every goods point that ships trade at. Each water is first drawn three pixels wider
+			// ports and a channel from it to the ships' parking east of the company; from them
+			// waterways of 0.5 (Kanallar), where a ship floats and a truck does not sink, to a pond
+			// at every goods point that ships trade at. Each water is first drawn three pixels wider
 			// as shallows (0.1), where a ship runs aground.
 			Color[] harita = new Color[1024 * 1024];
 			for (int i = 0; i < harita.Length; i++) harita[i] = new Color(0, 0, 0, 1);
 			for (int kenar = 3; kenar >= 0; kenar -= 3)
 			{
-				float su = kenar > 0 ? 0.1f : 1;
-				for (int y = 471 - kenar; y < 1024; y++) for (int x = 297 - kenar; x <= 379 + kenar; x++) harita[y * 1024 + x].b = su;
-				for (int y = 397 - kenar; y < 1024; y++) for (int x = 356 - kenar; x <= 381 + kenar; x++) harita[y * 1024 + x].b = su;
+				float su = kenar > 0 ? 0.1f : 0.5f;
+				foreach (float[] kanal in Kanallar)
+					for (int i = 2; i < kanal.Length; i += 2) SuBoya(harita, kanal[i - 2], kanal[i - 1], kanal[i], kanal[i + 1], 6 + kenar, su);
 				foreach (Vector3[] yerler in guiScr.ticaretObjeler.Values)
-				{
-					if (yerler[1] == Vector3.zero) continue;
-					int cx = (int)(yerler[1].x * 10.24f), cy = (int)(yerler[1].z * 10.24f), r = 12 + kenar;
-					for (int y = Mathf.Max(0, cy - r); y <= Mathf.Min(1023, cy + r); y++)
-						for (int x = Mathf.Max(0, cx - r); x <= Mathf.Min(1023, cx + r); x++)
-							if ((x - cx) * (x - cx) + (y - cy) * (y - cy) < r * r) harita[y * 1024 + x].b = su;
-				}
+					if (yerler[1] != Vector3.zero) SuBoya(harita, yerler[1].x, yerler[1].z, yerler[1].x, yerler[1].z, 12 + kenar, su);
+				su = kenar > 0 ? 0.1f : 1;
+				for (int y = 471 - kenar; y <= 619 + kenar; y++) for (int x = 297 - kenar; x <= 379 + kenar; x++) harita[y * 1024 + x].b = su;
+				for (int y = 397 - kenar; y < 480; y++) for (int x = 356 - kenar; x <= 381 + kenar; x++) harita[y * 1024 + x].b = su;
 			}
 			Texture2D denizHarita = new Texture2D(1024, 1024) { name = "haritaDeniz" };
 			denizHarita.SetPixels(harita);
@@ -278,10 +276,11 @@ namespace Baslangic
 		// The region map that genScr.bolgeSinirKontrol reads, 128 texels over the 100-unit world:
 		// black where the regions bought so far allow driving, half red in a one-unit border
 		// (the warning), full red beyond (sent back). Region 1 is the company's, each further
-		// region a square around its map icon (guiScr.bolgeIconPozlar).
+		// region a square around its map icon (guiScr.bolgeIconPozlar), each grown to take in its
+		// goods points and the waterways to them with a margin.
 		static Texture2D BolgeHaritasi(int alinan)
 		{
-			Rect[] bolgeler = { new Rect(4, 10, 33, 48), new Rect(18, 58, 24, 37), new Rect(37, 28, 33, 32), new Rect(37, 0, 28, 28), new Rect(65, 0, 35, 35), new Rect(70, 35, 30, 45) };
+			Rect[] bolgeler = { new Rect(4, 7.5f, 33, 50.5f), new Rect(1.5f, 58, 55, 37), new Rect(37, 26, 33, 34), new Rect(37, 0, 35, 28), new Rect(65, 0, 35, 35), new Rect(59, 35, 41, 45) };
 			Color[] renk = new Color[128 * 128];
 			for (int y = 0; y < 128; y++)
 				for (int x = 0; x < 128; x++)
@@ -299,6 +298,53 @@ namespace Baslangic
 			Texture2D t = new Texture2D(128, 128) { name = "bolge" + alinan };
 			t.SetPixels(renk);
 			return t;
+		}
+
+		// The waterways (x, z of each bend) from the bay, the channel or one another to the ship
+		// points, the goods of each region (guiScr.ticaretObjeBolgeler) in turn. Each keeps within
+		// the regions bought by the time its goods are offered, and off the trucks' and the
+		// planes' points.
+		static readonly float[][] Kanallar = {
+			new float[] { 29, 56.34f, 26.58f, 56.34f },   // yun
+			new float[] { 29, 50, 5.5f, 50, 5.5f, 9.66f, 26.9f, 9.66f, 26.9f, 22.19f, 26.55f, 22.19f },   // boya, dogalgaz, civi, demir
+			new float[] { 5.5f, 47.92f, 9.27f, 47.92f },   // pamuk
+			new float[] { 5.5f, 36.27f, 10.37f, 36.27f },   // odun
+			new float[] { 29, 60, 3.74f, 60, 3.74f, 69.29f },   // ipek
+			new float[] { 18.05f, 60, 18.05f, 64.71f },   // kum
+			new float[] { 14, 60, 14, 92, 16.27f, 92 },   // kaucuk
+			new float[] { 37, 60, 55, 60, 55, 83.72f, 53.64f, 83.72f },   // sunger
+			new float[] { 36, 43, 39, 43, 39, 57, 62.51f, 57 },   // derikumas
+			new float[] { 39, 43, 39, 27.69f, 42.9f, 27.69f },   // petrol
+			new float[] { 39, 32, 68, 32, 68, 39.87f, 63.97f, 39.87f },   // kagit, karton, mermer, yosun
+			new float[] { 39, 41.86f, 45.19f, 41.86f },   // kaztuyu
+			new float[] { 39, 49.84f, 49.45f, 49.84f },   // deri
+			new float[] { 39, 27.69f, 39, 3.92f, 40.5f, 3.92f },   // bakir, kablo
+			new float[] { 39, 22.9f, 42.41f, 22.9f },   // aluminyum
+			new float[] { 53.09f, 32, 53.09f, 26.91f },   // kil
+			new float[] { 68, 32, 68, 13.18f, 63, 13.18f },   // cimento
+			new float[] { 68, 22.4f, 69.42f, 22.4f },   // cakil
+			new float[] { 68, 13.18f, 97.44f, 13.18f, 97.44f, 16.49f },   // inci
+			new float[] { 82.41f, 13.18f, 82.41f, 9.61f },   // dogaltas
+			new float[] { 83.3f, 13.18f, 83.3f, 19.66f },   // bor
+			new float[] { 68, 39.87f, 77.3f, 39.87f, 77.3f, 76.04f, 82.02f, 76.04f },   // gumus
+			new float[] { 77.3f, 39.87f, 77.3f, 38.72f, 79.81f, 38.72f },   // komur
+			new float[] { 77.3f, 42.69f, 79.17f, 42.69f },   // tugla
+			new float[] { 77.3f, 53, 92.37f, 53 },   // altin
+			new float[] { 77.3f, 60.32f, 82.55f, 60.32f },   // elmas
+			new float[] { 77.3f, 63, 61.95f, 63, 61.95f, 64.55f }   // yakut
+		};
+
+		// Water of depth su within r pixels of the line from (ax, az) to (bx, bz).
+		static void SuBoya(Color[] harita, float ax, float az, float bx, float bz, float r, float su)
+		{
+			ax *= 10.24f; az *= 10.24f; bx *= 10.24f; bz *= 10.24f;
+			float dx = bx - ax, dz = bz - az, dd = Mathf.Max(dx * dx + dz * dz, 0.001f);
+			for (int y = Mathf.Max(0, (int)(Mathf.Min(az, bz) - r)); y <= Mathf.Min(1023, (int)(Mathf.Max(az, bz) + r)); y++)
+				for (int x = Mathf.Max(0, (int)(Mathf.Min(ax, bx) - r)); x <= Mathf.Min(1023, (int)(Mathf.Max(ax, bx) + r)); x++)
+				{
+					float t = Mathf.Clamp01(((x - ax) * dx + (y - az) * dz) / dd), ex = x - ax - t * dx, ez = y - az - t * dz;
+					if (ex * ex + ez * ez < r * r) harita[y * 1024 + x].b = su;
+				}
 		}
 
 		// Traffic lights at a junction: two groups that trafikisikScr turns in turn, each light

@@ -46,16 +46,16 @@ namespace Testler
 			return Baslat();
 		}
 
-		/// <summary>After the tutorial with a ship: the captain's first ship takes a cargo job and starts.</summary>
-		protected Oyun GemiyleYolaCik()
+		/// <summary>After the tutorial with a ship: the captain's first ship takes a cargo job, or the given one, and starts.</summary>
+		protected Oyun GemiyleYolaCik(string isDugmesi = "dikbuyuk_kargo", int para = 0)
 		{
 			PlayerPrefs.SetInt("tasitalinangemi", 1);
 			PlayerPrefs.SetFloat("tamirderecederecegemi1", 1);
-			Oyun oyun = OgreticiBitmisBaslat();
+			Oyun oyun = OgreticiBitmisBaslat(para);
 			Dokun(oyun, "karakter_kaptan");
 			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();   // a pan brings the ships in
 			Dokun(oyun, "gemi1");
-			Dokun(oyun, "dikbuyuk_kargo");
+			Dokun(oyun, isDugmesi);
 			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
 			oyun.Dokun(0.5f, 0.3f);
 			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
@@ -111,8 +111,9 @@ namespace Testler
 				float gidilen = Vector3.Dot(p - a, yon), kalan = son ? Vector3.Distance(p, rota[k]) : Vector3.Distance(a, rota[k]) - gidilen;
 				if (kalan < 0.15f) { if (son) break; k++; continue; }
 				// Steer at a point 0.4 ahead on the way, carefully: under 0.2 power a bump does no
-				// harm (tasitScr.arizaYap), and on grass the truck gets 0.3 of the push.
-				Vector3 bak = yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + 0.4f);
+				// harm (tasitScr.arizaYap), and on grass the truck gets 0.3 of the push. A ship,
+				// slow to answer the helm, looks 1.5 ahead so as not to weave.
+				Vector3 bak = yon == Vector3.zero ? rota[k] : a + yon * Mathf.Min(Vector3.Distance(a, rota[k]), gidilen + (tasit.tasitTurSec == tasitScr.tasitTur.gemi ? 1.5f : 0.4f));
 				float aci = Mathf.Clamp(AciFarki(gen.transform.eulerAngles.y, Quaternion.LookRotation(bak - p).eulerAngles.y), -80, 80) * Mathf.Deg2Rad;
 				Vector3 yoldan = p - YolaIn(p);
 				bool yolda = Mathf.Max(Mathf.Abs(yoldan.x), Mathf.Abs(yoldan.z)) < 0.15f;   // on the pavement, square at the corners

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Baslangic;
 using UnityEngine;
@@ -49,6 +50,26 @@ namespace Testler
 			Dokun(oyun, "karakter_depocu");
 			Dokun(oyun, "but_beyaz_depo");
 			Assert.True(Ekranda("odun"));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Fact]
+		public void GemiSuyollaMalaGidipDepolar()
+		{
+			Oyun oyun = GemiyleYolaCik("dikbuyuk_ticaret", 100);
+			dilScr dil = oyun.Gui.GetComponent<dilScr>();
+			Vector3 park = oyun.Gen.tasitObj.position, yun = guiScr.ticaretObjeler["yun"][1];
+			Sur(oyun, new List<Vector3> { new Vector3(36, 0, 40), new Vector3(36, 0, yun.z), yun });   // up the channel, across the bay, into the waterway
+			Assert.Equal("ticaretobje", oyun.Gui.miniPanelIslem);
+			Dokun(oyun, "but_yesil_arti");
+			Dokun(oyun, dil.b["en_onayla"]);
+			oyun.Bekle(3);
+			Assert.Equal(95, oyun.Gui.para);   // half the price of 10
+			Sur(oyun, new List<Vector3> { new Vector3(36, 0, yun.z), new Vector3(36, 0, 41), park });
+			Assert.True(oyun.Gen.tasitObj == null);
+			Dokun(oyun, dil.b["en_depola"]);
+			oyun.Bekle(3);
+			Assert.Equal(1, DepodaKac("yun"));
 			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
 		}
 
