@@ -94,10 +94,8 @@ namespace Testler
 			Assert.True(ses.enabled, "the sound starts after its delay");
 			oyun.Yukle();
 
-			// The captain's ships lie east of the view: a pan brings them in. The chosen ship's preview spins.
-			Dokun(oyun, "karakter_kaptan");
-			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();
-			Dokun(oyun, "gemi1");
+			// The chosen ship's preview spins.
+			GemiSec(oyun);
 			Transform merkez = GameObject.Find("Efektler/objeAna/objeMerkez").transform;
 			float aci = merkez.eulerAngles.y;
 			oyun.Bekle(1);

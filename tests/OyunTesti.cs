@@ -52,14 +52,20 @@ namespace Testler
 			PlayerPrefs.SetInt("tasitalinangemi", 1);
 			PlayerPrefs.SetFloat("tamirderecederecegemi1", 1);
 			Oyun oyun = OgreticiBitmisBaslat(para);
-			Dokun(oyun, "karakter_kaptan");
-			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();   // a pan brings the ships in
-			Dokun(oyun, "gemi1");
+			GemiSec(oyun);
 			Dokun(oyun, isDugmesi);
 			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_tamam"]);
 			oyun.Dokun(0.5f, 0.3f);
 			Assert.Equal("oyunda", oyun.Gen.tasitScrD.hareketDurum);
 			return oyun;
+		}
+
+		/// <summary>The captain's first ship chosen: its ships lie east of the view, and a pan brings them in.</summary>
+		protected void GemiSec(Oyun oyun)
+		{
+			Dokun(oyun, "karakter_kaptan");
+			oyun.Bas(0.8f, 0.7f); oyun.Cek(0.6f, 0.6f); oyun.Cek(0.4f, 0.5f); oyun.Birak();
+			Dokun(oyun, "gemi1");
 		}
 
 		/// <summary>After the tutorial: the first truck takes a cargo job and starts on the road.</summary>
