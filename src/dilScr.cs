@@ -46,7 +46,7 @@ public class dilScr : MonoBehaviour {
 		{"tr_tasit_tamir_gerekli", "Bu taşıtı tamir etsek iyi olur."},
 		{"en_tasit_tamir_gerekli", "It’s better if we fix this vehicle."},
 		{"fr_tasit_tamir_gerekli", "C’est mieux si nous réparons le véhicule."},
-		{"de_tasit_tamir_gerekli", "Das Transportmittel ist sehr stabil."},
+		{"de_tasit_tamir_gerekli", "Es ist besser, wenn wir dieses Transportmittel reparieren."},
 		{"es_tasit_tamir_gerekli", "Es mejor si reparamos este vehículo."},
 		
 		{"tr_tasit_mavi_yildiz", "Mavi yıldızlı görevler seviye atlamanı sağlar."},
@@ -290,7 +290,7 @@ public class dilScr : MonoBehaviour {
 		{"en_yetersiz_anahtarile_odenecek", "You have insufficient   #  , Pay with key!"},
 		{"fr_yetersiz_anahtarile_odenecek", "Vous n’avez pas suffisamment de   #  , payez avec une clé!"},
 		{"de_yetersiz_anahtarile_odenecek", "Du hast nicht genügend   #  , Bezahle mit Schlüssel!"},
-		{"es_yetersiz_anahtarile_odenecek", "¡Tienes suficiente   #  , Paga con clave!"},
+		{"es_yetersiz_anahtarile_odenecek", "¡No tienes suficiente   #  , Paga con clave!"},
 		
 		{"tr_bolgeye_giris_izni_var", "Bu bölgeye giriş izniniz var."},
 		{"en_bolgeye_giris_izni_var", "You have license to go this region."},

@@ -90,24 +90,30 @@ public class guiEkScr : MonoBehaviour
 				ekrBoy.SetPixels(col);
 				ekrBoy.Apply();
 
+				// Each capture replaces the previous texture, which is destroyed with it.
 				if(islem=="para")
 				{
+					Destroy(guiScrD.bilgiEkranParaEKTex);
 					guiScrD.bilgiEkranParaEKTex = ekrBoy;
 				}
 				else if(islem=="parasiyah")
 				{
+					Destroy(guiScrD.bilgiEkranParaEKTexSiyah);
 					guiScrD.bilgiEkranParaEKTexSiyah = ekrBoy;
 				}
 				else if(islem=="seviye")
 				{
+					Destroy(guiScrD.bilgiEkranSeviyeEKTex);
 					guiScrD.bilgiEkranSeviyeEKTex = ekrBoy;
 				}
 				else if(islem=="tasit")
 				{
+					Destroy(guiScrD.bilgiEkranTasitEKTex);
 					guiScrD.bilgiEkranTasitEKTex = ekrBoy;
 				}
 				else if(islem=="depo")
 				{
+					Destroy(guiScrD.bilgiEkranDepoEKTex);
 					guiScrD.bilgiEkranDepoEKTex = ekrBoy;
 				}
 				// A "para" request chains into "parasiyah", so both money textures come from one

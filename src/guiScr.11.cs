@@ -395,7 +395,7 @@ public partial class guiScr : MonoBehaviour {
                         // Picks the longest-waiting job (largest elapsed minutes) that has no
                         // carry time yet. The 1 ms offset keeps a job started this instant above
                         // zero.
-                        TimeSpan farkZaman = DateTime.Now.AddSeconds(-0.001f) - DateTime.Parse((string)gorevGet(dizi[j] + i, "bitirzaman"));
+                        TimeSpan farkZaman = DateTime.Now.AddSeconds(0.001f) - DateTime.Parse((string)gorevGet(dizi[j] + i, "bitirzaman"));
                         double TotalMinutes = farkZaman.TotalMinutes;
                         if (TotalMinutes > tzaman && (string)gorevGet(dizi[j] + i, "tasimazaman") == string.Empty) {
                             tzaman = TotalMinutes;

@@ -120,10 +120,10 @@ public partial class guiScr : MonoBehaviour
 	private Transform gorevYerBul (string tasit) {
 		Transform yer = null;
 		do{
-			// Random.Range on ints excludes its upper bound, so with childCount-1 as the max the
-			// last child of HaritaGen/Binalar is never picked. The loop repeats until a building
-			// qualifies, so it never returns if no child passes the region and name checks.
-			Transform objem = GameObject.Find("HaritaGen/Binalar").transform.GetChild(UnityEngine.Random.Range(0, GameObject.Find("HaritaGen/Binalar").transform.childCount-1));
+			// Random.Range on ints excludes its upper bound, so childCount as the max lets every
+			// child of HaritaGen/Binalar be picked. The loop repeats until a building qualifies,
+			// so it never returns if no child passes the region and name checks.
+			Transform objem = GameObject.Find("HaritaGen/Binalar").transform.GetChild(UnityEngine.Random.Range(0, GameObject.Find("HaritaGen/Binalar").transform.childCount));
 			Texture2D haritaRenkleri = (Texture2D)Resources.Load("BolgeHarita/bolge" + bolgeAlinan, typeof(Texture2D));
 			Color[] haReLis = haritaRenkleri.GetPixels();
 			int xx = ((int)(objem.position.x * 1.28f)) + 1; //xx Dikey Koordinat

@@ -724,7 +724,7 @@ public partial class guiScr : MonoBehaviour
 					// every item up by the same amount.
 					float ytl=ey(0.02f)-icerikSliderOran;
 					int dgs=0;
-					for(int i=0;i<leg;i++){
+					for(int i=0;i<depoListe.Count;i++){
 						// Three items fit in each row. Every third item starts a new row ex(0.2)
 						// lower, and the column resets.
 						if(i>0 && (i%3)==0){ ytl+=ex(0.2f); dgs=0; }
@@ -797,7 +797,7 @@ public partial class guiScr : MonoBehaviour
 				icerikSliderIslemler(leg,3);
 				float ytl=ey(0.02f)-icerikSliderOran;
 				int dgs=0;
-				for(int i=0;i<leg;i++){
+				for(int i=0;i<depoListe.Count;i++){
 					if(i>0 && (i%3)==0){ ytl+=ex(0.2f); dgs=0; }
 					Rect denyt=new Rect((ex(0.29f+(dgs*0.21f))),(ex(0.09f)+ytl),ex(0.18f),0);
 					tex(TexTur.MerMin,"gui/Arayuz/objearka",denyt.x,denyt.y,denyt.width,denyt.height);

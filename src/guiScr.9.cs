@@ -375,11 +375,11 @@ public partial class guiScr : MonoBehaviour {
 		} else if( miniPanelIslem=="uyari" ){
 			tex( TexTur.MerMin, "gui/arayuz/minipanel", ex(0.50f), ey(0.50f), 0, ey(0.36f) ); 
 			// The text "null" in the version reply means no custom message, so a stock "old
-			// version" text is shown. A custom message is always read in its "tr" form.
+			// version" text is shown. A custom message is read in the player's language.
 			if(versiyonSonuc["mesaj"].Value=="null"){
 				yaz( dil.m[secDil+"_versiyoneski"], new Rect(ex(0.5f)-ey(0.32f),ey(0.47f),ey(0.64f),0), ey(1)/2000, YazRenk.Gri, YazRenk.Beyaz );
 			}else{
-				yaz( versiyonSonuc["mesaj"]["tr"].Value, new Rect(ex(0.5f)-ey(0.32f),ey(0.47f),ey(0.64f),0), ey(1)/2000, YazRenk.Gri, YazRenk.Beyaz );
+				yaz( versiyonSonuc["mesaj"][secDil].Value, new Rect(ex(0.5f)-ey(0.32f),ey(0.47f),ey(0.64f),0), ey(1)/2000, YazRenk.Gri, YazRenk.Beyaz );
 			}
 			// For type "klit" no OK button is drawn, so this notice cannot be closed.
 			if(versiyonSonuc["tur"].Value=="klit"){

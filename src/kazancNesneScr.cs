@@ -67,13 +67,17 @@ public class kazancNesneScr : MonoBehaviour
 
 		if (iconStr != string.Empty)
 		{
-			// The control point mirrors the target, e.g. (0.9, 0.1) gives (0.1, 0.9). bez gains
-			// 0.25 per second, so it passes 0.92 after about 3.7 s.
+			// The control point mirrors the target, e.g. (0.9, 0.1) gives (0.1, 0.9). A frame
+			// with no input has two OnGUI passes (Layout and Repaint); the flight moves on in the
+			// Repaint pass alone, by both passes' share, so input events do not speed it. bez
+			// gains 0.5 per second and passes 0.92 after about 1.8 s, before the paying
+			// coroutine adds and saves the rest 2.3 s after the last icon starts.
+			float kare = Event.current.type == EventType.Repaint ? Time.deltaTime * 2f : 0f;
 			Vector2 bezPoz = genScrD.bezier(bez, basPoz, (new Vector2(1, 1) - hedef), hedef, hedef);
-			bez = Mathf.MoveTowards(bez, 1, Time.deltaTime / 4f);
+			bez = Mathf.MoveTowards(bez, 1, kare / 4f);
 			if (asama == 1)
 			{
-				boy = Mathf.Lerp(boy, 0.15f, Time.deltaTime * 2);
+				boy = Mathf.Lerp(boy, 0.15f, kare * 2);
 				if (boy > 0.145f)
 				{
 					asama = 2;
@@ -81,7 +85,7 @@ public class kazancNesneScr : MonoBehaviour
 			}
 			else if (asama == 2)
 			{
-				boy = Mathf.Lerp(boy, 0.08f, Time.deltaTime);
+				boy = Mathf.Lerp(boy, 0.08f, kare);
 				if (bez > 0.92f)
 				{
 					asama = 3;
@@ -110,7 +114,7 @@ public class kazancNesneScr : MonoBehaviour
 				// invisibly instead of adding the value again.
 				GUI.color = new Color(1, 1, 1, 0f);
 			}
-			isikDon += Time.deltaTime * 30f;
+			isikDon += kare * 30f;
 			guiScrD.kazancNesneCiz(bezPoz.x, bezPoz.y, boy, isikDon, iconStr);
 		}
 	}

@@ -23,7 +23,10 @@ namespace Testler
 			Assert.Equal("seviyeatladi", oyun.Gui.miniPanelIslem);
 			Dokun(oyun, dil.b["en_topla"]);
 			Assert.True(Ekranda("ana_anahtar") && Object.FindObjectOfType<kazancNesneScr>() != null, "the flying keys");
-			oyun.Bekle(5);
+			// Keys pressed meanwhile add GUI passes but do not hurry them: none lands in 1.8 s.
+			for (int i = 0; i < 12; i++) oyun.Tus(KeyCode.Q);
+			Assert.Equal(20, oyun.Gui.anahtar);
+			oyun.Bekle(4);
 			Assert.Equal(40, oyun.Gui.anahtar);
 			Assert.True(Ekranda("100 40"));
 

@@ -46,16 +46,17 @@ namespace Testler
 		[Fact]
 		public void DepoListelenirAtilirYukseltilir()
 		{
-			PlayerPrefs.SetString("depoObjeler0", "odun");
+			PlayerPrefs.SetString("depoObjeler0", "pamuk");
 			PlayerPrefs.SetString("depoObjeler1", "odun");
-			PlayerPrefs.SetString("depoObjeler2", "pamuk");
+			PlayerPrefs.SetString("depoObjeler2", "odun");
 			Oyun oyun = OgreticiBitmisBaslat(1000, 20);
 			dilScr dil = oyun.Gui.GetComponent<dilScr>();
 			Dokun(oyun, "karakter_depocu");
 			Dokun(oyun, "but_beyaz_depo");
 			Assert.True(Ekranda("odun") && Ekranda("pamuk") && Ekranda("x2") && Ekranda("3/20"));
 
-			Dokun(oyun, "but_kirmizi_carpi");                                    // the cotton, listed last
+			GuiDrawing at = GUI.Drawings.First(c => c.Texture == "but_kirmizi_carpi");   // the cotton, listed first
+			oyun.Dokun(at.Rect.center.x / Screen.width, at.Rect.center.y / Screen.height);
 			Assert.Equal(0, DepodaKac("pamuk"));
 			Assert.Equal(2, DepodaKac("odun"));
 

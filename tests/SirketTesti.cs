@@ -32,8 +32,10 @@ namespace Testler
 			}
 		}
 
-		Oyun IkinciKamyonaKadar(int para, int anahtar)
+		Oyun IkinciKamyonaKadar(int para, int anahtar, string dil = "en")
 		{
+			PlayerPrefs.SetString("kayitlidil", "en");
+			PlayerPrefs.SetString("secilendil", dil);   // the language the player picked
 			PlayerPrefs.SetInt("tasitalinankamyon", 1);
 			PlayerPrefs.SetInt("seviyeoran", 600);
 			PlayerPrefs.SetInt("seviyeOdulAlinan2", 1);
@@ -41,17 +43,18 @@ namespace Testler
 			Assert.Equal(2, oyun.Gui.seviye);
 			Dokun(oyun, "karakter_sofor");
 			Dokun(oyun, "uyari_arti");
-			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_satinal"]);
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b[dil + "_satinal"]);
 			return oyun;
 		}
 
 		[Theory]
-		[InlineData(250, 20, 150, 20)]   // with money it costs the price, 100
-		[InlineData(50, 20, 50, 19)]     // else one key per started 100
-		public void TasitParaYaDaAnahtarlaAlinir(int para, int anahtar, int kalanPara, int kalanAnahtar)
+		[InlineData(250, 20, 150, 20, "en", null)]                     // with money it costs the price, 100
+		[InlineData(50, 20, 50, 19, "es", "¡No tienes suficiente")]   // else one key per started 100, and the prompt says the money is short
+		public void TasitParaYaDaAnahtarlaAlinir(int para, int anahtar, int kalanPara, int kalanAnahtar, string dil, string uyari)
 		{
-			Oyun oyun = IkinciKamyonaKadar(para, anahtar);
-			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b["en_onayla"]);
+			Oyun oyun = IkinciKamyonaKadar(para, anahtar, dil);
+			if (uyari != null) Assert.Contains(GUI.Drawings, c => c.Text != null && c.Text.StartsWith(uyari));
+			Dokun(oyun, oyun.Gui.GetComponent<dilScr>().b[dil + "_onayla"]);
 			oyun.Bekle(4);
 			Assert.Equal(kalanPara, oyun.Gui.para);
 			Assert.Equal(kalanAnahtar, oyun.Gui.anahtar);

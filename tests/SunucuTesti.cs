@@ -15,7 +15,7 @@ namespace Testler
 		OyunSunucusu sunucu;
 		dilScr dil;
 
-		void SunucuBaslat(string uyari = null, string mesaj = null)
+		void SunucuBaslat(string uyari = null, Dictionary<string, string> mesaj = null)
 		{
 			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
 			l.Start();
@@ -127,10 +127,10 @@ namespace Testler
 		[Fact]
 		public void SurumUyarisiBirKezGorunur()
 		{
-			SunucuBaslat("guncelle", "Yeni surum var");
+			SunucuBaslat("guncelle", new Dictionary<string, string> { { "tr", "Yeni surum var" }, { "en", "A new version is out" } });
 			Oyun oyun = Baslat2();
 			Assert.True(UyariAcilana(oyun));
-			Assert.True(Ekranda("Yeni surum var"));
+			Assert.True(Ekranda("A new version is out"), "the notice in the player's language");
 			Dokun(oyun, dil.b["en_tamam"]);
 			Assert.Equal(string.Empty, oyun.Gui.miniPanelIslem);
 			Assert.Equal(1, PlayerPrefs.GetInt("uyarimesajguncelle"));

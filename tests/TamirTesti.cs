@@ -27,6 +27,37 @@ namespace Testler
 		}
 
 		[Fact]
+		public void YipranmisKamyonIcinTamirIpucuSecilenDilde()
+		{
+			// The player picked German; kamyon1 is worn to 0.4 and has goods on board, so its tap
+			// opens the unload panel while the driver's panel slides out with its hint.
+			PlayerPrefs.SetString("kayitlidil", "en");
+			PlayerPrefs.SetString("secilendil", "de");
+			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 0.4f);
+			PlayerPrefs.SetString("tasitDepokamyon10", "odun");
+			Oyun oyun = OgreticiBitmisBaslat();
+			Dokun(oyun, "karakter_sofor");
+			GuiDrawing kamyon = GUI.Drawings.Last(c => c.Texture == "kamyon1");
+			oyun.Dokun(kamyon.Rect.center.x / Screen.width, kamyon.Rect.center.y / Screen.height);
+			string ipucu = oyun.Gui.GetComponent<dilScr>().k["de_tasit_tamir_gerekli"];
+			Assert.True(Ekranda(ipucu));
+			Assert.Contains("reparieren", ipucu);
+		}
+
+		// Waits until a found item's icon, moving with its car, is drawn clear of the screen's edges and the bars.
+		static GuiDrawing GorunurBekle(Oyun oyun, string doku)
+		{
+			GuiDrawing c = null;
+			for (int i = 0; i < 60 && c == null; i++)
+			{
+				oyun.Bekle(0.5f);
+				c = GUI.Drawings.LastOrDefault(d => d.Texture == doku && d.Rect.center.y > 0.15f * Screen.height && d.Rect.center.y < 0.85f * Screen.height && d.Rect.center.x > 0.05f * Screen.width && d.Rect.center.x < 0.95f * Screen.width);
+			}
+			Assert.True(c != null, "the found item on a car: " + doku);
+			return c;
+		}
+
+		[Fact]
 		public void TrafiktekiBulunanlarDokununcaAlinir()
 		{
 			// A part as its finder leaves it; the key comes from its finder on this fresh save.
@@ -35,7 +66,9 @@ namespace Testler
 			oyun.Bekle(5);
 			Assert.True(GameObject.Find("OtomobilGenel").transform.childCount > 0, "traffic");
 
-			Dokun(oyun, "tamirkamyon2");
+			// The part rides on its car: tap it once the car has brought it into view.
+			GuiDrawing parca = GorunurBekle(oyun, "tamirkamyon2");
+			oyun.Dokun(parca.Rect.center.x / Screen.width, parca.Rect.center.y / Screen.height);
 			oyun.Bekle(3);
 			Assert.Equal(1, DepodaKac("tamirkamyon2"));
 			Assert.Equal(string.Empty, PlayerPrefs.GetString("tamirobjebulunan"));
@@ -53,13 +86,7 @@ namespace Testler
 			Assert.Equal(1, PlayerPrefs.GetInt("anahtarobjebulunan"));
 
 			for (int i = 0; i < 2; i++) { oyun.Bas(0.2f, 0.2f); oyun.Cek(0.5f, 0.5f); oyun.Cek(0.8f, 0.8f); oyun.Birak(); }
-			GuiDrawing anahtar = null;
-			for (int i = 0; i < 60 && anahtar == null; i++)
-			{
-				oyun.Bekle(0.5f);
-				anahtar = GUI.Drawings.LastOrDefault(c => c.Texture == "ana_anahtar" && c.Rect.center.y > 10 && c.Rect.center.y < Screen.height && c.Rect.center.x > 0 && c.Rect.center.x < Screen.width);
-			}
-			Assert.True(anahtar != null, "the found key on a car");
+			GuiDrawing anahtar = GorunurBekle(oyun, "ana_anahtar");
 			oyun.Dokun(anahtar.Rect.center.x / Screen.width, anahtar.Rect.center.y / Screen.height);
 			oyun.Bekle(3);
 			Assert.Equal(21, oyun.Gui.anahtar);

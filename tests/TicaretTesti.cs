@@ -74,6 +74,24 @@ namespace Testler
 		}
 
 		[Fact]
+		public void TasittakiTekMalAtilincaKalanlarListelenir()
+		{
+			// Goods left on board from a trade run: one wood, then two cotton.
+			PlayerPrefs.SetString("tasitDepokamyon10", "odun");
+			PlayerPrefs.SetString("tasitDepokamyon11", "pamuk");
+			PlayerPrefs.SetString("tasitDepokamyon12", "pamuk");
+			Oyun oyun = OgreticiBitmisBaslat();
+			Dokun(oyun, "karakter_sofor");
+			Dokun(oyun, "kamyon1");                                          // the goods must come off first
+			GuiDrawing at = GUI.Drawings.First(c => c.Texture == "but_kirmizi_carpi");   // the wood's, listed first
+			oyun.Dokun(at.Rect.center.x / Screen.width, at.Rect.center.y / Screen.height);
+			Assert.Equal(0, TasittaKac("odun"));
+			Assert.Equal(2, TasittaKac("pamuk"));
+			Assert.True(Ekranda("pamuk") && Ekranda("x2") && !Ekranda("odun"));
+			Assert.Equal(0, UnityEngine.Debug.ExceptionCount);
+		}
+
+		[Fact]
 		public void MalAtilabilirDoluDepoKabulEtmez()
 		{
 			for (int i = 0; i < 20; i++) PlayerPrefs.SetString("depoObjeler" + i, "pamuk");

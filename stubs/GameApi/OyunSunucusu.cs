@@ -1,7 +1,8 @@
 // Stand-in for the game's web server (game-api.example). It answers the four calls guiScr.3.cs
 // makes, in the JSON the code reads: the version check (a notice of the type given at the start,
-// none by default; an empty type lifts a stored forced-update notice), promo codes (each usable
-// once), the support message (printed) and the special-permission check, which always refuses.
+// with its text in each language given, none by default; an empty type lifts a stored
+// forced-update notice), promo codes (each usable once), the support message (printed) and the
+// special-permission check, which always refuses.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -14,7 +15,8 @@ namespace GameApi
 	public class OyunSunucusu : IDisposable
 	{
 		readonly HttpListener dinleyici = new HttpListener();
-		readonly string uyariTur, uyariMesaj;
+		readonly string uyariTur;
+		readonly Dictionary<string, string> uyariMesaj;
 		readonly Dictionary<string, int> kodlar;
 		readonly HashSet<string> kullanilan = new HashSet<string>();
 		Thread is_;
@@ -22,7 +24,8 @@ namespace GameApi
 		/// <summary>The support messages received, in order.</summary>
 		public readonly List<string> Mesajlar = new List<string>();
 
-		public OyunSunucusu(int port, string uyariTur, string uyariMesaj, Dictionary<string, int> kodlar)
+		/// <summary>uyariMesaj holds the notice's text by language code ("tr", "en" ...), or is null for none.</summary>
+		public OyunSunucusu(int port, string uyariTur, Dictionary<string, string> uyariMesaj, Dictionary<string, int> kodlar)
 		{
 			this.uyariTur = uyariTur;
 			this.uyariMesaj = uyariMesaj;
@@ -64,8 +67,7 @@ namespace GameApi
 			if (q["ver"] != null)
 			{
 				if (uyariTur == null) return Json(new Dictionary<string, object> { { "islem", "tamam" } });
-				object mesaj = uyariMesaj == null ? null : new Dictionary<string, string> { { "tr", uyariMesaj } };
-				return Json(new Dictionary<string, object> { { "islem", "uyari" }, { "tur", uyariTur }, { "mesaj", mesaj } });
+				return Json(new Dictionary<string, object> { { "islem", "uyari" }, { "tur", uyariTur }, { "mesaj", uyariMesaj } });
 			}
 			if (q["pcode"] != null)
 			{

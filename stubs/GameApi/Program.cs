@@ -1,5 +1,5 @@
 // Stand-in for the game's web server: dotnet run --project stubs/GameApi -- PORT
-// [--uyari TYPE [--mesaj TEXT]] [--kod CODE=KEYS]...
+// [--uyari TYPE [--mesaj TEXT] [--mesaj-DIL TEXT]...] [--kod CODE=KEYS]...
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -13,15 +13,17 @@ namespace GameApi
 			int port;
 			if (args.Length == 0 || !int.TryParse(args[0], out port))
 			{
-				Console.Error.WriteLine("usage: GameApi PORT [--uyari TYPE [--mesaj TEXT]] [--kod CODE=KEYS]...");
+				Console.Error.WriteLine("usage: GameApi PORT [--uyari TYPE [--mesaj TEXT] [--mesaj-DIL TEXT]...] [--kod CODE=KEYS]...");
 				return 2;
 			}
-			string uyari = null, mesaj = null;
+			string uyari = null;
+			Dictionary<string, string> mesaj = null;
 			Dictionary<string, int> kodlar = new Dictionary<string, int>();
 			for (int i = 1; i + 1 < args.Length; i += 2)
 			{
 				if (args[i] == "--uyari") uyari = args[i + 1];
-				else if (args[i] == "--mesaj") mesaj = args[i + 1];
+				// --mesaj is the Turkish text; --mesaj-en and the like give another language's.
+				else if (args[i].StartsWith("--mesaj")) (mesaj = mesaj ?? new Dictionary<string, string>())[args[i] == "--mesaj" ? "tr" : args[i].Substring(8)] = args[i + 1];
 				else if (args[i] == "--kod") { string[] p = args[i + 1].Split('='); kodlar[p[0]] = int.Parse(p[1]); }
 			}
 			using (OyunSunucusu s = new OyunSunucusu(port, uyari, mesaj, kodlar))
