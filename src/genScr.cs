@@ -148,6 +148,8 @@ public class genScr : MonoBehaviour {
 				// The shadow texture is loaded by the body's name; only trucks and aircraft get a
 				// shadow.
 				golgeTasitObj.gameObject.GetComponent<Projector>().material.mainTexture = Resources.Load("Golgeler/golge_"+tasitScrD.anaBody.name) as Texture;
+			}else{
+				golgeTasitObj.gameObject.SetActive(false);
 			}
 		}
 	}

@@ -138,9 +138,11 @@ public class haritaScr : MonoBehaviour {
 					if (tulesafe < enYakinUz && s2 != s && noktaes1 [s] != s2) {
 						enYakin = s2;
 						enYakinUz = tulesafe;
-						noktaes1 [s2] = s;
 					}
 				}
+				// Only the point finally picked records s, so a nearer point found later leaves
+				// the earlier candidates free to pick s.
+				noktaes1 [enYakin] = s;
 				// A nearest index of 0 draws no road.
 				if (enYakin != 0 && yasay == 0) {
 					Vector3 ddavector3a = new Vector3((float)icnoktax[s],0,(float)icnoktaz[s]);

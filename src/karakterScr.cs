@@ -122,10 +122,10 @@ public class karakterScr : MonoBehaviour
 		{
 			durAnimasyon();
 		}
-		// Only yaw eases toward donLerp. Pitch and roll are kept.
+		// Only yaw eases toward donLerp, the short way round. Pitch and roll are kept.
 		transform.eulerAngles =
 			new Vector3(transform.eulerAngles.x,
-				Mathf.Lerp(transform.eulerAngles.y, donLerp.eulerAngles.y, Time.deltaTime * 2f), transform.eulerAngles.z);
+				Mathf.LerpAngle(transform.eulerAngles.y, donLerp.eulerAngles.y, Time.deltaTime * 2f), transform.eulerAngles.z);
 	}
 
 	void durAnimasyon()
@@ -210,16 +210,16 @@ public class karakterScr : MonoBehaviour
 
 	/// <summary>
 	/// Heads for the cargo point with kargoObj shown. Within 0.01 it turns toward the vehicle point
-	/// with kargoObj hidden. Positions are parent-local, and the zero check keeps LookRotation off
-	/// a zero vector.
+	/// with kargoObj hidden. Positions and the turn are parent-local, and the zero check keeps
+	/// LookRotation off a zero vector.
 	/// </summary>
 	void tasiyiciAnimasyon()
 	{
 		if (tasiyiciYukle)
 		{
 			if (tasiyiciTasitPoz - transform.localPosition != Vector3.zero)
-				transform.rotation =
-					Quaternion.Lerp(transform.rotation,
+				transform.localRotation =
+					Quaternion.Lerp(transform.localRotation,
 						Quaternion.LookRotation(tasiyiciTasitPoz - transform.localPosition), (Time.deltaTime * 4));
 			transform.localPosition = Vector3.MoveTowards(transform.localPosition, tasiyiciTasitPoz, Time.deltaTime / 2f);
 			if (Vector3.Distance(transform.localPosition, tasiyiciTasitPoz) < 0.01f)
@@ -230,8 +230,8 @@ public class karakterScr : MonoBehaviour
 		else
 		{
 			if (tasiyiciKargoPoz - transform.localPosition != Vector3.zero)
-				transform.rotation =
-					Quaternion.Lerp(transform.rotation,
+				transform.localRotation =
+					Quaternion.Lerp(transform.localRotation,
 						Quaternion.LookRotation(tasiyiciKargoPoz - transform.localPosition), (Time.deltaTime * 4));
 			transform.localPosition = Vector3.MoveTowards(transform.localPosition, tasiyiciKargoPoz, Time.deltaTime / 2f);
 			if (Vector3.Distance(transform.localPosition, tasiyiciKargoPoz) < 0.01f)
@@ -254,9 +254,13 @@ public class karakterScr : MonoBehaviour
 		tasiyiciKargoObj = kargoObj;
 	}
 
+	/// <summary>
+	/// Ends the carrying and goes back to standing idle.
+	/// </summary>
 	public void tasiyiciBitir()
 	{
 		tasiyiciOnay = false;
+		animasyonOyna("dur");
 	}
 
 	void animasyonOyna(string anim)

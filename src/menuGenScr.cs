@@ -55,6 +55,9 @@ public class menuGenScr : MonoBehaviour
 			{
 				if (nesneler[i].transform.position.x > 14)
 				{
+					// The road material copies that nesneYap made for this tile go with it.
+					foreach (Renderer r in nesneler[i].GetComponentsInChildren<Renderer>())
+						if (r.name == "yolcizgi" || r.name.EndsWith("ic_yol")) Destroy(r.sharedMaterial);
 					Destroy(nesneler[i]);
 					nesneYap(i);
 				}

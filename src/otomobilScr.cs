@@ -20,11 +20,12 @@ public class otomobilScr : MonoBehaviour {
 	
 	public bool onserbest = true;
 	public bool geciciOnserbest;
+	private bool ondekiBekleniyor;
 	/// <summary>
-	/// Field initializer, so each car gets its own random first honk delay of 10 to 49 seconds
-	/// (integer Range excludes the upper bound).
+	/// Set in Start, as the engine allows no Random in a field initializer, so each car gets its
+	/// own random first honk delay of 10 to 49 seconds (integer Range excludes the upper bound).
 	/// </summary>
-	private float kornaArada = Random.Range(10,50);
+	private float kornaArada;
 	
 	public float onserbestBekle;
 	
@@ -68,6 +69,7 @@ public class otomobilScr : MonoBehaviour {
 		
 		// Gen Script
 		genScrD = GameObject.Find("kameraMerkez").GetComponent<genScr>();
+		kornaArada = Random.Range(10,50);
 		
 		// Kavsaklari diz
 		kavsaklarDiz();
@@ -92,6 +94,8 @@ public class otomobilScr : MonoBehaviour {
 			// Otomobille ilk Kuzey yonunde geliyor
 			ilkeGeldi = true;
 			}
+		// Until the first waypoint update the car holds its place.
+		kpoz = transform.position;
 		
 		// Model ve Ses Baslangic Ayarlari
 		ArrayList alar = new ArrayList();
@@ -139,13 +143,14 @@ public class otomobilScr : MonoBehaviour {
 				
 				if(hitObj.layer==11) {
 					// If the car ahead is itself pushing through, this one stops and honks;
-					// otherwise it waits up to 2 s, then pushes through for 5 s so two stopped
-					// cars cannot block each other forever.
+					// otherwise it stops, waits up to 2 s, then pushes through for 5 s so two
+					// stopped cars cannot block each other forever. One wait runs at a time.
 					if(hitObj.GetComponent<otomobilScr>().geciciOnserbest) {
 						ondoluyap();
 						if(!sesler[1].enabled) sesler[1].enabled = true;
 						} else {
-						StartCoroutine(ondekideDurduysaGit());
+						onserbest = false;
+						if(!ondekiBekleniyor) StartCoroutine(ondekideDurduysaGit());
 						}
 					} else {
 					ondoluyap();
@@ -221,7 +226,7 @@ public class otomobilScr : MonoBehaviour {
 			// Dusuk ihtimalle Pozisyon Degisim Ayarlari
 			if(updateAdimSay2==10) {
 				
-				kpoz = Vector3.zero;
+				kpoz = transform.position;
 				
 				if(ilkeGeldi==true) {
 					
@@ -468,7 +473,9 @@ public class otomobilScr : MonoBehaviour {
 	
 	void yokol() {
 		// Keeps the shared car count matched with live cars; every removal must pass through here.
+		// Destroy waits for the frame's end, so the car stops updating at once.
 		genScrD.otomobilSay--;
+		enabled = false;
 		Destroy(gameObject);
 		}
 	
@@ -487,10 +494,12 @@ public class otomobilScr : MonoBehaviour {
 	
 	
 	IEnumerator ondekideDurduysaGit() {
+		ondekiBekleniyor = true;
 		yield return new WaitForSeconds(Random.Range(0.0f,2.0f));
 		geciciOnserbest = true;
 		yield return new WaitForSeconds(5);
 		geciciOnserbest = false;
+		ondekiBekleniyor = false;
 		}
 	
 	}

@@ -24,8 +24,7 @@ public class patlamaScr : MonoBehaviour {
 		enkaz3.eulerAngles = new Vector3(0,Random.Range(0,360),0);
 		
 		// Body paint goes to material slot 0 and float or tire textures to slot 1 of each debris
-		// piece; the shared materials are changed, so every renderer using them shows the last
-		// copied texture.
+		// piece; each piece's own material copies are changed, so other debris keeps its texture.
 		foreach(Material dik in patlayanTasit.GetComponent<tasitScr>().onBody.GetComponent<Renderer>().sharedMaterials) {
 			
 			if(	dik.name=="beyazsiyah" ||
@@ -56,16 +55,16 @@ public class patlamaScr : MonoBehaviour {
 				dik.name=="mavicizgikirmizi2" ||
 				dik.name=="beyazcizgiahsap"
 				) {
-				enkaz1.GetComponent<Renderer>().sharedMaterials[0].mainTexture = dik.mainTexture;
-				enkaz2.GetComponent<Renderer>().sharedMaterials[0].mainTexture = dik.mainTexture;
-				enkaz3.GetComponent<Renderer>().sharedMaterials[0].mainTexture = dik.mainTexture;
+				enkaz1.GetComponent<Renderer>().materials[0].mainTexture = dik.mainTexture;
+				enkaz2.GetComponent<Renderer>().materials[0].mainTexture = dik.mainTexture;
+				enkaz3.GetComponent<Renderer>().materials[0].mainTexture = dik.mainTexture;
 				}
 			if(dik.name=="cansimit"
 				|| dik.name=="lastik1"
 				) {
-				enkaz1.GetComponent<Renderer>().sharedMaterials[1].mainTexture = dik.mainTexture;
-				enkaz2.GetComponent<Renderer>().sharedMaterials[1].mainTexture = dik.mainTexture;
-				enkaz3.GetComponent<Renderer>().sharedMaterials[1].mainTexture = dik.mainTexture;
+				enkaz1.GetComponent<Renderer>().materials[1].mainTexture = dik.mainTexture;
+				enkaz2.GetComponent<Renderer>().materials[1].mainTexture = dik.mainTexture;
+				enkaz3.GetComponent<Renderer>().materials[1].mainTexture = dik.mainTexture;
 				}
 			
 			}

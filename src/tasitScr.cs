@@ -88,10 +88,10 @@ public class tasitScr : MonoBehaviour
         if (hareketDurum == "oyunda" && !guiScrD.panelEkranOnay) tasitHareket();
         else if (hareketDurum == "oyundaOnay" && Input.GetButtonDown("Fire1") && !guiScrD.ButonBasVar) hareketDurum = "oyunda";        
         // Engine pitch ramps up to the idle pitch sesParametre.x after starting, and down to 0
-        // after parking, at 1 per second.
+        // after parking, at 1 per second; at 0 the engine sound is turned off.
         if (calistirSes == 1 && tasitSes.pitch < sesParametre.x) tasitSes.pitch = Mathf.Max(0, tasitSes.pitch + Time.deltaTime);
         else if (calistirSes == 0 && tasitSes.pitch > 0) tasitSes.pitch = Mathf.Max(0, tasitSes.pitch - Time.deltaTime);
-        else if (tasitSes.pitch < 0) tasitSes.enabled = false;
+        else if (tasitSes.pitch <= 0) tasitSes.enabled = false;
         // While airborne, the brake sound is turned off. On the first frame back on the ground it
         // is turned on again, but only when not in water.
         if (havadaUc) { genScrD.ucakfrenSesIslem(false); ucakfrenHavada = true; }

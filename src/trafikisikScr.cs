@@ -97,10 +97,10 @@ public class trafikisikScr : MonoBehaviour
             mat[2].color = new Color(1,1,0);
             mat[3].color = new Color(0.5f,0.5f,0.5f);
             isikGen.GetComponent<Renderer>().materials = mat;
-            // The blocker is dropped at the start of yellow, so traffic may move during the 1.5
-            // second transition.
-            collider.SetActive(false);
+            // The blocker stays through the 1.5 second yellow, while the other group turns red,
+            // and is dropped once this light is green.
             yield return new WaitForSeconds(1.5f);
+            collider.SetActive(false);
             kirmizi.gameObject.SetActive(false);
             sari.gameObject.SetActive(false);
             yesil.gameObject.SetActive(true);

@@ -51,7 +51,8 @@ namespace Testler
 			Renderer kafa = GameObject.Find("HaritaGen/Merkez_Objeler/Karakterler/sofor/sofor_kafa").GetComponent<Renderer>();
 			float enAz = float.MaxValue, enCok = 0;
 			bool acik = false, kapali = false;
-			for (int i = 0; i < 600; i++)
+			// The depocu can idle a while between walks: watch until it has walked and the driver blinked.
+			for (int i = 0; i < 3600 && !(enCok - enAz > 0.3f && acik && kapali); i++)
 			{
 				oyun.Kare();
 				float x = depocu.position.x;

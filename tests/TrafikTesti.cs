@@ -14,6 +14,15 @@ namespace Testler
 			return genel == null ? new otomobilScr[0] : genel.GetComponentsInChildren<otomobilScr>();
 		}
 
+		// b stands in a's lane within reach of a's forward probe.
+		static bool Onunde(otomobilScr a, otomobilScr b)
+		{
+			Vector3 d = b.transform.position - a.transform.position;
+			d.y = 0;
+			float boy = Vector3.Dot(d, a.transform.forward);
+			return boy > 0 && boy < 0.27f && (d - a.transform.forward * boy).magnitude < 0.02f;
+		}
+
 		[Fact]
 		public void ArabalarYollardaGiderSirketParkinaSaparUzaktaKaybolur()
 		{
@@ -37,6 +46,19 @@ namespace Testler
 			for (int i = 0; i < 10; i++) oyun.Kare();
 			Assert.True(Vector3.Distance(durdu, duran.transform.position) < 0.001f);
 
+			// One that comes up behind a car that is not pushing through waits behind it until it
+			// pushes through itself.
+			otomobilScr arka = null;
+			for (int i = 0; i < 3000 && arka == null; i++)
+			{
+				oyun.Kare();
+				otomobilScr[] ar = Arabalar();
+				arka = ar.FirstOrDefault(a => !a.onserbest && !a.geciciOnserbest && a.onserbestBekle <= 0 && ar.Any(b => b != a && !b.geciciOnserbest && Onunde(a, b)));
+			}
+			Assert.True(arka != null, "a car waits behind another");
+			durdu = arka.transform.position;
+			for (int i = 0; i < 12 && !arka.geciciOnserbest; i++) { oyun.Kare(); Assert.True(Vector3.Distance(durdu, arka.transform.position) < 0.001f, "it stays behind"); }
+
 			// Cars more than 10 from the driven vehicle remove themselves; nearer ones stay.
 			KargoyaCik(oyun);
 			Sur(oyun, new Vector3(24, 0, 40.5f));   // west of the roads
@@ -55,9 +77,11 @@ namespace Testler
 			System.Func<Transform, string, bool> yanik = (t, lamba) => t.Find(lamba).gameObject.activeSelf;
 			System.Func<bool> sariVar = () => lambalar.Any(t => yanik(t, "isiksari"));
 
+			System.Func<Transform[], bool> acik = grup => grup.All(t => !t.Find("collider").gameObject.activeSelf);
+
 			int kare = 0;
 			while (!sariVar() && kare++ < 400) oyun.Kare();      // a switch begins
-			for (int i = 0; i < 30; i++) oyun.Kare();
+			for (int i = 0; i < 30; i++) { oyun.Kare(); Assert.False(acik(isik.trafikisiklar1) && acik(isik.trafikisiklar2), "one way is held through the yellow"); }
 			Assert.True(sariVar(), "yellow for 1.5 s");
 			for (int i = 0; i < 20; i++) oyun.Kare();
 			Assert.False(sariVar());
