@@ -80,6 +80,20 @@ namespace Testler
 			return oyun;
 		}
 
+		/// <summary>
+		/// After the tutorial, the first truck with goods left on board from a trade run: the
+		/// driver's panel, then a tap on kamyon1, which opens the panel that unloads them first.
+		/// </summary>
+		protected Oyun YukluKamyonaDokun(params string[] mallar)
+		{
+			for (int i = 0; i < mallar.Length; i++) PlayerPrefs.SetString("tasitDepokamyon1" + i, mallar[i]);
+			Oyun oyun = OgreticiBitmisBaslat();
+			Dokun(oyun, "karakter_sofor");
+			GuiDrawing kamyon = GUI.Drawings.Last(c => c.Texture == "kamyon1");
+			oyun.Dokun(kamyon.Rect.center.x / Screen.width, kamyon.Rect.center.y / Screen.height);
+			return oyun;
+		}
+
 		/// <summary>A truck, the first by default, takes a cargo job; the map shows it and closes.</summary>
 		protected void KargoyaCik(Oyun oyun, string kamyon = "kamyon1")
 		{

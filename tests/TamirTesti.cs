@@ -34,11 +34,7 @@ namespace Testler
 			PlayerPrefs.SetString("kayitlidil", "en");
 			PlayerPrefs.SetString("secilendil", "de");
 			PlayerPrefs.SetFloat("tamirderecederecekamyon1", 0.4f);
-			PlayerPrefs.SetString("tasitDepokamyon10", "odun");
-			Oyun oyun = OgreticiBitmisBaslat();
-			Dokun(oyun, "karakter_sofor");
-			GuiDrawing kamyon = GUI.Drawings.Last(c => c.Texture == "kamyon1");
-			oyun.Dokun(kamyon.Rect.center.x / Screen.width, kamyon.Rect.center.y / Screen.height);
+			Oyun oyun = YukluKamyonaDokun("odun");
 			string ipucu = oyun.Gui.GetComponent<dilScr>().k["de_tasit_tamir_gerekli"];
 			Assert.True(Ekranda(ipucu));
 			Assert.Contains("reparieren", ipucu);

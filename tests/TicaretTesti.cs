@@ -76,13 +76,7 @@ namespace Testler
 		[Fact]
 		public void TasittakiTekMalAtilincaKalanlarListelenir()
 		{
-			// Goods left on board from a trade run: one wood, then two cotton.
-			PlayerPrefs.SetString("tasitDepokamyon10", "odun");
-			PlayerPrefs.SetString("tasitDepokamyon11", "pamuk");
-			PlayerPrefs.SetString("tasitDepokamyon12", "pamuk");
-			Oyun oyun = OgreticiBitmisBaslat();
-			Dokun(oyun, "karakter_sofor");
-			Dokun(oyun, "kamyon1");                                          // the goods must come off first
+			Oyun oyun = YukluKamyonaDokun("odun", "pamuk", "pamuk");   // one wood, then two cotton
 			GuiDrawing at = GUI.Drawings.First(c => c.Texture == "but_kirmizi_carpi");   // the wood's, listed first
 			oyun.Dokun(at.Rect.center.x / Screen.width, at.Rect.center.y / Screen.height);
 			Assert.Equal(0, TasittaKac("odun"));
