@@ -1,4 +1,4 @@
-// Stand-in for the game's web server (game-api.example). It answers the four calls guiScr.3.cs
+// Stand-in for the game's web server (game-api.example). It answers the four calls guiScr.AnaIslemler.cs
 // makes, in the JSON the code reads: the version check (a notice of the type given at the start,
 // with its text in each language given, none by default; an empty type lifts a stored
 // forced-update notice), promo codes (each usable once), the support message (printed) and the
