@@ -91,7 +91,7 @@ public partial class guiScr : MonoBehaviour {
 	}
 
 	void icerikSatisButon(int asay, float x, float y){
-		if(ticaretSatisObjelerSure[asay] != string.Empty){ //mal süreli satýþ
+		if(ticaretSatisObjelerSure[asay] != string.Empty){ //mal süreli satış
 			tex(TexTur.MerMin,"gui/Arayuz/satisarka_kosesiz" ,x,y,ex(0.25F),0F);
 
 			tex(TexTur.MerMin,"gui/iconlar/ana_bekle" ,x-ex(0.05F),y-ex(0.023F),ex(0.07F),0F);
