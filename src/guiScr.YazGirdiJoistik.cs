@@ -8,143 +8,142 @@ public partial class guiScr : MonoBehaviour
 	/// first '#' falls in the text. The font size scales with b, so b = 1 gives 55 and b = 0.5
 	/// gives 27.
 	/// </summary>
-	private void yaz(string yazi, Rect rect, float b, guiScr.YazRenk renk, guiScr.YazRenk cizgiRenk, guiScr.YazRenk golgeRenk, string icTexOnay, float icTexBoy)
+	private void yaz(string yazi, Rect rect, float b, YazRenk renk, YazRenk cizgiRenk, YazRenk golgeRenk, string icTexOnay, float icTexBoy)
 	{
 		GUI.skin.label.fontSize = (int)(55f * b);
-		string text = string.Empty;
+		string gosterYazi = string.Empty;
 		// The icon position comes from the width of the text up to and including the first '#'. It
 		// is measured before the '#' is swapped for two spaces, so the icon lands on the gap the
 		// spaces leave.
 		if (icTexOnay != string.Empty)
 		{
-			string text2 = string.Empty;
-			for (int i = 0; i < yazi.ToCharArray().Length; i++)
+			string onYazi = string.Empty;
+			for (int i = 0; i < yazi.Length; i++)
 			{
-				text2 += yazi.ToCharArray()[i];
-				if (yazi.ToCharArray()[i].ToString() == "#")
+				onYazi += yazi[i];
+				if (yazi[i] == '#')
 				{
 					break;
 				}
 			}
-			float x = GUI.skin.label.CalcSize(new GUIContent("#")).x;
-			float x2 = GUI.skin.label.CalcSize(new GUIContent(text2)).x;
-			float x3 = GUI.skin.label.CalcSize(new GUIContent(yazi)).x;
+			float isaretGen = GUI.skin.label.CalcSize(new GUIContent("#")).x;
+			float onGen = GUI.skin.label.CalcSize(new GUIContent(onYazi)).x;
+			float tamGen = GUI.skin.label.CalcSize(new GUIContent(yazi)).x;
 			// The label is drawn centred on rect.x, so the icon's x is: left edge (rect.x minus
 			// half the full width), plus the prefix width, minus half a '#'. For example, with
 			// full width 200, prefix 80 and '#' 10, x = rect.x - 100 + 80 - 5 = rect.x - 25.
-			Vector2 vector = new Vector2(rect.x - x3 / 2f + x2 - x / 2f, rect.y);
-			this.tex(guiScr.TexTur.MerMin, icTexOnay, vector.x, vector.y, 0f, this.ey(icTexBoy));
-			for (int j = 0; j < yazi.ToCharArray().Length; j++)
+			Vector2 iconPoz = new Vector2(rect.x - tamGen / 2f + onGen - isaretGen / 2f, rect.y);
+			this.tex(TexTur.MerMin, icTexOnay, iconPoz.x, iconPoz.y, 0f, this.ey(icTexBoy));
+			for (int j = 0; j < yazi.Length; j++)
 			{
-				if (yazi.ToCharArray()[j].ToString().Equals("#"))
+				if (yazi[j] == '#')
 				{
 					// Every '#' becomes two spaces, not only the first. Only the first one gets an
 					// icon.
-					text += "  ";
+					gosterYazi += "  ";
 				}
 				else
 				{
-					text += yazi.ToCharArray()[j];
+					gosterYazi += yazi[j];
 				}
 			}
 		}
 		else
 		{
-			text = yazi;
+			gosterYazi = yazi;
 		}
 		// The caller's GUI.color is saved so its alpha carries through to the outline and fill
 		// colours. It is restored at the end.
-		Color color = GUI.color;
-		Rect position = new Rect(rect.x, rect.y, rect.width, rect.height);
+		Color oncekiRenk = GUI.color;
 		// The outline is the text drawn eight times, offset 2px in every direction, before the
 		// main text. The main text must come last so it sits on top.
-		if (cizgiRenk != guiScr.YazRenk.Yok)
+		if (cizgiRenk != YazRenk.Yok)
 		{
 			GUI.color = this.YRenk(cizgiRenk);
-			GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, color.a);
-			GUI.Label(new Rect(position.x + 2f, position.y + 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x - 2f, position.y - 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x + 2f, position.y - 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x - 2f, position.y + 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x, position.y + 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x, position.y - 2f, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x + 2f, position.y, position.width, rect.height), text);
-			GUI.Label(new Rect(position.x - 2f, position.y, position.width, rect.height), text);
+			GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, oncekiRenk.a);
+			GUI.Label(new Rect(rect.x + 2f, rect.y + 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x - 2f, rect.y - 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x + 2f, rect.y - 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x - 2f, rect.y + 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x, rect.y + 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x, rect.y - 2f, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x + 2f, rect.y, rect.width, rect.height), gosterYazi);
+			GUI.Label(new Rect(rect.x - 2f, rect.y, rect.width, rect.height), gosterYazi);
 		}
 		GUI.color = this.YRenk(renk);
-		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, color.a);
-		GUI.Label(position, text);
-		GUI.color = color;
+		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, oncekiRenk.a);
+		GUI.Label(rect, gosterYazi);
+		GUI.color = oncekiRenk;
 	}
 
 	/// <summary>
 	/// Maps a text colour enum to an RGB value. Any value not listed, including Yok, falls back to
 	/// white.
 	/// </summary>
-	private Color YRenk(guiScr.YazRenk renk)
+	private Color YRenk(YazRenk renk)
 	{
-		Color result = Color.white;
-		if (renk == guiScr.YazRenk.Beyaz)
+		Color renkDeger = Color.white;
+		if (renk == YazRenk.Beyaz)
 		{
-			result = Color.white;
+			renkDeger = Color.white;
 		}
-		else if (renk == guiScr.YazRenk.Gri)
+		else if (renk == YazRenk.Gri)
 		{
-			result = new Color(0.4117f, 0.4117f, 0.4117f);
+			renkDeger = new Color(0.4117f, 0.4117f, 0.4117f);
 		}
-		else if (renk == guiScr.YazRenk.GriMavi)
+		else if (renk == YazRenk.GriMavi)
 		{
-			result = new Color(0.564705f, 0.666666f, 0.7333333f);
+			renkDeger = new Color(0.564705f, 0.666666f, 0.7333333f);
 		}
-		else if (renk == guiScr.YazRenk.AcikGri)
+		else if (renk == YazRenk.AcikGri)
 		{
-			result = new Color(0.88f, 0.88f, 0.88f);
+			renkDeger = new Color(0.88f, 0.88f, 0.88f);
 		}
-		else if (renk == guiScr.YazRenk.Kirmizi)
+		else if (renk == YazRenk.Kirmizi)
 		{
-			result = new Color(0.7961f, 0.14117f, 0.14117f);
+			renkDeger = new Color(0.7961f, 0.14117f, 0.14117f);
 		}
-		else if (renk == guiScr.YazRenk.Yesil)
+		else if (renk == YazRenk.Yesil)
 		{
-			result = new Color(0.5294f, 0.6706f, 0.349f);
+			renkDeger = new Color(0.5294f, 0.6706f, 0.349f);
 		}
-		else if (renk == guiScr.YazRenk.Sari)
+		else if (renk == YazRenk.Sari)
 		{
-			result = new Color(0.9882352f, 0.91372f, 0.15294f);
+			renkDeger = new Color(0.9882352f, 0.91372f, 0.15294f);
 		}
-		else if (renk == guiScr.YazRenk.KoyuSari)
+		else if (renk == YazRenk.KoyuSari)
 		{
-			result = new Color(0.86274f, 0.56078f, 0.0352f);
+			renkDeger = new Color(0.86274f, 0.56078f, 0.0352f);
 		}
-		else if (renk == guiScr.YazRenk.KoyuYesil)
+		else if (renk == YazRenk.KoyuYesil)
 		{
-			result = new Color(0.2353f, 0.5254f, 0f, 1f);
+			renkDeger = new Color(0.2353f, 0.5254f, 0f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.KoyuMavi)
+		else if (renk == YazRenk.KoyuMavi)
 		{
-			result = new Color(0f, 0.3647f, 0.7764f, 1f);
+			renkDeger = new Color(0f, 0.3647f, 0.7764f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.AnahtarKoyuMavi)
+		else if (renk == YazRenk.AnahtarKoyuMavi)
 		{
-			result = new Color(0.2627f, 0.572549f, 0.69019f, 1f);
+			renkDeger = new Color(0.2627f, 0.572549f, 0.69019f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.AnahtarAcikMavi)
+		else if (renk == YazRenk.AnahtarAcikMavi)
 		{
-			result = new Color(0.53725f, 0.84313f, 0.95294f, 1f);
+			renkDeger = new Color(0.53725f, 0.84313f, 0.95294f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.SeviyeTuruncu)
+		else if (renk == YazRenk.SeviyeTuruncu)
 		{
-			result = new Color(0.9843f, 0.6039f, 0.03921f, 1f);
+			renkDeger = new Color(0.9843f, 0.6039f, 0.03921f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.SeviyeSari)
+		else if (renk == YazRenk.SeviyeSari)
 		{
-			result = new Color(1f, 0.9215f, 0.349f, 1f);
+			renkDeger = new Color(1f, 0.9215f, 0.349f, 1f);
 		}
-		else if (renk == guiScr.YazRenk.SeviyeKoyuTuruncu)
+		else if (renk == YazRenk.SeviyeKoyuTuruncu)
 		{
-			result = new Color(0.6784f, 0.3608f, 0.5372f, 1f);
+			renkDeger = new Color(0.6784f, 0.3608f, 0.5372f, 1f);
 		}
-		return result;
+		return renkDeger;
 	}
 
 	/// <summary>
@@ -178,8 +177,8 @@ public partial class guiScr : MonoBehaviour
 			if (Input.GetButton("Fire1"))
 			{
 				Vector2 dokunPoz;
-				dokunPoz.x = this.anaMousePosition.x / (float)Screen.width;
-				dokunPoz.y = ((float)Screen.height - this.anaMousePosition.y) / (float)Screen.height;
+				dokunPoz.x = this.anaMousePosition.x / Screen.width;
+				dokunPoz.y = (Screen.height - this.anaMousePosition.y) / Screen.height;
 				// A fake finger is grabbed only when the press starts within 0.1 screen-fraction
 				// of it. It stays grabbed until the button is released, which resets the choice to
 				// 0.
@@ -210,12 +209,12 @@ public partial class guiScr : MonoBehaviour
 		}
 		else
 		{
-			this.mousePoz.x = this.anaMousePosition.x / (float)Screen.width;
-			this.mousePoz.y = ((float)Screen.height - this.anaMousePosition.y) / (float)Screen.height;
+			this.mousePoz.x = this.anaMousePosition.x / Screen.width;
+			this.mousePoz.y = (Screen.height - this.anaMousePosition.y) / Screen.height;
 			if (Input.touchCount > 1)
 			{
-				this.mouse2Poz.x = Input.GetTouch(1).position.x / (float)Screen.width;
-				this.mouse2Poz.y = ((float)Screen.height - Input.GetTouch(1).position.y) / (float)Screen.height;
+				this.mouse2Poz.x = Input.GetTouch(1).position.x / Screen.width;
+				this.mouse2Poz.y = (Screen.height - Input.GetTouch(1).position.y) / Screen.height;
 			}
 			else
 			{
@@ -236,11 +235,11 @@ public partial class guiScr : MonoBehaviour
 		{
 			if (this.sanalDokunTik[0])
 			{
-				this.tex(guiScr.TexTur.MerMin, "gui/joistikust", this.ex(this.mousePoz.x), this.ey(this.mousePoz.y), this.ex(0.12f), this.ey(0.12f));
+				this.tex(TexTur.MerMin, "gui/joistikust", this.ex(this.mousePoz.x), this.ey(this.mousePoz.y), this.ex(0.12f), this.ey(0.12f));
 			}
 			else
 			{
-				this.tex(guiScr.TexTur.MerMin, "gui/joistikbos", this.ex(this.mousePoz.x), this.ey(this.mousePoz.y), this.ex(0.12f), this.ey(0.12f));
+				this.tex(TexTur.MerMin, "gui/joistikbos", this.ex(this.mousePoz.x), this.ey(this.mousePoz.y), this.ex(0.12f), this.ey(0.12f));
 			}
 			if (this.ButonYap())
 			{
@@ -256,11 +255,11 @@ public partial class guiScr : MonoBehaviour
 			}
 			if (this.sanalDokunTik[1])
 			{
-				this.tex(guiScr.TexTur.MerMin, "gui/joistikust", this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y), this.ex(0.12f), this.ey(0.12f));
+				this.tex(TexTur.MerMin, "gui/joistikust", this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y), this.ex(0.12f), this.ey(0.12f));
 			}
 			else
 			{
-				this.tex(guiScr.TexTur.MerMin, "gui/joistikbos", this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y), this.ex(0.12f), this.ey(0.12f));
+				this.tex(TexTur.MerMin, "gui/joistikbos", this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y), this.ex(0.12f), this.ey(0.12f));
 			}
 			if (this.ButonYap())
 			{
@@ -282,22 +281,22 @@ public partial class guiScr : MonoBehaviour
 	/// </summary>
 	public float ex(float s)
 	{
-		return (float)Screen.width * s;
+		return Screen.width * s;
 	}
 
 	public float ey(float s)
 	{
-		return (float)Screen.height * s;
+		return Screen.height * s;
 	}
 
 	public float ax(float s)
 	{
-		return s / (float)Screen.width;
+		return s / Screen.width;
 	}
 
 	public float ay(float s)
 	{
-		return s / (float)Screen.height;
+		return s / Screen.height;
 	}
 
 	/// <summary>
@@ -307,14 +306,14 @@ public partial class guiScr : MonoBehaviour
 	/// </summary>
 	private Vector2 eKucuk()
 	{
-		float num = Mathf.Min(this.ex(1f), this.ey(1f));
-		return new Vector2(num / this.ex(1f), num / this.ey(1f));
+		float kisaKenar = Mathf.Min(this.ex(1f), this.ey(1f));
+		return new Vector2(kisaKenar / this.ex(1f), kisaKenar / this.ey(1f));
 	}
 
 	private Vector2 eBuyuk()
 	{
-		float num = Mathf.Max(this.ex(1f), this.ey(1f));
-		return new Vector2(num / this.ex(1f), num / this.ey(1f));
+		float uzunKenar = Mathf.Max(this.ex(1f), this.ey(1f));
+		return new Vector2(uzunKenar / this.ex(1f), uzunKenar / this.ey(1f));
 	}
 
 	private void joistikEkran()
@@ -327,24 +326,24 @@ public partial class guiScr : MonoBehaviour
 			{
 				if (this.tmDeltaBas != Vector2.zero)
 				{
-					this.tex(guiScr.TexTur.MerMin, "gui/joistikalt", this.ex(this.tmDeltaBas.x), this.ey(this.tmDeltaBas.y), 0f, this.ey(0.5f));
-					this.tex(guiScr.TexTur.MerMin, "gui/joistikust", this.ex(this.tmDeltaBas.x + this.tmDelta.x), this.ey(this.tmDeltaBas.y + this.tmDelta.y), 0f, this.ey(0.15f));
+					this.tex(TexTur.MerMin, "gui/joistikalt", this.ex(this.tmDeltaBas.x), this.ey(this.tmDeltaBas.y), 0f, this.ey(0.5f));
+					this.tex(TexTur.MerMin, "gui/joistikust", this.ex(this.tmDeltaBas.x + this.tmDelta.x), this.ey(this.tmDeltaBas.y + this.tmDelta.y), 0f, this.ey(0.15f));
 					this.tmDeltaSinir = 0.2f;
 				}
 				return;
 			}
 			// Holds up to two touch points in GUI pixel space, with y measured from the top.
 			// Unused slots stay at zero, which counts as no touch.
-			Vector2[] array = new Vector2[2];
+			Vector2[] dokunuslar = new Vector2[2];
 			if (this.sanalDokunTik[0] || this.sanalDokunTik[1])
 			{
 				if (this.sanalDokunTik[0])
 				{
-					array[0] = new Vector3(this.ex(this.mousePoz.x), this.ey(this.mousePoz.y));
+					dokunuslar[0] = new Vector2(this.ex(this.mousePoz.x), this.ey(this.mousePoz.y));
 				}
 				if (this.sanalDokunTik[1])
 				{
-					array[1] = new Vector3(this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y));
+					dokunuslar[1] = new Vector2(this.ex(this.mouse2Poz.x), this.ey(this.mouse2Poz.y));
 				}
 			}
 			else if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
@@ -353,65 +352,65 @@ public partial class guiScr : MonoBehaviour
 				{
 					if (i < Input.touchCount)
 					{
-						array[i] = new Vector2(Input.GetTouch(i).position.x, (float)Screen.height - Input.GetTouch(i).position.y);
+						dokunuslar[i] = new Vector2(Input.GetTouch(i).position.x, Screen.height - Input.GetTouch(i).position.y);
 					}
 					else
 					{
-						array[i] = Vector2.zero;
+						dokunuslar[i] = Vector2.zero;
 					}
 				}
 			}
 			else if (Input.GetButton("Fire1"))
 			{
-				array[0] = Event.current.mousePosition;
+				dokunuslar[0] = Event.current.mousePosition;
 			}
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikalt2_yan", this.ex(0.25f), this.ey(0.8f), this.ey(0.6f), 0f);
+			this.tex(TexTur.MerMin, "gui/joistikalt2_yan", this.ex(0.25f), this.ey(0.8f), this.ey(0.6f), 0f);
 			this.tex("gui/saydam", this.ex(0.25f) - this.ex(0.25f), this.ey(0.6f), this.ex(0.5f), this.ey(0.41f), ScaleMode.StretchToFill);
 			// Steering and pedal state are updated only in the Layout pass. OnGUI runs several
 			// passes per frame, and this stops the input being read more than once.
 			if (Event.current.type.Equals(EventType.Layout))
 			{
-				float num = 0f;
-				for (int j = 0; j < array.Length; j++)
+				float dokunX = 0f;
+				for (int j = 0; j < dokunuslar.Length; j++)
 				{
-					if (this.onRect.Contains(array[j]) && array[j] != Vector2.zero)
+					if (this.onRect.Contains(dokunuslar[j]) && dokunuslar[j] != Vector2.zero)
 					{
-						num = array[j].x;
+						dokunX = dokunuslar[j].x;
 					}
 				}
-				if (num != 0f)
+				if (dokunX != 0f)
 				{
 					// Steering is the touch x minus the wheel centre at ex(0.25), measured in
 					// screen-height units. It is clamped to ±0.3 and then normalised to -1..1.
-					this.tmDeltaOran.x = Mathf.Clamp(this.ay(num) - this.ay(this.ex(0.25f)), -0.3f, 0.3f) / 0.3f;
+					this.tmDeltaOran.x = Mathf.Clamp(this.ay(dokunX) - this.ay(this.ex(0.25f)), -0.3f, 0.3f) / 0.3f;
 				}
 				else
 				{
 					this.tmDeltaOran.x = 0f;
 				}
 			}
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikust2_yan", this.ex(0.25f) + this.ey(this.tmDeltaOran.x * 0.3f), this.ey(0.8f), 0f, this.ey(0.15f));
+			this.tex(TexTur.MerMin, "gui/joistikust2_yan", this.ex(0.25f) + this.ey(this.tmDeltaOran.x * 0.3f), this.ey(0.8f), 0f, this.ey(0.15f));
 			// The press-flash values ease back to 1 over half a second. Alpha is 1 minus the
 			// value, so the flash fades out as it grows.
 			this.joistikGazBas = Mathf.MoveTowards(this.joistikGazBas, 1f, Time.deltaTime * 2f);
 			this.joistikFrenBas = Mathf.MoveTowards(this.joistikFrenBas, 1f, Time.deltaTime * 2f);
 			GUI.color = new Color(1f, 1f, 1f, 1f - this.joistikGazBas);
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikbos", this.ex(0.87f), this.ey(0.67f), 0f, this.ey(this.joistikGazBas * 0.7f));
+			this.tex(TexTur.MerMin, "gui/joistikbos", this.ex(0.87f), this.ey(0.67f), 0f, this.ey(this.joistikGazBas * 0.7f));
 			GUI.color = new Color(1f, 1f, 1f, 1f);
 			GUI.color = new Color(1f, 1f, 1f, 1f - this.joistikFrenBas);
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikbos", this.ex(0.68f), this.ey(0.83f), 0f, this.ey(this.joistikFrenBas * 0.7f));
+			this.tex(TexTur.MerMin, "gui/joistikbos", this.ex(0.68f), this.ey(0.83f), 0f, this.ey(this.joistikFrenBas * 0.7f));
 			GUI.color = new Color(1f, 1f, 1f, 1f);
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikust2_gaz", this.ex(0.87f), this.ey(0.67f), 0f, this.ey(0.22f));
-			this.tex(guiScr.TexTur.MerMin, "gui/joistikust2_fren", this.ex(0.68f), this.ey(0.83f), 0f, this.ey(0.2f));
+			this.tex(TexTur.MerMin, "gui/joistikust2_gaz", this.ex(0.87f), this.ey(0.67f), 0f, this.ey(0.22f));
+			this.tex(TexTur.MerMin, "gui/joistikust2_fren", this.ex(0.68f), this.ey(0.83f), 0f, this.ey(0.2f));
 			// The tex call sets onRect to the pedal's hit area. rectKontrol must run right after
 			// each call, before the next tex call overwrites onRect.
-			this.tex(guiScr.TexTur.MerMin, "gui/saydam", this.ex(0.87f), this.ey(0.67f), 0f, this.ex(0.19f));
-			bool flag = this.rectKontrol(array);
-			this.tex(guiScr.TexTur.MerMin, "gui/saydam", this.ex(0.68f), this.ey(0.83f), 0f, this.ex(0.19f));
-			bool flag2 = this.rectKontrol(array);
+			this.tex(TexTur.MerMin, "gui/saydam", this.ex(0.87f), this.ey(0.67f), 0f, this.ex(0.19f));
+			bool gazBasili = this.rectKontrol(dokunuslar);
+			this.tex(TexTur.MerMin, "gui/saydam", this.ex(0.68f), this.ey(0.83f), 0f, this.ex(0.19f));
+			bool frenBasili = this.rectKontrol(dokunuslar);
 			if (Event.current.type.Equals(EventType.Layout))
 			{
-				if (flag)
+				if (gazBasili)
 				{
 					// Throttle gives y = -1 and brake gives y = +1. If both are held, brake wins
 					// because it is assigned second.
@@ -421,7 +420,7 @@ public partial class guiScr : MonoBehaviour
 						this.joistikGazBas = 0f;
 					}
 				}
-				if (flag2)
+				if (frenBasili)
 				{
 					this.tmDeltaOran.y = 1f;
 					if (Input.GetButtonDown("Fire1"))
@@ -429,7 +428,7 @@ public partial class guiScr : MonoBehaviour
 						this.joistikFrenBas = 0f;
 					}
 				}
-				if (!flag && !flag2)
+				if (!gazBasili && !frenBasili)
 				{
 					this.tmDeltaOran.y = 0f;
 				}
@@ -439,20 +438,20 @@ public partial class guiScr : MonoBehaviour
 
 	private bool rectKontrol(Vector2[] v)
 	{
-		bool result = false;
+		bool icinde = false;
 		for (int i = 0; i < v.Length; i++)
 		{
 			if (this.onRect.Contains(v[i]) && v[i] != Vector2.zero)
 			{
-				result = true;
+				icinde = true;
 			}
 		}
-		return result;
+		return icinde;
 	}
 
 	private void tasitMouseDelta()
 	{
-		Quaternion quaternion = default(Quaternion);
+		Quaternion surukYon = default(Quaternion);
 		if (PlayerPrefs.GetInt("ayarjoistik") == 0)
 		{
 			if (Input.GetButtonDown("Fire1"))
@@ -467,11 +466,11 @@ public partial class guiScr : MonoBehaviour
 					// The drag direction is turned into an angle. The sine and cosine of that
 					// angle split the radius tmDeltaSinir between the axes, which clamps the knob
 					// to an ellipse.
-					quaternion = Quaternion.LookRotation(new Vector3(this.tmDelta.x * (float)Screen.width, 0f, this.tmDelta.y * (float)Screen.height));
+					surukYon = Quaternion.LookRotation(new Vector3(this.tmDelta.x * Screen.width, 0f, this.tmDelta.y * Screen.height));
 				}
-				float num = Mathf.Abs(Mathf.Sin(quaternion.eulerAngles.y * 0.017453292f) * this.tmDeltaSinir * this.eKucuk().x);
-				float num2 = Mathf.Abs(Mathf.Cos(quaternion.eulerAngles.y * 0.017453292f) * this.tmDeltaSinir * this.eKucuk().y);
-				this.tmDelta = new Vector2(Mathf.Clamp(this.tmDelta.x, -num, num), Mathf.Clamp(this.tmDelta.y, -num2, num2));
+				float sinirX = Mathf.Abs(Mathf.Sin(surukYon.eulerAngles.y * Mathf.Deg2Rad) * this.tmDeltaSinir * this.eKucuk().x);
+				float sinirY = Mathf.Abs(Mathf.Cos(surukYon.eulerAngles.y * Mathf.Deg2Rad) * this.tmDeltaSinir * this.eKucuk().y);
+				this.tmDelta = new Vector2(Mathf.Clamp(this.tmDelta.x, -sinirX, sinirX), Mathf.Clamp(this.tmDelta.y, -sinirY, sinirY));
 				this.tmDeltaOran = new Vector2(this.tmDelta.x / this.eKucuk().x / this.tmDeltaSinir, this.tmDelta.y / this.eKucuk().y / this.tmDeltaSinir);
 				// A zero-length drag or a zero radius can produce NaN here. It is forced to 0 so
 				// it does not spread into steering.
@@ -497,11 +496,11 @@ public partial class guiScr : MonoBehaviour
 		}
 		// Keyboard or gamepad axes override touch whenever they are non-zero. Vertical is negated
 		// to match the pedal convention, where throttle is negative.
-		if ((double)Input.GetAxis("Horizontal") != 0.0)
+		if (Input.GetAxis("Horizontal") != 0f)
 		{
 			this.tmDeltaOran.x = Input.GetAxis("Horizontal");
 		}
-		if ((double)Input.GetAxis("Vertical") != 0.0)
+		if (Input.GetAxis("Vertical") != 0f)
 		{
 			this.tmDeltaOran.y = -Input.GetAxis("Vertical");
 		}
@@ -519,8 +518,7 @@ public partial class guiScr : MonoBehaviour
 		}
 		if (Input.GetButton("Fire1"))
 		{
-			Vector2 vector = this.mousePoz - this.mDeltaBas;
-			this.mDeltaOran = new Vector2(vector.x, vector.y);
+			this.mDeltaOran = this.mousePoz - this.mDeltaBas;
 			return;
 		}
 		this.mDeltaBas = Vector2.zero;
@@ -531,55 +529,55 @@ public partial class guiScr : MonoBehaviour
 	{
 		// The 1 ms offset pushes exactly whole values, such as 60 s, into the next larger unit.
 		// When less than one second remains, the result is an empty string.
-		TimeSpan value = zaman - DateTime.Now.AddSeconds(-0.001);
-		string result = string.Empty;
-		if (value.TotalDays >= 1.0)
+		TimeSpan kalan = zaman - DateTime.Now.AddSeconds(-0.001);
+		string kalanYazi = string.Empty;
+		if (kalan.TotalDays >= 1.0)
 		{
 			// Only the two largest units are shown. A second unit that is zero is left out. For
 			// example, 1 d 0 h 5 m shows just the day format.
-			if (value.Hours > 0)
+			if (kalan.Hours > 0)
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_gun_saat"], value.Days, value.Hours);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_gun_saat"], kalan.Days, kalan.Hours);
 			}
 			else
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_gun"], value.Days);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_gun"], kalan.Days);
 			}
 		}
-		else if (value.TotalHours >= 1.0)
+		else if (kalan.TotalHours >= 1.0)
 		{
-			if (value.Minutes > 0)
+			if (kalan.Minutes > 0)
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_saat_dakika"], value.Hours, value.Minutes);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_saat_dakika"], kalan.Hours, kalan.Minutes);
 			}
 			else
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_saat"], value.Hours);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_saat"], kalan.Hours);
 			}
 		}
-		else if (value.TotalMinutes >= 1.0)
+		else if (kalan.TotalMinutes >= 1.0)
 		{
-			if (value.Seconds > 0)
+			if (kalan.Seconds > 0)
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_dakika_saniye"], value.Minutes, value.Seconds);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_dakika_saniye"], kalan.Minutes, kalan.Seconds);
 			}
 			else
 			{
-				result = string.Format(this.dil.m[this.secDil + "_zaman_dakika"], value.Minutes);
+				kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_dakika"], kalan.Minutes);
 			}
 		}
-		else if (value.TotalSeconds >= 1.0)
+		else if (kalan.TotalSeconds >= 1.0)
 		{
-			result = string.Format(this.dil.m[this.secDil + "_zaman_saniye"], value.Seconds);
+			kalanYazi = string.Format(this.dil.m[this.secDil + "_zaman_saniye"], kalan.Seconds);
 		}
-		return result;
+		return kalanYazi;
 	}
 
 	private void iconEkran()
 	{
 		if (this.miniPanelIslem == string.Empty)
 		{
-			Vector3 vector;
+			Vector3 ekranPoz;
 			if (!this.genScrD.haritaAcDurum && !this.genScrD.haritaAcDurumTam)
 			{
 				this.iconEkranTasitlar();
@@ -597,17 +595,17 @@ public partial class guiScr : MonoBehaviour
 				// is added to storage. If storage is full, it stays so it can be picked up again.
 				if (this.tamirObjeOtomobil != null && PlayerPrefs.GetString("tamirobjebulunan") != string.Empty)
 				{
-					vector = Camera.main.WorldToScreenPoint(this.tamirObjeOtomobil.position + new Vector3(0f, 0.08f, 0f));
+					ekranPoz = Camera.main.WorldToScreenPoint(this.tamirObjeOtomobil.position + new Vector3(0f, 0.08f, 0f));
 					// Icons sit a bit above the object's screen point. The frame is offset by 0.07
 					// and the item image by 0.08 of screen height.
-					this.tex(guiScr.TexTur.MerMin, "gui/iconlar/bosicon", vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
-					this.tex(guiScr.TexTur.MerMin, "gui/ticaretobje/tamir" + PlayerPrefs.GetString("tamirobjebulunan"), vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
+					this.tex(TexTur.MerMin, "gui/iconlar/bosicon", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
+					this.tex(TexTur.MerMin, "gui/ticaretobje/tamir" + PlayerPrefs.GetString("tamirobjebulunan"), ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
 					if (this.ButonYap())
 					{
 						this.genScrD.tikSesIslem();
 						if (this.ticaretDepoEkle("tamir" + PlayerPrefs.GetString("tamirobjebulunan")))
 						{
-							base.StartCoroutine(this.ozelKazancIslem(1, new Vector2(this.ax(vector.x), this.ay((float)Screen.height - vector.y) - 0.08f), "gui/ticaretobje/tamir" + PlayerPrefs.GetString("tamirobjebulunan"), 0f));
+							base.StartCoroutine(this.ozelKazancIslem(1, new Vector2(this.ax(ekranPoz.x), this.ay(Screen.height - ekranPoz.y) - 0.08f), "gui/ticaretobje/tamir" + PlayerPrefs.GetString("tamirobjebulunan"), 0f));
 							PlayerPrefs.SetString("tamirobjebulunan", string.Empty);
 						}
 						else
@@ -620,13 +618,13 @@ public partial class guiScr : MonoBehaviour
 				}
 				if (this.anahtarObjeOtomobil != null && PlayerPrefs.GetInt("anahtarobjebulunan") != 0)
 				{
-					vector = Camera.main.WorldToScreenPoint(this.anahtarObjeOtomobil.position + new Vector3(0f, 0.08f, 0f));
-					this.tex(guiScr.TexTur.MerMin, "gui/iconlar/bosicon", vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
-					this.tex(guiScr.TexTur.MerMin, "gui/iconlar/ana_anahtar", vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
+					ekranPoz = Camera.main.WorldToScreenPoint(this.anahtarObjeOtomobil.position + new Vector3(0f, 0.08f, 0f));
+					this.tex(TexTur.MerMin, "gui/iconlar/bosicon", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
+					this.tex(TexTur.MerMin, "gui/iconlar/ana_anahtar", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
 					if (this.ButonYap())
 					{
 						this.genScrD.tikSesIslem();
-						base.StartCoroutine(this.anahtarIslem(1, new Vector2(this.ax(vector.x), this.ay((float)Screen.height - vector.y) - 0.08f)));
+						base.StartCoroutine(this.anahtarIslem(1, new Vector2(this.ax(ekranPoz.x), this.ay(Screen.height - ekranPoz.y) - 0.08f)));
 						PlayerPrefs.SetInt("anahtarobjebulunan", 0);
 					}
 				}
@@ -650,26 +648,26 @@ public partial class guiScr : MonoBehaviour
 				{
 					for (int i = 1; i <= this.bolgeAlinan; i++)
 					{
-						foreach (string text in this.ticaretObjeBolgeler[i])
+						foreach (string obje in this.ticaretObjeBolgeler[i])
 						{
 							// The vehicle index picks which per-vehicle position of the item to
 							// use. A zero position means the item is not shown for this vehicle.
-							int num = this.tasitSayiCevir(this.tasitGosterAd);
-							if (guiScr.ticaretObjeler[text][num] != Vector3.zero)
+							int tasitSira = this.tasitSayiCevir(this.tasitGosterAd);
+							if (ticaretObjeler[obje][tasitSira] != Vector3.zero)
 							{
-								if (this.genScrD.tasitObj != null && Vector3.Distance(this.genScrD.tasitObj.position, guiScr.ticaretObjeler[text][num]) < 0.3f && !this.genScrD.haritaAcDurum)
+								if (this.genScrD.tasitObj != null && Vector3.Distance(this.genScrD.tasitObj.position, ticaretObjeler[obje][tasitSira]) < 0.3f && !this.genScrD.haritaAcDurum)
 								{
 									GUI.color = new Color(1f, 1f, 1f, 0.5f);
 								}
-								if (this.secilenTicaretObje == text)
+								if (this.secilenTicaretObje == obje)
 								{
-									this.iconYonlu(guiScr.ticaretObjeler[text][num], "iconlar/bosicon_duz_yesil", "ticaretobje/" + text);
+									this.iconYonlu(ticaretObjeler[obje][tasitSira], "iconlar/bosicon_duz_yesil", "ticaretobje/" + obje);
 								}
 								else
 								{
-									vector = Camera.main.WorldToScreenPoint(guiScr.ticaretObjeler[text][num] + new Vector3(0f, 0.08f, 0f));
-									this.tex(guiScr.TexTur.MerMin, "gui/iconlar/bosicon", vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
-									this.tex(guiScr.TexTur.MerMin, "gui/ticaretobje/" + text, vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
+									ekranPoz = Camera.main.WorldToScreenPoint(ticaretObjeler[obje][tasitSira] + new Vector3(0f, 0.08f, 0f));
+									this.tex(TexTur.MerMin, "gui/iconlar/bosicon", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.07f), this.ey(0.12f), this.ey(0.12f));
+									this.tex(TexTur.MerMin, "gui/ticaretobje/" + obje, ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.08f), this.ey(0.12f), this.ey(0.12f));
 								}
 								if (this.ButonYap())
 								{
@@ -679,18 +677,18 @@ public partial class guiScr : MonoBehaviour
 									if (this.genScrD.haritaAcDurum)
 									{
 										this.genScrD.tikSesIslem();
-										if (this.secilenTicaretObje == text)
+										if (this.secilenTicaretObje == obje)
 										{
 											this.secilenTicaretObje = string.Empty;
 										}
 										else
 										{
-											this.secilenTicaretObje = text;
+											this.secilenTicaretObje = obje;
 										}
 									}
-									else if (Vector3.Distance(this.genScrD.tasitObj.position, guiScr.ticaretObjeler[text][num]) < 0.3f)
+									else if (Vector3.Distance(this.genScrD.tasitObj.position, ticaretObjeler[obje][tasitSira]) < 0.3f)
 									{
-										this.ticaretTasitEkranYap(text);
+										this.ticaretTasitEkranYap(obje);
 									}
 								}
 								GUI.color = new Color(1f, 1f, 1f, 1f);
@@ -714,11 +712,11 @@ public partial class guiScr : MonoBehaviour
 				}
 				if (this.genScrD.haritaAcDurum)
 				{
-					vector = Camera.main.WorldToScreenPoint(this.tasitObjeler[this.tasitGosterAd + this.tasitGosterSay].position);
+					ekranPoz = Camera.main.WorldToScreenPoint(this.tasitObjeler[this.tasitGosterAd + this.tasitGosterSay].position);
 					// The vehicle arrow is rotated around its own screen point. GUI.matrix must be
 					// reset afterwards, or every later draw would be rotated too.
-					GUIUtility.RotateAroundPivot(this.genScrD.tasitScrD.anaBody.eulerAngles.y, new Vector3(vector.x, (float)Screen.height - vector.y));
-					this.tex(guiScr.TexTur.MerMin, "gui/tasityon", vector.x, (float)Screen.height - vector.y, this.ey(0.09f), this.ey(0.06f));
+					GUIUtility.RotateAroundPivot(this.genScrD.tasitScrD.anaBody.eulerAngles.y, new Vector3(ekranPoz.x, Screen.height - ekranPoz.y));
+					this.tex(TexTur.MerMin, "gui/tasityon", ekranPoz.x, Screen.height - ekranPoz.y, this.ey(0.09f), this.ey(0.06f));
 					GUI.matrix = Matrix4x4.identity;
 					// Regions run from 1 to 6. Only regions above bolgeAlinan are shown, so these
 					// are the ones not yet owned.
@@ -726,9 +724,9 @@ public partial class guiScr : MonoBehaviour
 					{
 						if (j > this.bolgeAlinan)
 						{
-							vector = Camera.main.WorldToScreenPoint(this.bolgeIconPozlar[j - 1] + new Vector3(0f, 0.08f, 0f));
-							this.tex(guiScr.TexTur.MerMin, "gui/iconlar/bosicon_duz", vector.x, this.ey(this.ay((float)Screen.height - vector.y)), 0f, this.ey(0.08f));
-							this.tex(guiScr.TexTur.MerMin, "gui/Bolgeler/b" + j, vector.x, this.ey(this.ay((float)Screen.height - vector.y) - 0.07f), 0f, this.ey(0.13f));
+							ekranPoz = Camera.main.WorldToScreenPoint(this.bolgeIconPozlar[j - 1] + new Vector3(0f, 0.08f, 0f));
+							this.tex(TexTur.MerMin, "gui/iconlar/bosicon_duz", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y)), 0f, this.ey(0.08f));
+							this.tex(TexTur.MerMin, "gui/Bolgeler/b" + j, ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) - 0.07f), 0f, this.ey(0.13f));
 							if (this.ButonYap() && this.altButonHarita == string.Empty)
 							{
 								this.genScrD.tikSesIslem();
@@ -749,11 +747,11 @@ public partial class guiScr : MonoBehaviour
 							// bolgeAlinan + 1.
 							if (j == this.bolgeAlinan + 1 && this.seviye >= this.bolgeSeviye[j - 2])
 							{
-								this.tex(guiScr.TexTur.MerMin, "gui/iconlar/ana_para", vector.x, this.ey(this.ay((float)Screen.height - vector.y) + 0.01f), 0f, this.ey(0.07f));
+								this.tex(TexTur.MerMin, "gui/iconlar/ana_para", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) + 0.01f), 0f, this.ey(0.07f));
 							}
 							else
 							{
-								this.tex(guiScr.TexTur.MerMin, "gui/iconlar/ana_klit", vector.x, this.ey(this.ay((float)Screen.height - vector.y) + 0.01f), 0f, this.ey(0.07f));
+								this.tex(TexTur.MerMin, "gui/iconlar/ana_klit", ekranPoz.x, this.ey(this.ay(Screen.height - ekranPoz.y) + 0.01f), 0f, this.ey(0.07f));
 							}
 						}
 					}
