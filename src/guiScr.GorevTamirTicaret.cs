@@ -30,7 +30,7 @@ public partial class guiScr : MonoBehaviour
 		} else {
 			Transform yer = gorevYerBul(tad);
 			Vector3 poz;
-			if(tasitObjeler[tad + tsay].GetComponent<tasitScr>().tasitTurSec == 0){
+			if(tasitObjeler[tad + tsay].GetComponent<tasitScr>().tasitTurSec == tasitScr.tasitTur.kamyon){
 				// Each vehicle type gets its own local offset from the building, so the cargo sits
 				// beside where that vehicle parks. Y is then zeroed when the value is stored.
 				poz = new Vector3(yer.position.x, 0f, yer.position.z) + yer.TransformDirection(0.5f, 0.08f, 0f);
@@ -103,7 +103,7 @@ public partial class guiScr : MonoBehaviour
 			gorevSet (tasitGosterAd + tasitGosterSay, "bitirrot", new Vector3(0f, -120f, 0f));
 		} else {
 			Transform yer = gorevYerBul(tasitGosterAd);
-			if(genScrD.tasitScrD.tasitTurSec == 0){
+			if(genScrD.tasitScrD.tasitTurSec == tasitScr.tasitTur.kamyon){
 				poz = new Vector3(yer.position.x, 0f, yer.position.z) + yer.TransformDirection(0.5f, 0.08f, 0f);
 			}else if(genScrD.tasitScrD.tasitTurSec == tasitScr.tasitTur.gemi){
 				poz = new Vector3(yer.position.x, 0f, yer.position.z) + yer.TransformDirection(-1f, 0.14f, 0f);
@@ -125,13 +125,13 @@ public partial class guiScr : MonoBehaviour
 			// so it never returns if no child passes the region and name checks.
 			Transform objem = GameObject.Find("HaritaGen/Binalar").transform.GetChild(UnityEngine.Random.Range(0, GameObject.Find("HaritaGen/Binalar").transform.childCount));
 			Texture2D haritaRenkleri = (Texture2D)Resources.Load("BolgeHarita/bolge" + bolgeAlinan, typeof(Texture2D));
-			Color[] haReLis = haritaRenkleri.GetPixels();
+			Color[] haritaPikseller = haritaRenkleri.GetPixels();
 			int xx = ((int)(objem.position.x * 1.28f)) + 1; //xx Dikey Koordinat
 			int zz = ((int)(objem.position.z * 1.28f)) + 1; //zz Yatay Koordinat
 			// Positions are scaled by 1.28 onto a 128x128 region texture and read row-major as
 			// zz*128 + xx. Only pixels with a zero blue channel count as valid spots, and index 0
 			// on either axis is refused. For example, x = 10.0 gives (int)12.8 + 1 = 13.
-			if(xx > 0 && xx < 128 && zz > 0 && zz < 128 && haReLis[zz*128 + xx].b == 0){
+			if(xx > 0 && xx < 128 && zz > 0 && zz < 128 && haritaPikseller[zz*128 + xx].b == 0){
 				bool tamam = false;
 				if(tasit == "kamyon"){
 					tamam = true;
@@ -160,9 +160,9 @@ public partial class guiScr : MonoBehaviour
 		tasitScr tasitScrC = tasitObj.gameObject.GetComponent<tasitScr> ();
 		// The stored finish rotation gets +90 on X before parking, matching the -90 tilt used for
 		// cargo models.
-		tasitScrC.GetComponent<tasitScr> ().parkIslem ((Vector3)gorevGet (tad, "bitirpoz"), (Vector3)gorevGet (tad, "bitirrot") + new Vector3 (90f, 0f, 0f));
+		tasitScrC.parkIslem ((Vector3)gorevGet (tad, "bitirpoz"), (Vector3)gorevGet (tad, "bitirrot") + new Vector3 (90f, 0f, 0f));
 		Vector3 kor;		
-		if((int)tasitScrC.tasitTurSec == 0){
+		if(tasitScrC.tasitTurSec == tasitScr.tasitTur.kamyon){
 			kor = tasitScrC.anaBody.TransformDirection(0.05f, -1f, 0f);
 		}else if(tasitScrC.tasitTurSec == tasitScr.tasitTur.gemi){
 			kor = tasitScrC.anaBody.TransformDirection(-0.4f, -1f, 0f);
@@ -198,20 +198,20 @@ public partial class guiScr : MonoBehaviour
 	/// string or a zero vector.
 	/// </summary>
 	object gorevGet(string ad, string bilgi){
-		object ssc = null;
+		object deger = null;
 		if (bilgi == "bekle" || bilgi == "fiyat" || 
 		    bilgi == "kargoTur" || bilgi == "kargoSeviye" || bilgi == "kargoKalite" || bilgi == "kargoHassas") {
-			ssc = PlayerPrefs.GetInt("gorev" + ad + bilgi);
+			deger = PlayerPrefs.GetInt("gorev" + ad + bilgi);
 		}else if(bilgi == "sure" || bilgi == "fiyatkabul"){
-			ssc = PlayerPrefs.GetFloat("gorev" + ad + bilgi);
+			deger = PlayerPrefs.GetFloat("gorev" + ad + bilgi);
 		}else if(bilgi == "icon" || bilgi == "bitirzaman" || bilgi == "tasimazaman"){
-			ssc = PlayerPrefs.GetString("gorev" + ad + bilgi);
+			deger = PlayerPrefs.GetString("gorev" + ad + bilgi);
 		}else if(bilgi == "poz" || bilgi == "rot" || bilgi == "bitirpoz" || bilgi == "bitirrot") {
-			ssc = new Vector3(PlayerPrefs.GetFloat("gorev" + ad + bilgi + "x"), 
+			deger = new Vector3(PlayerPrefs.GetFloat("gorev" + ad + bilgi + "x"), 
 			                  PlayerPrefs.GetFloat("gorev" + ad + bilgi + "y"), 
 			                  PlayerPrefs.GetFloat("gorev" + ad + bilgi + "z"));
 		}
-		return ssc;
+		return deger;
 	}
 
 	void tamirSet(string bilgi, string tasit, object nesne) {
@@ -229,13 +229,13 @@ public partial class guiScr : MonoBehaviour
 	}
 
 	object tamirGet(string bilgi, string tasit){
-		object tariyalar = null;
+		object deger = null;
 		if(bilgi == "derece") {
-			tariyalar = PlayerPrefs.GetFloat("tamirderece" + bilgi + tasit);
+			deger = PlayerPrefs.GetFloat("tamirderece" + bilgi + tasit);
 		}else if(bilgi == "obje0" || bilgi == "obje1" || bilgi == "obje2" || bilgi == "obje3" || bilgi == "obje4"){
-			tariyalar = PlayerPrefs.GetInt("tamir" + bilgi + tasit);
+			deger = PlayerPrefs.GetInt("tamir" + bilgi + tasit);
 		}
-		return tariyalar;
+		return deger;
 	}
 
 	void tamirObjeTasitListele(string tad, int tsay){
@@ -393,15 +393,15 @@ public partial class guiScr : MonoBehaviour
 			// it becomes the returned model. The cargo child's texture goes onto its second
 			// material.
 			if(alicilarIliskili.name == kargoTurler[kargoTur] + "G" + kargoSeviye){
-				alicilarIliskili.transform.parent = null;
+				alicilarIliskili.parent = null;
 				yollayici = alicilarIliskili.gameObject;
 			}else if(alicilarIliskili.name == kargoTurler[kargoTur] + hassasSec + kargoKalite){
 				kargokObj = alicilarIliskili.gameObject;
 			}
 		}
-		Material[] mats = yollayici.gameObject.GetComponent<Renderer>().materials;
+		Material[] mats = yollayici.GetComponent<Renderer>().materials;
 		mats[1].mainTexture = kargokObj.GetComponent<Renderer>().material.mainTexture;
-		yollayici.gameObject.GetComponent<Renderer>().materials = mats;
+		yollayici.GetComponent<Renderer>().materials = mats;
 
 		Destroy(alicilar);
 		return yollayici;
@@ -710,10 +710,10 @@ public partial class guiScr : MonoBehaviour
 		}
 	}
 
-	string karakterTasitCevir (string tasit) {
-		if (tasit == "sofor") {
+	string karakterTasitCevir (string karakter) {
+		if (karakter == "sofor") {
 			return "kamyon";
-		} else if (tasit == "kaptan") {
+		} else if (karakter == "kaptan") {
 			return "gemi";
 		} else {
 			return "ucak";

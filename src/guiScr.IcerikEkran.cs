@@ -757,7 +757,7 @@ public partial class guiScr : MonoBehaviour
 					
 					tex(TexTur.MerMin,"gui/Arayuz/depo_derece",ey(0.25f)+ex(0.5f),ey(0.16f),ey(0.45f),0);
 					// The bar fill is the share of used warehouse slots, mapped onto 0.04..0.97.
-					texDol(TexTur.MerMin,"gui/Arayuz/depo_derece_ust",ey(0.25f)+ex(0.5f),ey(0.16f),ey(0.45f),0,0.04f+(0.93f*((float)depoDoluSay/(float)ticaretDepoAlinan)));
+					texDol(TexTur.MerMin,"gui/Arayuz/depo_derece_ust",ey(0.25f)+ex(0.5f),ey(0.16f),ey(0.45f),0,0.04f+(0.93f*((float)depoDoluSay/ticaretDepoAlinan)));
 					
 					yaz(depoDoluSay+"/"+ticaretDepoAlinan,new Rect(ey(0.25f)+ex(0.5f),ey(0.16f),0,0),ey(1)/1700,YazRenk.Beyaz,YazRenk.GriMavi);
 					

@@ -146,7 +146,7 @@ public partial class guiScr : MonoBehaviour {
             kargoSon.transform.position = kargoKonum.position;
             kargoSon.transform.rotation = kargoKonum.rotation;
             kargoSon.name = "kargoObj";
-            kargoSon.gameObject.SetActive(true);
+            kargoSon.SetActive(true);
         }
         return kargoSon;
     }
@@ -396,9 +396,8 @@ public partial class guiScr : MonoBehaviour {
                         // carry time yet. The 1 ms offset keeps a job started this instant above
                         // zero.
                         TimeSpan farkZaman = DateTime.Now.AddSeconds(0.001f) - DateTime.Parse((string)gorevGet(dizi[j] + i, "bitirzaman"));
-                        double TotalMinutes = farkZaman.TotalMinutes;
-                        if (TotalMinutes > tzaman && (string)gorevGet(dizi[j] + i, "tasimazaman") == string.Empty) {
-                            tzaman = TotalMinutes;
+                        if (farkZaman.TotalMinutes > tzaman && (string)gorevGet(dizi[j] + i, "tasimazaman") == string.Empty) {
+                            tzaman = farkZaman.TotalMinutes;
                             gzaman = dizi[j] + i;
                         }
                     }
@@ -482,8 +481,8 @@ public partial class guiScr : MonoBehaviour {
         // The map texture name follows the owned count, for example "bolge3" after buying the
         // third region.
         Texture2D tex = Resources.Load("BolgeHarita/bolge" + bolgeAlinan, typeof(Texture2D)) as Texture2D;
-        GameObject bolgharitaObj = GameObject.Find("Efektler/bolgeHarita");
-        bolgharitaObj.GetComponent<Renderer>().material.mainTexture = tex;
+        GameObject bolgeHaritaObj = GameObject.Find("Efektler/bolgeHarita");
+        bolgeHaritaObj.GetComponent<Renderer>().material.mainTexture = tex;
     }
     public void seviyeDenet() {
         float hsProgOld = 0;
@@ -497,10 +496,10 @@ public partial class guiScr : MonoBehaviour {
             hsProgOld = say * 500 * say;
             if (hsProgOld > seviyeOran) {
                 // The level is clamped to 30 even when seviyeOran would reach a higher threshold.
-                seviye = (int)Mathf.Clamp(say, 1, 30);
+                seviye = Mathf.Clamp(say, 1, 30);
                 // Fraction of the current level already earned, from 0 up to just under 1.
                 // Example: seviyeOran 1000 at level 2 gives (1000 - 500) / (2000 - 500) = 0.33.
-                seviyeKalan = ((float)seviyeOran - hsProg) / (hsProgOld - hsProg);
+                seviyeKalan = (seviyeOran - hsProg) / (hsProgOld - hsProg);
                 durum = false;
             }
             hsProg = hsProgOld;
@@ -528,13 +527,13 @@ public partial class guiScr : MonoBehaviour {
                     if (i >= tasitSeviye["kamyon" + j]) {
                         // Repair rewards follow the level, capped at 6. Ship and plane rewards
                         // appear only once any vehicle of that type is unlocked.
-                        tamirKamyon = (int)Mathf.Min(6, i);
+                        tamirKamyon = Mathf.Min(6, i);
                     }
                     if (i >= tasitSeviye["gemi" + j]) {
-                        tamirGemi = (int)Mathf.Min(6, i);
+                        tamirGemi = Mathf.Min(6, i);
                     }
                     if (i >= tasitSeviye["ucak" + j]) {
-                        tamirUcak = (int)Mathf.Min(6, i);
+                        tamirUcak = Mathf.Min(6, i);
                     }
                     if (i == tasitSeviye["kamyon" + j]) {
                         seviyeAtladiTasit = "kamyon" + j;
@@ -600,7 +599,7 @@ public partial class guiScr : MonoBehaviour {
         // This pre-subtracts the part that the three animated stars are expected to add through
         // degerArtisi, so the flush below adds only the rest. Example: islem 100 gives 33 * 3 = 99
         // subtracted, then 100 added, for a net of 1 here.
-        seviyeIslemCikart += (int)(islem / 3) * (int)Mathf.Clamp(islem / 3, 0, 3);
+        seviyeIslemCikart += islem / 3 * Mathf.Clamp(islem / 3, 0, 3);
         if (islem > 0) {
             for (int i = 0; i < 3; i++) {
                 GameObject nesne = Instantiate(Resources.Load("kazancNesne")) as GameObject;
@@ -628,7 +627,7 @@ public partial class guiScr : MonoBehaviour {
         // For positive amounts this subtracts what the coins will add one by one. Example: islem
         // 90 gives 30 * 3 = 90. For negative amounts the clamp is 0, so the whole cost is applied
         // at the flush.
-        paraIslemCikart += (int)(islem / 3) * (int)Mathf.Clamp(islem / 3, 0, 3);
+        paraIslemCikart += islem / 3 * Mathf.Clamp(islem / 3, 0, 3);
         if (islem > 0) {
             // At most three coins are spawned. Amounts of 0 to 2 spawn none, because islem / 3 is
             // 0.
@@ -658,7 +657,7 @@ public partial class guiScr : MonoBehaviour {
         anahtarIslemToplam += islem;
         // Uses the same pre-subtract rule as paraIslem: one flying key per whole third, up to
         // three, each adding the islem/3 that is subtracted here.
-        anahtarIslemCikart += (int)(islem / 3) * (int)Mathf.Clamp(islem / 3, 0, 3);
+        anahtarIslemCikart += islem / 3 * Mathf.Clamp(islem / 3, 0, 3);
         if (islem > 0) {
             for (int i = 0; i < Mathf.Clamp(islem / 3, 0, 3); i++) {
                 GameObject nesne = Instantiate(Resources.Load("kazancNesne")) as GameObject;
