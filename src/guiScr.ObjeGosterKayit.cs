@@ -81,13 +81,13 @@ public partial class guiScr : MonoBehaviour
 			{
 				eleman.gameObject.SetActive(true);
 			}
-			GameObject gObje2 = null;
+			GameObject gosterObje = null;
 			
-			objeGosterMerkezScr objeGosterMerkezScr2 = objeGosterAnaObje.transform.Find("objeMerkez").GetComponent<objeGosterMerkezScr>();
+			objeGosterMerkezScr merkezScr = objeGosterAnaObje.transform.Find("objeMerkez").GetComponent<objeGosterMerkezScr>();
 			
-			objeGosterMerkezScr2.sabitle = false;
+			merkezScr.sabitle = false;
 			
-			objeGosterMerkezScr2.transform.eulerAngles = new Vector3(0f , 190f , 0f);	
+			merkezScr.transform.eulerAngles = new Vector3(0f , 190f , 0f);	
 			
 			
 			if(gTur == ObjeGosterTur.Tasit)
@@ -96,19 +96,20 @@ public partial class guiScr : MonoBehaviour
 				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin").GetComponent<MeshRenderer>().enabled = true;
 				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin/zeminic").GetComponent<MeshRenderer>().enabled = true;
 				// The floor length follows the vehicle scale, with 12 as full length. The inner
-				// floor grows as the vehicle shrinks. For example, oGTB 6 gives a z scale of 0.5
-				// and an inner scale of 1.05.
-				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin").transform.localScale = new Vector3(2f , 2f , oGTB[ad] / 12f);
-				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin/zeminic").transform.localScale = new Vector3(1f + (1f -oGTB[ad] / 12f) / 10f , 1f + (1f -oGTB[ad] / 12f) / 10f , 1f);
+				// floor grows as the vehicle shrinks. For example, objeGosterTasitBoy 6 gives a z
+				// scale of 0.5 and an inner scale of 1.05.
+				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin").localScale = new Vector3(2f , 2f , objeGosterTasitBoy[ad] / 12f);
+				objeGosterAnaObje.transform.Find("objeMerkez/objeGosterZemin/zeminic").localScale = new Vector3(1f + (1f -objeGosterTasitBoy[ad] / 12f) / 10f , 1f + (1f -objeGosterTasitBoy[ad] / 12f) / 10f , 1f);
 				objeGosterAnaObje.transform.Find("objeZeminAna").GetComponent<MeshRenderer>().enabled = false;
 				
-				gObje2 = Instantiate(Resources.Load("Tasitlar/" + ad)) as GameObject;
-				gObje2.name = ad;
-				gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-				// oGTP stores a 2D offset whose x becomes forward (z) and whose y becomes height.
-				gObje2.transform.localPosition = gObje2.transform.TransformDirection(new Vector3(0f , oGTP[ad].y , oGTP[ad].x));
-				gObje2.transform.localEulerAngles = Vector3.zero;
-				gObje2.transform.localScale = new Vector3(oGTB[ad] , oGTB[ad] , oGTB[ad]);
+				gosterObje = Instantiate(Resources.Load("Tasitlar/" + ad)) as GameObject;
+				gosterObje.name = ad;
+				gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+				// objeGosterTasitPoz stores a 2D offset whose x becomes forward (z) and whose y
+				// becomes height.
+				gosterObje.transform.localPosition = gosterObje.transform.TransformDirection(new Vector3(0f , objeGosterTasitPoz[ad].y , objeGosterTasitPoz[ad].x));
+				gosterObje.transform.localEulerAngles = Vector3.zero;
+				gosterObje.transform.localScale = new Vector3(objeGosterTasitBoy[ad] , objeGosterTasitBoy[ad] , objeGosterTasitBoy[ad]);
 			}
 			else if(gTur == ObjeGosterTur.Kargo || gTur == ObjeGosterTur.KargoZeminsiz)
 			{
@@ -116,11 +117,11 @@ public partial class guiScr : MonoBehaviour
 				{
 					objeGosterAnaObje.transform.Find("objeZeminAna").GetComponent<MeshRenderer>().enabled = false;
 				}
-				gObje2 = Instantiate(gObje);
-				gObje2.name = gObje.name;
-				gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-				gObje2.transform.localPosition = Vector3.zero;
-				char[] gObjeAdDizi = gObje2.name.ToCharArray();
+				gosterObje = Instantiate(gObje);
+				gosterObje.name = gObje.name;
+				gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+				gosterObje.transform.localPosition = Vector3.zero;
+				char[] gObjeAdDizi = gosterObje.name.ToCharArray();
 				// The cargo type is taken from the last character of the object name. That
 				// character must be a digit, or int.Parse throws.
 				int kargoTur = int.Parse(gObjeAdDizi[gObjeAdDizi.Length - 1].ToString());
@@ -140,11 +141,11 @@ public partial class guiScr : MonoBehaviour
 				// The scale is divided by the entry for the kargoTur digit, so that digit must be
 				// 1 to 8. A name prefix other than kol, tah or kon leaves the list empty, and any
 				// index then throws.
-				gObje2.transform.localScale = gObje.transform.localScale * 40f / seviyeListe[kargoTur - 1];
+				gosterObje.transform.localScale = gObje.transform.localScale * 40f / seviyeListe[kargoTur - 1];
 			}
 			else if(gTur == ObjeGosterTur.GorevBekle)
 			{
-				objeGosterMerkezScr2.sabitleIslem(new Vector3(0f , 0f , 0f));
+				merkezScr.sabitleIslem(new Vector3(0f , 0f , 0f));
 				GameObject kargoObje = kargoObjeYapici((int)gorevGet(ad , "kargoTur") , (int)gorevGet(ad , "kargoSeviye") , (int)gorevGet(ad , "kargoKalite") , (int)gorevGet(ad , "kargoHassas"));
 				kargoObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
 				kargoObje.transform.localPosition = new Vector3(0f , 0f , -1f);
@@ -165,7 +166,7 @@ public partial class guiScr : MonoBehaviour
 				}
 				kargoObje.transform.localScale = kargoObje.transform.localScale * 20f / seviyeListe[kargoTur - 1];
 				kargoObje.transform.eulerAngles = new Vector3 (kargoObje.transform.eulerAngles.x , 60f , kargoObje.transform.eulerAngles.z);
-				kargoObje.gameObject.layer = 15;
+				kargoObje.layer = 15;
 				kargoObje.tag = "gosterObj";
 				
 				GameObject tasitObje = Instantiate(tasitObjeler[ad].gameObject);
@@ -176,12 +177,12 @@ public partial class guiScr : MonoBehaviour
 				tasitObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
 				tasitObje.transform.eulerAngles = Vector3.zero;
 				tasitObje.GetComponent<tasitScr>().anaBody.localEulerAngles = new Vector3(0f , 60f , 0f);
-				// The vehicle is placed so its rear collider edge, scaled by oGTB, sits behind the
-				// cargo. It is lowered 2.2 units and shifted along the cargo's axis by the oGTP y
-				// value.
-				Vector3 kargoPoz = kargoObje.transform.position + kargoObje.transform.TransformDirection(0f , -2.2f , oGTP[ad].y) + tasitObje.GetComponent<tasitScr>().anaBody.TransformDirection(0f , 0f , -tasitObje.GetComponent<tasitScr>().collArka * oGTB[ad]);
+				// The vehicle is placed so its rear collider edge, scaled by objeGosterTasitBoy, sits
+				// behind the cargo. It is lowered 2.2 units and shifted along the cargo's axis by the
+				// objeGosterTasitPoz y value.
+				Vector3 kargoPoz = kargoObje.transform.position + kargoObje.transform.TransformDirection(0f , -2.2f , objeGosterTasitPoz[ad].y) + tasitObje.GetComponent<tasitScr>().anaBody.TransformDirection(0f , 0f , -tasitObje.GetComponent<tasitScr>().collArka * objeGosterTasitBoy[ad]);
 				tasitObje.transform.position = kargoPoz;
-				tasitObje.GetComponent<tasitScr>().anaBody.localScale = new Vector3(oGTB[ad] , oGTB[ad] , oGTB[ad]);
+				tasitObje.GetComponent<tasitScr>().anaBody.localScale = new Vector3(objeGosterTasitBoy[ad] , objeGosterTasitBoy[ad] , objeGosterTasitBoy[ad]);
 				// The tire base positions are copied from the live vehicle, so the clone's tires
 				// match the scene vehicle.
 				tasitObje.GetComponent<tasitScr>().lastiklerBasPozDon(tasitObjeler[ad].gameObject.GetComponent<tasitScr>().lastiklerBasPoz);
@@ -211,14 +212,14 @@ public partial class guiScr : MonoBehaviour
 				// already has a transport time.
 				if(minibusAlinan > minibusKullanilan || (string)gorevGet(ad , "tasimazaman") != string.Empty)
 				{
-					gObje2 = Instantiate(Resources.Load("Tasitlar/tasiyici_minibus")) as GameObject;
-					gObje2.name = "minibus";
-					gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-					gObje2.transform.localPosition = new Vector3(-2f , 0.15f , 0.4f);
-					gObje2.transform.eulerAngles = new Vector3(0f , 115f , 0f);
-					gObje2.transform.localScale = new Vector3(8f , 8f , 8f);
-					gObje2.tag = "gosterObj";
-					gObje2.gameObject.layer = 15;
+					gosterObje = Instantiate(Resources.Load("Tasitlar/tasiyici_minibus")) as GameObject;
+					gosterObje.name = "minibus";
+					gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+					gosterObje.transform.localPosition = new Vector3(-2f , 0.15f , 0.4f);
+					gosterObje.transform.eulerAngles = new Vector3(0f , 115f , 0f);
+					gosterObje.transform.localScale = new Vector3(8f , 8f , 8f);
+					gosterObje.tag = "gosterObj";
+					gosterObje.layer = 15;
 					if(objeForkOnay == true)
 					{
 						objeForkTasitPoz = kargoPoz + tasitObje.GetComponent<tasitScr>().anaBody.TransformDirection(0f , 0f , -0.5f);
@@ -284,43 +285,43 @@ public partial class guiScr : MonoBehaviour
 			}
 			else if(gTur == ObjeGosterTur.Fork)
 			{
-				gObje2 = Instantiate(Resources.Load("Tasitlar/forklift")) as GameObject;
-				gObje2.name = "forklift";
-				gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-				gObje2.transform.localPosition = new Vector3(0f , 0.25f , 0f);
-				gObje2.transform.localEulerAngles = new Vector3(0f , 0f , 0f);
-				gObje2.transform.localScale = new Vector3(13f , 13f , 13f);
-				gObje2.tag = "gosterObj";
+				gosterObje = Instantiate(Resources.Load("Tasitlar/forklift")) as GameObject;
+				gosterObje.name = "forklift";
+				gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+				gosterObje.transform.localPosition = new Vector3(0f , 0.25f , 0f);
+				gosterObje.transform.localEulerAngles = new Vector3(0f , 0f , 0f);
+				gosterObje.transform.localScale = new Vector3(13f , 13f , 13f);
+				gosterObje.tag = "gosterObj";
 			}
 			else if(gTur == ObjeGosterTur.Minibus)
 			{
-				gObje2 = Instantiate(Resources.Load("Tasitlar/tasiyici_minibus")) as GameObject;
-				gObje2.name = "minibus";
-				gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-				gObje2.transform.localPosition = new Vector3(0f , 0.13f , 0.14f);
-				gObje2.transform.localEulerAngles = new Vector3(0f , 0f , 0f);
-				gObje2.transform.localScale = new Vector3(8f , 8f , 8f);
-				gObje2.tag = "gosterObj";
-				gObje2.gameObject.layer = 15;
+				gosterObje = Instantiate(Resources.Load("Tasitlar/tasiyici_minibus")) as GameObject;
+				gosterObje.name = "minibus";
+				gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+				gosterObje.transform.localPosition = new Vector3(0f , 0.13f , 0.14f);
+				gosterObje.transform.localEulerAngles = new Vector3(0f , 0f , 0f);
+				gosterObje.transform.localScale = new Vector3(8f , 8f , 8f);
+				gosterObje.tag = "gosterObj";
+				gosterObje.layer = 15;
 			}
 			else if(gTur == ObjeGosterTur.SeviyeAtladi)
 			{
-				objeGosterMerkezScr2.sabitleIslem(new Vector3(0f , 0f , 0f));
+				merkezScr.sabitleIslem(new Vector3(0f , 0f , 0f));
 				objeGosterAnaObje.transform.Find("objeZeminAna").GetComponent<MeshRenderer>().enabled = false;
-				gObje2 = Instantiate(Resources.Load("seviyeatladi")) as GameObject;
-				gObje2.name = "seviyeatladi";
-				gObje2.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
-				gObje2.transform.localPosition = new Vector3(0f , -1f , -0.5f);
-				gObje2.transform.localEulerAngles = new Vector3(345f , 180f , 0f);
-				gObje2.tag = "gosterObj";
-				gObje2.gameObject.layer = 15;
+				gosterObje = Instantiate(Resources.Load("seviyeatladi")) as GameObject;
+				gosterObje.name = "seviyeatladi";
+				gosterObje.transform.parent = objeGosterAnaObje.transform.Find("objeMerkez");
+				gosterObje.transform.localPosition = new Vector3(0f , -1f , -0.5f);
+				gosterObje.transform.localEulerAngles = new Vector3(345f , 180f , 0f);
+				gosterObje.tag = "gosterObj";
+				gosterObje.layer = 15;
 			}
 			// Every preview object is put on layer 15 and tagged gosterObj. The hide branch
 			// destroys by that tag, and the preview camera is assumed to render that layer.
-			if(gObje2 != null)
+			if(gosterObje != null)
 			{
-				gObje2.tag = "gosterObj";
-				foreach(Transform eleman in gObje2.GetComponentsInChildren<Transform>())
+				gosterObje.tag = "gosterObj";
+				foreach(Transform eleman in gosterObje.GetComponentsInChildren<Transform>())
 				{
 					eleman.gameObject.layer = 15;
 				}
@@ -533,7 +534,7 @@ public partial class guiScr : MonoBehaviour
 	/// <summary>
 	/// The music is resumed on every focus event, whether focus is gained or lost.
 	/// </summary>
-	private void OnApplicationFocus(bool pauseStatus)
+	private void OnApplicationFocus(bool odakVar)
 	{
 		if(genScrD != null)
 		{

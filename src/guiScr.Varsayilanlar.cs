@@ -206,9 +206,9 @@ public partial class guiScr : MonoBehaviour {
 		ticaretSatisObjelerSay = new int[6];
 		ticaretSatisObjelerSure = new string[6];
 		ticaretSatisObjelerDepodaOlan = new int[6];
-		// Per-vehicle position offsets keyed like the tables above; oGTB below holds a matching
-		// float for each key. Both must gain an entry whenever a vehicle is added.
-		oGTP = new Dictionary<string, Vector3> () {
+		// Per-vehicle position offsets keyed like the tables above; objeGosterTasitBoy below holds a
+		// matching float for each key. Both must gain an entry whenever a vehicle is added.
+		objeGosterTasitPoz = new Dictionary<string, Vector3> () {
 			{ "kamyon1", new Vector3 (0f, -0.056f) }, { "kamyon2", new Vector3 (-0.1f, -0.065f) }, { "kamyon3", new Vector3 (-0.2f, -0.08f) }, 
 			{ "kamyon4", new Vector3 (-0.114f, -0.06f) }, { "kamyon5", new Vector3 (0.25f, -0.05f) }, { "kamyon6", new Vector3 (0.15f, -0.055f) }, 
 			{ "kamyon7", new Vector3 (0.21f, -0.055f) }, { "kamyon8", new Vector3 (0.217f, -0.06f) }, { "kamyon9", new Vector3 (0.2f, -0.045f) }, 
@@ -221,7 +221,7 @@ public partial class guiScr : MonoBehaviour {
 			{ "ucak8", new Vector3 (0.25f, -0.045f) }, { "ucak9", new Vector3 (0.1f, 0f) }, { "ucak10", new Vector3 (0.2f, 0.035f) }
 		};
 		// Larger vehicles get smaller values here, e.g. kamyon1 12 against kamyon10 5.
-		oGTB = new Dictionary<string, float> () {
+		objeGosterTasitBoy = new Dictionary<string, float> () {
 			{ "kamyon1", 12f }, { "kamyon2", 11f }, { "kamyon3", 11f }, { "kamyon4", 11f }, { "kamyon5", 9f }, { "kamyon6", 8f }, 
 			{ "kamyon7", 8f }, { "kamyon8", 5.5f }, { "kamyon9", 5.5f }, { "kamyon10", 5f }, { "gemi1", 12f }, { "gemi2", 10f }, 
 			{ "gemi3", 9f }, { "gemi4", 9f }, { "gemi5", 6.5f }, { "gemi6", 5.5f }, { "gemi7", 6f }, { "gemi8", 3.2f }, { "gemi9", 4f }, 

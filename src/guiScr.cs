@@ -219,8 +219,8 @@ public partial class guiScr : MonoBehaviour {
 	int[] ticaretSatisObjelerDepodaOlan;
 
 	GameObject objeGosterKarakterKamera;
-	Dictionary<string,Vector3> oGTP;
-	Dictionary<string,float> oGTB;
+	Dictionary<string,Vector3> objeGosterTasitPoz;
+	Dictionary<string,float> objeGosterTasitBoy;
 	GameObject objeForkObj;
 	bool objeForkOnay;
 	Transform objeForkKargoObj;
