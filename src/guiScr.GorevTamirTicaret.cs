@@ -139,11 +139,11 @@ public partial class guiScr : MonoBehaviour
 					// Ships only take buildings whose name starts with "li" and planes only those
 					// starting with "ha". Any other vehicle name never sets tamam, so the loop
 					// never ends for it.
-					if(objem.name.ToCharArray()[0].ToString() + objem.name.ToCharArray()[1].ToString() == "li"){
+					if(objem.name.Substring(0, 2) == "li"){
 						tamam = true;
 					}
 				}else if(tasit == "ucak"){
-					if(objem.name.ToCharArray()[0].ToString() + objem.name.ToCharArray()[1].ToString() == "ha"){
+					if(objem.name.Substring(0, 2) == "ha"){
 						tamam = true;
 					}
 				}

@@ -46,7 +46,7 @@ public partial class guiScr : MonoBehaviour {
 	void icerikBolgeButon(int asay, float x, float y){
 		tex(TexTur.MerMin,"gui/Bolgeler/b"+ asay ,x,y,ex(0.25F),0F);
 		// Saves the button rectangle before ButonYap and the corner icons change onRect.
-		Rect ker = onRect;
+		Rect butonRect = onRect;
 
 		if(ButonYap()){
 			genScrD.tikSesIslem();
@@ -58,22 +58,22 @@ public partial class guiScr : MonoBehaviour {
 			bolgeGosterSay = asay;
 		}
 
-		tex(TexTur.MerMin,"gui/iconlar/kose",ker.x+(ker.width*0.91F),ker.y+(ker.height*0.83F),ex(0.04F),0F);
+		tex(TexTur.MerMin,"gui/iconlar/kose",butonRect.x+(butonRect.width*0.91F),butonRect.y+(butonRect.height*0.83F),ex(0.04F),0F);
 
-		string st = "_klit";
+		string simgeEk = "_klit";
 
 		// The buy marker appears only for the next region in order, and only once the player's
 		// level meets the requirement for that region, stored at index asay-2. Regions already
 		// owned show the confirmed icon, which overrides this.
 		if(asay>1 && asay == bolgeAlinan+1 && seviye >= bolgeSeviye[asay-2]){
-			st = "_para";
+			simgeEk = "_para";
 		}
 
 		if(asay <= bolgeAlinan){
-			st = "_onay";
+			simgeEk = "_onay";
 		}
 
-		tex(TexTur.MerMin,"gui/iconlar/ana"+st ,ker.x+(ker.width*0.915F),ker.y+(ker.height*0.84F),ex(0.04F),0F);
+		tex(TexTur.MerMin,"gui/iconlar/ana"+simgeEk ,butonRect.x+(butonRect.width*0.915F),butonRect.y+(butonRect.height*0.84F),ex(0.04F),0F);
 	}
 
 	void icerikAnahtarButon(int asay, float x, float y, float w){
@@ -95,19 +95,19 @@ public partial class guiScr : MonoBehaviour {
 			tex(TexTur.MerMin,"gui/Arayuz/satisarka_kosesiz" ,x,y,ex(0.25F),0F);
 
 			tex(TexTur.MerMin,"gui/iconlar/ana_bekle" ,x-ex(0.05F),y-ex(0.023F),ex(0.07F),0F);
-			yaz(dil.m[secDil + "_teklif_kalan_sure"],new UnityEngine.Rect(x-ex(0.05F),y+ex(0.013F),0F,0F), ex(1F)/4000F,YazRenk.Gri);
-			yaz(zamanKalan(DateTime.Parse(ticaretSatisObjelerSure[asay])),new UnityEngine.Rect(x-ex(0.05F),y+ex(0.038F),0F,0F), ex(1F)/2700F,YazRenk.GriMavi,YazRenk.Beyaz);
+			yaz(dil.m[secDil + "_teklif_kalan_sure"],new Rect(x-ex(0.05F),y+ex(0.013F),0F,0F), ex(1F)/4000F,YazRenk.Gri);
+			yaz(zamanKalan(DateTime.Parse(ticaretSatisObjelerSure[asay])),new Rect(x-ex(0.05F),y+ex(0.038F),0F,0F), ex(1F)/2700F,YazRenk.GriMavi,YazRenk.Beyaz);
 
-			yaz(dil.m[secDil + "_sununla_gec"],new UnityEngine.Rect(x+ex(0.07F),y-ex(0.04F),0F,0F), ex(1F)/4000F,YazRenk.GriMavi);
+			yaz(dil.m[secDil + "_sununla_gec"],new Rect(x+ex(0.07F),y-ex(0.04F),0F,0F), ex(1F)/4000F,YazRenk.GriMavi);
 			tex(TexTur.MerMin,"gui/iconlar/ana_anahtar" ,x+ex(0.068F),y-ex(0.015F),0F,ey(0.06F));
 
 			// The tiny negative offset moves "now" back one millisecond before subtracting it from
 			// the stored end time.
-			TimeSpan ss = DateTime.Parse(ticaretSatisObjelerSure[asay]) - DateTime.Now.AddSeconds(-0.001);
+			TimeSpan kalanSure = DateTime.Parse(ticaretSatisObjelerSure[asay]) - DateTime.Now.AddSeconds(-0.001);
 
-			int asy = sureAnahtar((float)ss.TotalMinutes);
+			int gecAnahtar = sureAnahtar((float)kalanSure.TotalMinutes);
 
-			yaz(asy.ToString(),new UnityEngine.Rect(x+ex(0.068F),y+ex(0.01F),0F,0F), ex(1F)/2300F,YazRenk.AnahtarKoyuMavi,YazRenk.Beyaz);
+			yaz(gecAnahtar.ToString(),new Rect(x+ex(0.068F),y+ex(0.01F),0F,0F), ex(1F)/2300F,YazRenk.AnahtarKoyuMavi,YazRenk.Beyaz);
 			
 			tex(TexTur.MerMin,"gui/iconlar/but_mavi" ,x+ex(0.07F),y+ex(0.04F),ex(0.1F),0F);
 			if(ButonYap()){
@@ -115,8 +115,8 @@ public partial class guiScr : MonoBehaviour {
 
 				// Skipping costs the key price shown on the button. With too few keys, the key
 				// shop screen opens instead.
-				if(anahtar >= asy){
-					StartCoroutine(anahtarIslem(-asy, Vector2.zero));
+				if(anahtar >= gecAnahtar){
+					StartCoroutine(anahtarIslem(-gecAnahtar, Vector2.zero));
 					// Clears the saved time and the array entry together, so the skipped wait does
 					// not come back after a restart.
 					PlayerPrefs.SetString("ticaretSatisSure" + asay, string.Empty);
@@ -135,7 +135,7 @@ public partial class guiScr : MonoBehaviour {
 
 			// When the timer has run out, the saved time and the in-memory entry are both cleared,
 			// so the next draw shows the sell view.
-			if(ss.TotalMinutes<0.01F){
+			if(kalanSure.TotalMinutes<0.01F){
 				PlayerPrefs.SetString("ticaretSatisSure" + asay, string.Empty);
 				ticaretSatisObjelerSure[asay] = string.Empty;
 			}
@@ -144,7 +144,7 @@ public partial class guiScr : MonoBehaviour {
 			tex(TexTur.MerMin,"gui/Arayuz/satisarka" ,x,y,ex(0.25F),0F);
 			tex(TexTur.MerMin,"gui/ticaretobje/" + ticaretSatisObjeler[asay] ,x-ex(0.05F),y-ex(0.01F),ex(0.13F),0F);
 			
-			yaz(dil.to[secDil + "_" + ticaretSatisObjeler[asay]],new UnityEngine.Rect(x-ex(0.175F),y+ex(0.044F),ex(0.25F),0F), ex(1F)/3500F,YazRenk.Gri);
+			yaz(dil.to[secDil + "_" + ticaretSatisObjeler[asay]],new Rect(x-ex(0.175F),y+ex(0.044F),ex(0.25F),0F), ex(1F)/3500F,YazRenk.Gri);
 			
 			tex(TexTur.MerMin,"gui/iconlar/but_kirmizi_carpi" ,x-ex(0.115F),y-ex(0.051F),ex(0.05F),0F);
 			if(ButonYap()){
@@ -153,23 +153,23 @@ public partial class guiScr : MonoBehaviour {
 				ticaretSatisSil(asay,15);
 			}
 			
-			float genx = 0F;
+			float sayiX = 0F;
 			
 			// Moves the count text right for two-digit numbers so it stays aligned.
 			if(ticaretSatisObjelerSay[asay]>9){
-				genx = 0.082F;
+				sayiX = 0.082F;
 			}
 			else{
-				genx = 0.075F;
+				sayiX = 0.075F;
 			}
 			
-			yaz("/" + ticaretSatisObjelerSay[asay],new UnityEngine.Rect(x+ex(genx),y-ex(0.04F),0F,0F), ex(1F)/3000F,YazRenk.Gri);
+			yaz("/" + ticaretSatisObjelerSay[asay],new Rect(x+ex(sayiX),y-ex(0.04F),0F,0F), ex(1F)/3000F,YazRenk.Gri);
 			
 			if(ticaretSatisObjelerDepodaOlan[asay]>9){
-				genx = 0.05F;
+				sayiX = 0.05F;
 			}
 			else{
-				genx = 0.056F;
+				sayiX = 0.056F;
 			}
 			
 			YazRenk renk1 = YazRenk.Kirmizi;
@@ -184,11 +184,11 @@ public partial class guiScr : MonoBehaviour {
 
 			 
 
-			yaz(ticaretSatisObjelerDepodaOlan[asay].ToString(),new UnityEngine.Rect(x+ex(genx),y-ex(0.04F),0F,0F), ex(1F)/3000F,renk1);
+			yaz(ticaretSatisObjelerDepodaOlan[asay].ToString(),new Rect(x+ex(sayiX),y-ex(0.04F),0F,0F), ex(1F)/3000F,renk1);
 			
 			tex(TexTur.MerMin,"gui/iconlar/ana_para" ,x+ex(0.068F),y-ex(0.015F),0F,ey(0.06F));
 
-			yaz((ticaretObjeFiyatlar[ticaretSatisObjeler[asay]]*ticaretSatisObjelerSay[asay]).ToString(),new UnityEngine.Rect(x+ex(0.068F),y+ex(0.01F),0F,0F), ex(1F)/3000F,YazRenk.Yesil);
+			yaz((ticaretObjeFiyatlar[ticaretSatisObjeler[asay]]*ticaretSatisObjelerSay[asay]).ToString(),new Rect(x+ex(0.068F),y+ex(0.01F),0F,0F), ex(1F)/3000F,YazRenk.Yesil);
 
 			if(ticaretSatisObjelerDepodaOlan[asay] >= ticaretSatisObjelerSay[asay]){
 				tex(TexTur.MerMin,"gui/iconlar/but_yesil" ,x+ex(0.07F),y+ex(0.04F),ex(0.1F),0F);
@@ -202,15 +202,15 @@ public partial class guiScr : MonoBehaviour {
 				tex(TexTur.MerMin,"gui/iconlar/but_siyahbeyaz" ,x+ex(0.07F),y+ex(0.04F),ex(0.1F),0F);
 			}
 
-			float a = 3000F;
+			float yaziBolen = 3000F;
 
 			// Uses a smaller font scale for longer translated "sell" labels so they fit on the
 			// button.
-			if(dil.b[secDil + "_sat"].ToCharArray().Length>8){
-				a = 3300F;
+			if(dil.b[secDil + "_sat"].Length>8){
+				yaziBolen = 3300F;
 			}
 
-			yaz(dil.b[secDil + "_sat"],new Rect(onRect.x,onRect.y,onRect.width,onRect.height), ex(1F)/a,renk2,renk3);
+			yaz(dil.b[secDil + "_sat"],new Rect(onRect.x,onRect.y,onRect.width,onRect.height), ex(1F)/yaziBolen,renk2,renk3);
 		}
 	}
 	

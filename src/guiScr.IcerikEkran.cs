@@ -194,22 +194,22 @@ public partial class guiScr : MonoBehaviour
 						// The index is clamped to 1..10, and the preview is rebuilt only when it
 						// actually moved. For example, pressing left at 1 keeps 1 and redraws
 						// nothing.
-						int tesay=Mathf.Clamp((tasitGosterSay-1),1,10);
-						if(tesay!=tasitGosterSay){
-							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+tesay));
+						int yeniSay=Mathf.Clamp((tasitGosterSay-1),1,10);
+						if(yeniSay!=tasitGosterSay){
+							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+yeniSay));
 						}
-						tasitGosterSay=tesay;
+						tasitGosterSay=yeniSay;
 					}
 					
 					tex(TexTur.MerMin,"gui/iconlar/but_beyazdik_sag",ex(1)-ey(0.08f),ey(0.55f),0,ey(0.17f));
 					
 					if(ButonYap()){
 						genScrD.tikSesIslem();
-						int tesay=Mathf.Clamp((tasitGosterSay+1),1,10);
-						if(tesay!=tasitGosterSay){
-							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+tesay));
+						int yeniSay=Mathf.Clamp((tasitGosterSay+1),1,10);
+						if(yeniSay!=tasitGosterSay){
+							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+yeniSay));
 						}
-						tasitGosterSay=tesay;
+						tasitGosterSay=yeniSay;
 					}
 					
 					// For vehicles not yet bought, the price is shown only for the very next one
@@ -276,14 +276,14 @@ public partial class guiScr : MonoBehaviour
 						// second row sits at ey(1)-ey(0.32), which equals ey(0.68). For example, i
 						// 4 has column 1, so x is 0.3+0.21 = 0.51.
 						if((ex(1)/ey(1))>1.4f){
-							int bi=0;
+							int satir=0;
 							for(int i=0;i<6;i++){
-								float eyd=ey(0.38f);
+								float satirY=ey(0.38f);
 								if(i>2){
-									bi=1;
-									eyd=(bi*(ey(1)-ey(0.32f)));
+									satir=1;
+									satirY=(satir*(ey(1)-ey(0.32f)));
 								}
-								icerikAnahtarButon((i+1),(ey(0.25f)+ex(0.3f+((i-(3*bi))*0.21f))),eyd,ex(0.2f));
+								icerikAnahtarButon((i+1),(ey(0.25f)+ex(0.3f+((i-(3*satir))*0.21f))),satirY,ex(0.2f));
 							}
 						}else{
 							// Narrower screens use three rows of two, with odd pack numbers on the
@@ -462,17 +462,17 @@ public partial class guiScr : MonoBehaviour
 							tex("gui/arayuz/beyazdeg",ex(0.165f),ey(0.56f),ex(1)-ex(0.33f),ey(0.2f),ScaleMode.StretchToFill);
 							tex("gui/arayuz/beyazbos",ex(0.165f),ey(0.76f),ex(1)-ex(0.33f),ey(0.1f),ScaleMode.StretchToFill);
 							
-							Transform kepces=objeForkObj.transform.Find("forklift_kepce");
+							Transform kepce=objeForkObj.transform.Find("forklift_kepce");
 							
 							// While the cargo is parented to the fork, the forklift drives to the
 							// cargo drop point and lowers the fork to 0. Otherwise it drives to
 							// the vehicle with the fork raised to 0.06 and picks up the cargo once
 							// it is within 0.8.
-							if(kepces.Equals(objeForkKargoObj.parent)){
+							if(kepce.Equals(objeForkKargoObj.parent)){
 								objeForkObj.transform.position=Vector3.MoveTowards(objeForkObj.transform.position,new Vector3(objeForkKargoPoz.x,objeForkObj.transform.position.y,objeForkKargoPoz.z),Time.deltaTime);
 								objeForkObj.transform.rotation=Quaternion.Lerp(objeForkObj.transform.rotation,Quaternion.LookRotation(new Vector3(objeForkKargoPoz.x,objeForkObj.transform.position.y,objeForkKargoPoz.z)-objeForkObj.transform.position),Time.deltaTime*4);
 								
-								kepces.localPosition=Vector3.Lerp(kepces.localPosition,new Vector3(kepces.localPosition.x,0,kepces.localPosition.z),Time.deltaTime);
+								kepce.localPosition=Vector3.Lerp(kepce.localPosition,new Vector3(kepce.localPosition.x,0,kepce.localPosition.z),Time.deltaTime);
 								
 								if(Vector3.Distance(objeForkObj.transform.position,objeForkKargoPoz)<1){
 									// The carry time is stored as five months ago so the timer for
@@ -498,12 +498,12 @@ public partial class guiScr : MonoBehaviour
 								objeForkObj.transform.position=Vector3.MoveTowards(objeForkObj.transform.position,new Vector3(objeForkTasitPoz.x,objeForkObj.transform.position.y,objeForkTasitPoz.z),Time.deltaTime);
 								objeForkObj.transform.rotation=Quaternion.Lerp(objeForkObj.transform.rotation,Quaternion.LookRotation(new Vector3(objeForkTasitPoz.x,objeForkObj.transform.position.y,objeForkTasitPoz.z)-objeForkObj.transform.position),Time.deltaTime*4);
 								
-								kepces.localPosition=Vector3.Lerp(kepces.localPosition,new Vector3(kepces.localPosition.x,0.06f,kepces.localPosition.z),Time.deltaTime);
+								kepce.localPosition=Vector3.Lerp(kepce.localPosition,new Vector3(kepce.localPosition.x,0.06f,kepce.localPosition.z),Time.deltaTime);
 								
 								if(Vector3.Distance(objeForkObj.transform.position,objeForkTasitPoz)<0.8f){
 									// Reparenting the cargo to the fork is what switches the next
 									// frames to the drive-to-drop branch above.
-									objeForkKargoObj.parent=kepces;
+									objeForkKargoObj.parent=kepce;
 								}
 							}
 							
@@ -579,11 +579,11 @@ public partial class guiScr : MonoBehaviour
 					
 					if(ButonYap()){
 						genScrD.tikSesIslem();
-						int tesay=Mathf.Clamp((tasitGosterSay-1),1,10);
-						if(tesay!=tasitGosterSay){
-							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+tesay));
+						int yeniSay=Mathf.Clamp((tasitGosterSay-1),1,10);
+						if(yeniSay!=tasitGosterSay){
+							objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+yeniSay));
 						}
-						tasitGosterSay=tesay;
+						tasitGosterSay=yeniSay;
 						
 						tamirObjeTasitListele(tasitGosterAd,tasitGosterSay);
 					}
@@ -594,14 +594,14 @@ public partial class guiScr : MonoBehaviour
 					
 					if(ButonYap()){
 						genScrD.tikSesIslem();
-						int tesay=Mathf.Clamp((tasitGosterSay+1),1,10);
+						int yeniSay=Mathf.Clamp((tasitGosterSay+1),1,10);
 						// This repeats the owned-count check in case tasitAlinan changed between
 						// drawing the arrow and the click.
-						if(tesay<=tasitAlinan[tasitGosterAd]){
-							if(tesay!=tasitGosterSay){
-								objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+tesay));
+						if(yeniSay<=tasitAlinan[tasitGosterAd]){
+							if(yeniSay!=tasitGosterSay){
+								objeGosterAnaIslem(true,ObjeGosterTur.Tasit,(tasitGosterAd+yeniSay));
 							}
-							tasitGosterSay=tesay;
+							tasitGosterSay=yeniSay;
 							
 							tamirObjeTasitListele(tasitGosterAd,tasitGosterSay);
 						}
@@ -609,40 +609,40 @@ public partial class guiScr : MonoBehaviour
 				}
 				
 				//derece
-				int tdrc=(int)Mathf.Clamp((((1.19f-(float)tamirGet("derece",(tasitGosterAd+tasitGosterSay)))*10)/2),0,5);
+				int tamirYuvaSay=(int)Mathf.Clamp((((1.19f-(float)tamirGet("derece",(tasitGosterAd+tasitGosterSay)))*10)/2),0,5);
 				tex(TexTur.MerMin,"gui/arayuz/tasit_derece",ey(0.25f)+ex(0.5f),ey(0.59f),ey(0),ey(0.08f));
 				// The gauge fills from 0.132 plus 0.832 times derece, so derece 0 shows a small
 				// base fill and derece 1 shows 0.964.
 				texDol(TexTur.MerMin,"gui/arayuz/tasit_derece_ust",ey(0.25f)+ex(0.5f),ey(0.59f),ey(0),ey(0.08f),0.132f+(0.832f*(float)tamirGet("derece",(tasitGosterAd+tasitGosterSay))));
 				
-				if(tdrc==0){
+				if(tamirYuvaSay==0){
 					//saglam
 					tex(TexTur.MerMin,"gui/iconlar/ana_onay",ey(0.25f)+ex(0.5f),ey(0.70f),ey(0),ey(0.15f));
 					yaz(dil.m[secDil+"_tasit_saglam"],new Rect(ey(0.25f)+ex(0.5f),ey(0.77f),0,0),ey(1)/2000,YazRenk.GriMavi,YazRenk.Beyaz);
 				}else{
-					// The slots are centered around 0.5 with 0.12 spacing. For example, tdrc 3
-					// starts at 0.38 and places slots at 0.38, 0.5 and 0.62.
-					float tsttp=0.5f-((tdrc-1)*0.06f);
+					// The slots are centered around 0.5 with 0.12 spacing. For example,
+					// tamirYuvaSay 3 starts at 0.38 and places slots at 0.38, 0.5 and 0.62.
+					float yuvaX=0.5f-((tamirYuvaSay-1)*0.06f);
 					
-					for(int i=0;i<tdrc;i++){
+					for(int i=0;i<tamirYuvaSay;i++){
 						// For kamyon1, the fifth slot is a free kick repair that uses no part from
-						// the warehouse. Because i==4 is always the last slot, tsttp does not need
+						// the warehouse. Because i==4 is always the last slot, yuvaX does not need
 						// to advance here.
 						if(i==4 && (tasitGosterAd+tasitGosterSay)=="kamyon1"){
-							tex(TexTur.MerMin,"gui/arayuz/tamirarka",ey(0.25f)+ex(tsttp),ey(0.74f),ey(0),ey(0.19f));
+							tex(TexTur.MerMin,"gui/arayuz/tamirarka",ey(0.25f)+ex(yuvaX),ey(0.74f),ey(0),ey(0.19f));
 							if(ButonYap()){
 								genScrD.tikSesIslem();
 								
 								tamirSet("derece",(tasitGosterAd+tasitGosterSay),((float)tamirGet("derece",(tasitGosterAd+tasitGosterSay))+0.2f));
 							}
 							
-							tex(TexTur.MerMin,"gui/iconlar/ana_tekme",ey(0.25f)+ex(tsttp),ey(0.707f),ey(0),ey(0.13f));
-							yaz(dil.m[secDil+"_ucretsiz"],new Rect(ey(0.25f)+ex(tsttp),ey(0.778f),0,0),ex(1)/3000,YazRenk.Yesil);
+							tex(TexTur.MerMin,"gui/iconlar/ana_tekme",ey(0.25f)+ex(yuvaX),ey(0.707f),ey(0),ey(0.13f));
+							yaz(dil.m[secDil+"_ucretsiz"],new Rect(ey(0.25f)+ex(yuvaX),ey(0.778f),0,0),ex(1)/3000,YazRenk.Yesil);
 						}else{
 							// A part can be used only if the warehouse holds one. Kamyon1 at
 							// derece 0 or below shows every slot greyed.
 							if(tamirObjTasitDepodaOlan[i]>0 && !((tasitGosterAd+tasitGosterSay)=="kamyon1" && (float)tamirGet("derece",(tasitGosterAd+tasitGosterSay))<=0)){
-								tex(TexTur.MerMin,"gui/arayuz/tamirarka",ey(0.25f)+ex(tsttp),ey(0.74f),ey(0),ey(0.19f));
+								tex(TexTur.MerMin,"gui/arayuz/tamirarka",ey(0.25f)+ex(yuvaX),ey(0.74f),ey(0),ey(0.19f));
 								if(ButonYap()){
 									genScrD.tikSesIslem();
 									
@@ -655,21 +655,21 @@ public partial class guiScr : MonoBehaviour
 									tamirObjeTasitSilEkle(tasitGosterAd,tasitGosterSay,i);
 								}
 							}else{
-								tex(TexTur.MerMin,"gui/arayuz/tamirarka_siyahbeyaz",ey(0.25f)+ex(tsttp),ey(0.74f),ey(0),ey(0.19f));
+								tex(TexTur.MerMin,"gui/arayuz/tamirarka_siyahbeyaz",ey(0.25f)+ex(yuvaX),ey(0.74f),ey(0),ey(0.19f));
 							}
-							tex(TexTur.MerMin,"gui/ticaretobje/tamir"+tasitGosterAd+tamirObjeTasitListe[i],ey(0.25f)+ex(tsttp),ey(0.707f),ey(0),ey(0.17f));
+							tex(TexTur.MerMin,"gui/ticaretobje/tamir"+tasitGosterAd+tamirObjeTasitListe[i],ey(0.25f)+ex(yuvaX),ey(0.707f),ey(0),ey(0.17f));
 							
-							yaz("/1",new Rect(ey(0.25f)+ex(tsttp+0.005f),ey(0.778f),0,0),ex(1)/3000,YazRenk.Gri);
+							yaz("/1",new Rect(ey(0.25f)+ex(yuvaX+0.005f),ey(0.778f),0,0),ex(1)/3000,YazRenk.Gri);
 							
-							float yptm=0f;
+							float sayiKaydir=0f;
 							// A two-digit count is shifted left by less so both digit counts line
 							// up against the "/1" text.
-							if(tamirObjTasitDepodaOlan[i]>9){ yptm=0.01f; }else{ yptm=0.016f; }
-							YazRenk sncnym=YazRenk.Kirmizi;
-							if(tamirObjTasitDepodaOlan[i]>=1){ sncnym=YazRenk.Yesil; }
-							yaz(tamirObjTasitDepodaOlan[i].ToString(),new Rect(ey(0.25f)+ex(tsttp-yptm),ey(0.778f),0,0),ex(1)/3000,sncnym);
+							if(tamirObjTasitDepodaOlan[i]>9){ sayiKaydir=0.01f; }else{ sayiKaydir=0.016f; }
+							YazRenk sayiRenk=YazRenk.Kirmizi;
+							if(tamirObjTasitDepodaOlan[i]>=1){ sayiRenk=YazRenk.Yesil; }
+							yaz(tamirObjTasitDepodaOlan[i].ToString(),new Rect(ey(0.25f)+ex(yuvaX-sayiKaydir),ey(0.778f),0,0),ex(1)/3000,sayiRenk);
 							
-							tsttp+=0.12f;
+							yuvaX+=0.12f;
 						}
 					}
 				}
@@ -718,37 +718,36 @@ public partial class guiScr : MonoBehaviour
 					}
 				}else if(icerikEkranIslem=="depo"){
 					GUI.BeginGroup(new Rect(0,ey(0.165f),ex(10),ey(0.77f)));
-					int leg=depoListe.Count;
-					icerikSliderIslemler(leg,3);
+					icerikSliderIslemler(depoListe.Count,3);
 					// The scroll offset is subtracted from the top of the list, so scrolling moves
 					// every item up by the same amount.
-					float ytl=ey(0.02f)-icerikSliderOran;
-					int dgs=0;
+					float satirY=ey(0.02f)-icerikSliderOran;
+					int sutun=0;
 					for(int i=0;i<depoListe.Count;i++){
 						// Three items fit in each row. Every third item starts a new row ex(0.2)
 						// lower, and the column resets.
-						if(i>0 && (i%3)==0){ ytl+=ex(0.2f); dgs=0; }
-						Rect denyt=new Rect((ey(0.25f)+ex(0.29f+(dgs*0.21f))),(ex(0.09f)+ytl),ex(0.18f),0);
-						tex(TexTur.MerMin,"gui/Arayuz/objearka",denyt.x,denyt.y,denyt.width,denyt.height);
-						tex(TexTur.MerMin,"gui/ticaretobje/"+depoListe[i],denyt.x,denyt.y,denyt.width,denyt.height);
+						if(i>0 && (i%3)==0){ satirY+=ex(0.2f); sutun=0; }
+						Rect kutu=new Rect((ey(0.25f)+ex(0.29f+(sutun*0.21f))),(ex(0.09f)+satirY),ex(0.18f),0);
+						tex(TexTur.MerMin,"gui/Arayuz/objearka",kutu.x,kutu.y,kutu.width,kutu.height);
+						tex(TexTur.MerMin,"gui/ticaretobje/"+depoListe[i],kutu.x,kutu.y,kutu.width,kutu.height);
 						
-						yaz(dil.to[secDil+"_"+depoListe[i]],new Rect(denyt.x,(denyt.y+ex(0.069f)),0,0),ex(1)/3500,YazRenk.Gri);
+						yaz(dil.to[secDil+"_"+depoListe[i]],new Rect(kutu.x,(kutu.y+ex(0.069f)),0,0),ex(1)/3500,YazRenk.Gri);
 						
-						tex(TexTur.MerMin,"gui/iconlar/but_kirmizi_carpi",(denyt.x-ex(0.072f)),(denyt.y-ex(0.07f)),ex(0.05f),0);
-						yaz(("x"+depoListesay[i]),new Rect((denyt.x+ex(0.055f)),(denyt.y-ex(0.066f)),0,0),ex(1)/2800,YazRenk.Gri,YazRenk.Beyaz);
+						tex(TexTur.MerMin,"gui/iconlar/but_kirmizi_carpi",(kutu.x-ex(0.072f)),(kutu.y-ex(0.07f)),ex(0.05f),0);
+						yaz(("x"+depoListesay[i]),new Rect((kutu.x+ex(0.055f)),(kutu.y-ex(0.066f)),0,0),ex(1)/2800,YazRenk.Gri,YazRenk.Beyaz);
 						
 						if(ButonYap()){
-							Rect sindriR=new Rect((0),ey(0.03f),ex(1),ey(0.64f));
+							Rect gorunurAlan=new Rect((0),ey(0.03f),ex(1),ey(0.64f));
 							// Input.mousePosition has its origin at the bottom left, while GUI
 							// rects use the top left, so y is flipped. Only clicks inside the
 							// visible strip count, so items scrolled under the edges cannot be
 							// removed.
-							if(sindriR.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
+							if(gorunurAlan.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
 								genScrD.tikSesIslem();
 								ticaretDepoCikart(((string)depoListe[i]));
 							}
 						}
-						dgs++;
+						sutun++;
 					}
 					GUI.EndGroup();
 					
@@ -774,14 +773,14 @@ public partial class guiScr : MonoBehaviour
 							panelEkranOran=0;
 						}
 						
-						float flota=2500;
+						float yaziBolen=2500;
 						// Labels longer than nine characters get a larger divisor, which gives a
 						// smaller font, so they fit on the button.
-						if(dil.b[secDil+"_yukselt"].ToCharArray().Length>9){
-							flota=2800;
+						if(dil.b[secDil+"_yukselt"].Length>9){
+							yaziBolen=2800;
 						}
 						
-						yaz(dil.b[secDil+"_yukselt"],new Rect((ey(0.25f)+ex(0.74f)),ey(0.16f),0,0),ey(1)/flota,YazRenk.Beyaz,YazRenk.KoyuYesil);
+						yaz(dil.b[secDil+"_yukselt"],new Rect((ey(0.25f)+ex(0.74f)),ey(0.16f),0,0),ey(1)/yaziBolen,YazRenk.Beyaz,YazRenk.KoyuYesil);
 					}
 					
 				}
@@ -793,23 +792,22 @@ public partial class guiScr : MonoBehaviour
 			if(icerikEkranIslem=="uyariPanel" && panelUyariIslem=="tasitDepo"){
 				GUI.BeginGroup(new Rect(0,ey(0.16f),ex(100),ey(0.7f)));
 				
-				int leg=depoListe.Count;
-				icerikSliderIslemler(leg,3);
-				float ytl=ey(0.02f)-icerikSliderOran;
-				int dgs=0;
+				icerikSliderIslemler(depoListe.Count,3);
+				float satirY=ey(0.02f)-icerikSliderOran;
+				int sutun=0;
 				for(int i=0;i<depoListe.Count;i++){
-					if(i>0 && (i%3)==0){ ytl+=ex(0.2f); dgs=0; }
-					Rect denyt=new Rect((ex(0.29f+(dgs*0.21f))),(ex(0.09f)+ytl),ex(0.18f),0);
-					tex(TexTur.MerMin,"gui/Arayuz/objearka",denyt.x,denyt.y,denyt.width,denyt.height);
-					tex(TexTur.MerMin,"gui/ticaretobje/"+depoListe[i],denyt.x,denyt.y,denyt.width,denyt.height);
+					if(i>0 && (i%3)==0){ satirY+=ex(0.2f); sutun=0; }
+					Rect kutu=new Rect((ex(0.29f+(sutun*0.21f))),(ex(0.09f)+satirY),ex(0.18f),0);
+					tex(TexTur.MerMin,"gui/Arayuz/objearka",kutu.x,kutu.y,kutu.width,kutu.height);
+					tex(TexTur.MerMin,"gui/ticaretobje/"+depoListe[i],kutu.x,kutu.y,kutu.width,kutu.height);
 					
-					yaz(dil.to[secDil+"_"+depoListe[i]],new Rect(denyt.x,(denyt.y+ex(0.069f)),0,0),ex(1)/3500,YazRenk.Gri);
+					yaz(dil.to[secDil+"_"+depoListe[i]],new Rect(kutu.x,(kutu.y+ex(0.069f)),0,0),ex(1)/3500,YazRenk.Gri);
 					
-					tex(TexTur.MerMin,"gui/iconlar/but_kirmizi_carpi",(denyt.x-ex(0.072f)),(denyt.y-ex(0.07f)),ex(0.05f),0);
+					tex(TexTur.MerMin,"gui/iconlar/but_kirmizi_carpi",(kutu.x-ex(0.072f)),(kutu.y-ex(0.07f)),ex(0.05f),0);
 					
 					if(ButonYap()){
-						Rect sindriR=new Rect((0),ey(0.02f),ex(1),ey(0.6f));
-						if(sindriR.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
+						Rect gorunurAlan=new Rect((0),ey(0.02f),ex(1),ey(0.6f));
+						if(gorunurAlan.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
 							genScrD.tikSesIslem();
 							ticaretTasitDepoCikart((tasitGosterAd+tasitGosterSay),((string)depoListe[i]));
 							depoListele(ticaretTasitDepoObje[(tasitGosterAd+tasitGosterSay)]);
@@ -831,12 +829,12 @@ public partial class guiScr : MonoBehaviour
 						}
 					}
 					
-					tex(TexTur.MerMin,"gui/iconlar/but_yesil",denyt.x,(denyt.y+ex(0.044f)),ex(0.12f),0);
-					yaz(dil.b[secDil+"_depola"],new Rect(denyt.x,(denyt.y+ex(0.044f)),0,0),ey(1)/2000,YazRenk.Beyaz,YazRenk.KoyuYesil);
+					tex(TexTur.MerMin,"gui/iconlar/but_yesil",kutu.x,(kutu.y+ex(0.044f)),ex(0.12f),0);
+					yaz(dil.b[secDil+"_depola"],new Rect(kutu.x,(kutu.y+ex(0.044f)),0,0),ey(1)/2000,YazRenk.Beyaz,YazRenk.KoyuYesil);
 					
 					if(ButonYap()){
-						Rect sindriR=new Rect((0),ey(0.02f),ex(1),ey(0.6f));
-						if(sindriR.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
+						Rect gorunurAlan=new Rect((0),ey(0.02f),ex(1),ey(0.6f));
+						if(gorunurAlan.Contains(new Vector2(Input.mousePosition.x,(Screen.height-Input.mousePosition.y)))){
 							genScrD.tikSesIslem();
 							
 							// The item name is copied before the list is rebuilt, because
@@ -853,7 +851,7 @@ public partial class guiScr : MonoBehaviour
 								
 								// The reward animation starts from the clicked slot's position,
 								// converted back to screen fractions with ax.
-								StartCoroutine(ozelKazancIslem(1,new Vector2(ax(denyt.x),0.16f+ax(denyt.y)),"gui/ticaretobje/"+(depoobjelistede),0f));
+								StartCoroutine(ozelKazancIslem(1,new Vector2(ax(kutu.x),0.16f+ax(kutu.y)),"gui/ticaretobje/"+(depoobjelistede),0f));
 							}else{
 								mesajEkranMesaj=dil.m[secDil+"_depo_dolu"];
 								mesajEkranOran=1.4f;
@@ -877,10 +875,10 @@ public partial class guiScr : MonoBehaviour
 					// The count is drawn only when the count list has an entry for this index,
 					// since it can be shorter than the item list.
 					if(i<depoListesay.Count){
-						yaz(("x"+depoListesay[i]),new Rect((denyt.x+ex(0.055f)),(denyt.y-ex(0.066f)),0,0),ex(1)/2500,YazRenk.Gri,YazRenk.Beyaz);
+						yaz(("x"+depoListesay[i]),new Rect((kutu.x+ex(0.055f)),(kutu.y-ex(0.066f)),0,0),ex(1)/2500,YazRenk.Gri,YazRenk.Beyaz);
 					}
 					
-					dgs++;
+					sutun++;
 				}
 				
 				GUI.EndGroup();

@@ -129,7 +129,7 @@ public partial class guiScr : MonoBehaviour {
 		// The first letter of the task vehicle's key decides which crew icon gets the task star: k
 		// for the driver, g for the captain, u for the pilot. The empty check comes first so index
 		// 0 exists.
-		if(seviyeGorevTasit!=""&&((ad=="sofor"&&seviyeGorevTasit.ToCharArray()[0].ToString()=="k")||(ad=="kaptan"&&seviyeGorevTasit.ToCharArray()[0].ToString()=="g")||(ad=="pilot"&&seviyeGorevTasit.ToCharArray()[0].ToString()=="u"))){ //Eğer İşlemlerdeysey
+		if(seviyeGorevTasit!=""&&((ad=="sofor"&&seviyeGorevTasit[0]=='k')||(ad=="kaptan"&&seviyeGorevTasit[0]=='g')||(ad=="pilot"&&seviyeGorevTasit[0]=='u'))){ //Eğer İşlemlerdeysey
 			tex(TexTur.MerMin,"gui/iconlar/ana_yildizmavi",iconYonDon.x+ex(0.04f),ey(ay(Screen.height-iconYonDon.y)-0.12f),0,ey(0.08f)); //İundan Görev Olduğunu Göster
 		} else if(ad=="depocu"&&PlayerPrefs.GetInt("depoDoluAdet")>=ticaretDepoAlinan){ //Eğer Depo Satışı var ise
 			tex(TexTur.MerMin,"gui/iconlar/uyari_unlem",iconYonDon.x+ex(0.04f),ey(ay(Screen.height-iconYonDon.y)-0.12f),0,ey(0.08f)); //İçeriğe Ünlem Göster

@@ -164,11 +164,11 @@ public partial class guiScr : MonoBehaviour {
 				
 				tex( TexTur.MerMin, "gui/iconlar/but_yesil", ex(0.5f) + ey(0.15f), ey(0.61f), ey(0.22f) ,0); 
 				if( ButonYap() ){ genScrD.tikSesIslem(); depoYukselt(); }
-				float otexOy1 = 1700;
+				float yaziBolen = 1700;
 				// Labels longer than 9 characters get a smaller font scale (1900 instead of 1700),
 				// so the text fits on the button.
-				if( dil.b[secDil+"_yukselt"].ToCharArray().Length>9 ){ otexOy1 = 1900; }
-				yaz( dil.b[secDil+"_yukselt"], new Rect(ex(0.5f) + ey(0.15f),ey(0.61f),0,0), ey(1)/otexOy1, YazRenk.Beyaz, YazRenk.KoyuYesil );
+				if( dil.b[secDil+"_yukselt"].Length>9 ){ yaziBolen = 1900; }
+				yaz( dil.b[secDil+"_yukselt"], new Rect(ex(0.5f) + ey(0.15f),ey(0.61f),0,0), ey(1)/yaziBolen, YazRenk.Beyaz, YazRenk.KoyuYesil );
 				
 				tex( TexTur.MerMin, "gui/iconlar/but_mavi", ex(0.5f) - ey(0.15f), ey(0.61f), ey(0.22f) ,0); 
 				if( ButonYap() ){ genScrD.tikSesIslem(); miniPanelIslem = string.Empty; }
@@ -231,9 +231,9 @@ public partial class guiScr : MonoBehaviour {
 				}
 			}
 			
-			float otexOy = 1700;
-			if( dil.b[secDil+"_topla"].ToCharArray().Length>9 ){ otexOy = 1900; }
-			yaz( dil.b[secDil+"_topla"], new Rect(ex(0.5f),ey(0.797f),0,0), ey(1)/otexOy, YazRenk.Beyaz, YazRenk.KoyuMavi ); 
+			float yaziBolen = 1700;
+			if( dil.b[secDil+"_topla"].Length>9 ){ yaziBolen = 1900; }
+			yaz( dil.b[secDil+"_topla"], new Rect(ex(0.5f),ey(0.797f),0,0), ey(1)/yaziBolen, YazRenk.Beyaz, YazRenk.KoyuMavi ); 
 			
 		} else if( miniPanelIslem=="ayarlar" ){
 			
@@ -323,7 +323,7 @@ public partial class guiScr : MonoBehaviour {
 			yaz( dil.b[secDil+"_tamam"], new Rect(ex(0.5f),ey(0.855f),0,0), ey(1)/1700, YazRenk.Beyaz, YazRenk.KoyuMavi );
 		} else if( miniPanelIslem=="yardimdestek" ){
  			tex( TexTur.MerMin, "gui/arayuz/minipanel", ex(0.5f), ey(0.50f), 0, ey(0.4f) ); 
-			float otexOf = 0;
+			float geriKaydir = 0;
 			
 			if(destekGonderildi){
 				yaz( dil.m[secDil+"_iletisim_kurdugun_icin"], new Rect(ex(0.5f)-ey(0.32f),ey(0.47f),ey(0.64f),0), ey(1)/2100, YazRenk.GriMavi, YazRenk.Beyaz );
@@ -341,12 +341,12 @@ public partial class guiScr : MonoBehaviour {
 				
 				// Once the message is sent, the Send button is hidden and Back moves to the
 				// centre.
-				otexOf = ey(0.15f);
+				geriKaydir = ey(0.15f);
 			}
 			
-			tex( TexTur.MerMin, "gui/iconlar/but_mavi", ex(0.5f) - otexOf, ey(0.62f), ey(0.22f) ,0); 
+			tex( TexTur.MerMin, "gui/iconlar/but_mavi", ex(0.5f) - geriKaydir, ey(0.62f), ey(0.22f) ,0); 
 			if( ButonYap() ){ genScrD.tikSesIslem(); miniPanelIslem = "ayarlar"; }
-			yaz( dil.b[secDil+"_geri"], new Rect(ex(0.5f) - otexOf,ey(0.62f),0,0), ey(1)/1700, YazRenk.Beyaz, YazRenk.KoyuMavi );
+			yaz( dil.b[secDil+"_geri"], new Rect(ex(0.5f) - geriKaydir,ey(0.62f),0,0), ey(1)/1700, YazRenk.Beyaz, YazRenk.KoyuMavi );
 			
 			
 		} else if( miniPanelIslem=="deletegamedata" ){

@@ -64,9 +64,9 @@ public partial class guiScr : MonoBehaviour
                     {
                         panelAciklama = dil.k[secDil + "_tasit_tamir_gerekli"];
                     }
-                    else if (seviyeGorevTasit != string.Empty && ((panelIslem == "sofor" && seviyeGorevTasit.ToCharArray()[0].ToString() == "k") ||
-                        (panelIslem == "kaptan" && seviyeGorevTasit.ToCharArray()[0].ToString() == "g") ||
-                        (panelIslem == "pilot" && seviyeGorevTasit.ToCharArray()[0].ToString() == "u")))
+                    else if (seviyeGorevTasit != string.Empty && ((panelIslem == "sofor" && seviyeGorevTasit[0] == 'k') ||
+                        (panelIslem == "kaptan" && seviyeGorevTasit[0] == 'g') ||
+                        (panelIslem == "pilot" && seviyeGorevTasit[0] == 'u')))
                     {
                         panelAciklama = dil.k[secDil + "_tasit_mavi_yildiz"];
                     }
@@ -354,23 +354,23 @@ public partial class guiScr : MonoBehaviour
         }
         tex(TexTur.MerMin, "gui/iconlar/but_" + renkstr, poz.x, poz.y, 0, ey(0.25f));
 
-        float fs = 1500;
+        float yaziBolen = 1500;
         // Longer labels get a larger divisor, so a smaller font: over 13 chars 2200, 12-13 chars
         // 2000, 11 chars 1800, else 1500.
-        if (ad.ToCharArray().Length > 13)
+        if (ad.Length > 13)
         {
-            fs = 2200;
+            yaziBolen = 2200;
         }
-        else if (ad.ToCharArray().Length > 11)
+        else if (ad.Length > 11)
         {
-            fs = 2000;
+            yaziBolen = 2000;
         }
-        else if (ad.ToCharArray().Length > 10)
+        else if (ad.Length > 10)
         {
-            fs = 1800;
+            yaziBolen = 1800;
         }
 
-        yaz(ad, new Rect(poz.x, poz.y, 0, 0), ey(1) / fs, YazRenk.Beyaz, renk);
+        yaz(ad, new Rect(poz.x, poz.y, 0, 0), ey(1) / yaziBolen, YazRenk.Beyaz, renk);
         // Moves the click area to the lower part of the button image, 0.08 screen heights tall,
         // for the ButonYap that follows.
         onRect.y += ey(0.08f);
@@ -542,7 +542,7 @@ public partial class guiScr : MonoBehaviour
             {
                 // Without a spawned vehicle, the condition bar shifts right by 0.06 to make room
                 // for the repair button on its right.
-                float sg = 0.06f;
+                float dereceKaydir = 0.06f;
                 if (genScrD.tasitObj == null)
                 {
                     Rect rm = bilgiEkranParaRect;
@@ -553,10 +553,10 @@ public partial class guiScr : MonoBehaviour
                         tasitSecIptal();
                         ekranAcIslem("sismanusta", true, tasitGosterAd, tasitGosterSay);
                     }
-                    sg = 0;
+                    dereceKaydir = 0;
                 }
 
-                GUI.DrawTexture(new Rect(ex(0.645f+sg), 0, ex(0.35f), ex(0.055f)), bilgiEkranTasitEKTex);
+                GUI.DrawTexture(new Rect(ex(0.645f+dereceKaydir), 0, ex(0.35f), ex(0.055f)), bilgiEkranTasitEKTex);
             }
             
 
@@ -716,10 +716,10 @@ public partial class guiScr : MonoBehaviour
         if(mesajEkranOran!=0)
         {
             GUI.color = new Color(1, 1, 1, mesajEkranOran);
-            Vector2 pozg = new Vector2(mesajEkranPoz.x, mesajEkranPoz.y + ey(0.1f));
-            tex(TexTur.MerMin, "gui/arayuz/mesaj_balon", pozg.x, pozg.y, 0, ey(0.2f));
+            Vector2 balonPoz = new Vector2(mesajEkranPoz.x, mesajEkranPoz.y + ey(0.1f));
+            tex(TexTur.MerMin, "gui/arayuz/mesaj_balon", balonPoz.x, balonPoz.y, 0, ey(0.2f));
 
-            yaz(mesajEkranMesaj, new Rect(pozg.x - ey(0.205f), pozg.y + ey(0.005f), ey(0.41f), 0), ey(1) / 2000, YazRenk.GriMavi);
+            yaz(mesajEkranMesaj, new Rect(balonPoz.x - ey(0.205f), balonPoz.y + ey(0.005f), ey(0.41f), 0), ey(1) / 2000, YazRenk.GriMavi);
             GUI.color = new Color(1, 1, 1, 1);
         }
     }
