@@ -5,23 +5,14 @@ using System.Collections.Generic;
 /// Every key is a language prefix ("tr", "en", "fr", "de" or "es"), an underscore, then a text key,
 /// so "en_geri" is the English text for the key "geri". The four tables are separate dictionaries,
 /// so one text key can appear in more than one of them with different texts. For example, "kargo"
-/// in b is unrelated to "kargo" in k. A lookup must use the table that holds the key. Unity does
-/// not serialize Dictionary fields, so these contents always come from the field initializers
-/// below, never from values saved in a scene or prefab. Each instance of the component builds its
-/// own copies when it is created.
+/// in b is unrelated to "kargo" in k.
 /// </summary>
 public class dilScr : MonoBehaviour {
 	/// <summary>
 	/// The texts in k are hints that the game's characters say, grouped by the key's speaker part
 	/// ("sofor", "kaptan", "pilot", "muhasebeci", "sismanusta", "tasiyici", "depocu"). Each key has
-	/// one entry per language. A collection initializer calls Add for every entry, so a repeated
-	/// key throws ArgumentException while the component is being constructed. Lookups with the
-	/// indexer use the default case-sensitive ordinal comparer. A key that is missing for the
-	/// chosen prefix throws KeyNotFoundException; it does not fall back to another language. When
-	/// adding a hint, add all five language rows together. The numbered keys (for example "tasit_0"
-	/// and "tasit_1") form sequences. Keep the numbers contiguous if callers build these keys from
-	/// an index. "depocu_1" and "depocu_2" hold a composite-format slot {0}. A caller must pass at
-	/// least one argument to string.Format, or it throws FormatException. For example,
+	/// one entry per language. The numbered keys (for example "tasit_0" and "tasit_1") are picked
+	/// by a random index. "depocu_1" and "depocu_2" hold a slot {0}: for example,
 	/// string.Format(k["en_depocu_2"], "Cotton") gives "Cotton is ready to sell.".
 	/// </summary>
 	public Dictionary<string, string> k = new Dictionary<string, string>() {

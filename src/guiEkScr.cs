@@ -54,29 +54,29 @@ public class guiEkScr : MonoBehaviour
 			// render texture.
 			if(Event.current.type.Equals(EventType.Repaint))
 			{
-				Rect ekrTex = new Rect();
+				Rect ekrAlan = new Rect();
 				if(islem=="para"||islem=="parasiyah")
 				{
-					ekrTex = new Rect(guiScrD.ex(0.56f), guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.44f), guiScrD.ex(0.055f));
+					ekrAlan = new Rect(guiScrD.ex(0.56f), guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.44f), guiScrD.ex(0.055f));
 				}
 				else if(islem=="seviye")
 				{
-					ekrTex = new Rect(0, guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.24f), guiScrD.ex(0.055f));
+					ekrAlan = new Rect(0, guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.24f), guiScrD.ex(0.055f));
 				}
 				else if(islem=="tasit")
 				{
-					ekrTex = new Rect(guiScrD.ex(0.645f), guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.35f), guiScrD.ex(0.055f));
+					ekrAlan = new Rect(guiScrD.ex(0.645f), guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.35f), guiScrD.ex(0.055f));
 				}
 				else if(islem=="depo")
 				{
-					ekrTex = new Rect(0, guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.295f), guiScrD.ex(0.055f));
+					ekrAlan = new Rect(0, guiScrD.ey(1f)-guiScrD.ex(0.055f), guiScrD.ex(0.295f), guiScrD.ex(0.055f));
 				}
 
-				Texture2D ekrBoy = new Texture2D((int)ekrTex.width, (int)ekrTex.height, TextureFormat.ARGB32, false);
-				ekrBoy.filterMode = FilterMode.Point;
-				ekrBoy.ReadPixels(ekrTex, 0, 0);
-				ekrBoy.Apply();
-				Color[] col = ekrBoy.GetPixels();
+				Texture2D ekrTex = new Texture2D((int)ekrAlan.width, (int)ekrAlan.height, TextureFormat.ARGB32, false);
+				ekrTex.filterMode = FilterMode.Point;
+				ekrTex.ReadPixels(ekrAlan, 0, 0);
+				ekrTex.Apply();
+				Color[] col = ekrTex.GetPixels();
 
 				// Alpha above 0.6 is forced opaque so panel text edges render solid; fainter
 				// pixels keep their alpha.
@@ -87,34 +87,34 @@ public class guiEkScr : MonoBehaviour
 						col[i1].a = 1.0f;
 					}
 				}
-				ekrBoy.SetPixels(col);
-				ekrBoy.Apply();
+				ekrTex.SetPixels(col);
+				ekrTex.Apply();
 
 				// Each capture replaces the previous texture, which is destroyed with it.
 				if(islem=="para")
 				{
 					Destroy(guiScrD.bilgiEkranParaEKTex);
-					guiScrD.bilgiEkranParaEKTex = ekrBoy;
+					guiScrD.bilgiEkranParaEKTex = ekrTex;
 				}
 				else if(islem=="parasiyah")
 				{
 					Destroy(guiScrD.bilgiEkranParaEKTexSiyah);
-					guiScrD.bilgiEkranParaEKTexSiyah = ekrBoy;
+					guiScrD.bilgiEkranParaEKTexSiyah = ekrTex;
 				}
 				else if(islem=="seviye")
 				{
 					Destroy(guiScrD.bilgiEkranSeviyeEKTex);
-					guiScrD.bilgiEkranSeviyeEKTex = ekrBoy;
+					guiScrD.bilgiEkranSeviyeEKTex = ekrTex;
 				}
 				else if(islem=="tasit")
 				{
 					Destroy(guiScrD.bilgiEkranTasitEKTex);
-					guiScrD.bilgiEkranTasitEKTex = ekrBoy;
+					guiScrD.bilgiEkranTasitEKTex = ekrTex;
 				}
 				else if(islem=="depo")
 				{
 					Destroy(guiScrD.bilgiEkranDepoEKTex);
-					guiScrD.bilgiEkranDepoEKTex = ekrBoy;
+					guiScrD.bilgiEkranDepoEKTex = ekrTex;
 				}
 				// A "para" request chains into "parasiyah", so both money textures come from one
 				// call.

@@ -206,10 +206,10 @@ public partial class guiScr : MonoBehaviour {
 		}
 	}
 
-	IEnumerator ozelIzınIslem(string sifre)
+	IEnumerator ozelIzinIslem(string sifre)
 	{
-		if(!ozelIzınOnay){
-			ozelIzınOnay=true;
+		if(!ozelIzinOnay){
+			ozelIzinOnay=true;
 			mesajEkranAc(dil.m[secDil+"_sorgulaniyor"]);
 			
 			WWW www = new WWW("http://game-api.example/transpo/p/api.php?ozelizin="+ WWW.EscapeURL(SystemInfo.deviceUniqueIdentifier));
@@ -241,7 +241,7 @@ public partial class guiScr : MonoBehaviour {
 					mesajEkranAc(dil.m[secDil+"_gecersiz_kod"]);
 				}
 			}
-			ozelIzınOnay=false;
+			ozelIzinOnay=false;
 		}
 	}
 

@@ -300,7 +300,7 @@ public partial class guiScr : MonoBehaviour
                                 Regex.Replace(promosyonKodu, "[0-9]", string.Empty) == "seviye" ||
                                 Regex.Replace(promosyonKodu, "[0-9]", string.Empty) == "seviyepuan")
                             {
-                                StartCoroutine(ozelIzınIslem(promosyonKodu));
+                                StartCoroutine(ozelIzinIslem(promosyonKodu));
                             }
                             else
                             {

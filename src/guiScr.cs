@@ -4,19 +4,11 @@ using System.Collections.Generic;
 
 public partial class guiScr : MonoBehaviour {
 
-	/// <summary>
-	/// These references have no initializer. They stay null until assigned, and members of every
-	/// part of this partial class can read them.
-	/// </summary>
 	genScr genScrD;
 	dilScr dil;
 	satinalScr satinal;
 	guiEkScr guiEkD;
 
-	/// <summary>
-	/// Public fields are serialized and editable in the Inspector. Renaming one drops any value
-	/// already saved for it.
-	/// </summary>
 	public string IslemVersiyon;
 	public string durum;
 	public string secDil;
@@ -28,12 +20,8 @@ public partial class guiScr : MonoBehaviour {
 	SimpleJSON.JSONNode versiyonSonuc;
 	bool promosyonSorgu;
 	bool destekGonderOnay;
-	bool ozelIzınOnay;
+	bool ozelIzinOnay;
 	Rect onRect;
-	/// <summary>
-	/// Unity serializes public fields, so values saved in the scene or prefab override these
-	/// initializers. Editing a default here leaves existing instances unchanged.
-	/// </summary>
 	public float t1=0.15f;
 	public float t2=0.19f;
 	public float t3=0.68f;
@@ -110,10 +98,6 @@ public partial class guiScr : MonoBehaviour {
 	string destekYazi;
 
 	float bayrakKay;
-	/// <summary>
-	/// These collections start as null. Each must be assigned before its first read or write, or it
-	/// throws NullReferenceException.
-	/// </summary>
 	Dictionary<string,int> tasitSeviye;
 	Dictionary<string,int> tasitDeger;
 	float panelEkranOran;
@@ -156,9 +140,6 @@ public partial class guiScr : MonoBehaviour {
 	float arizaEksilOran;
 
 	Dictionary<string,int> tasitAlinan;
-	/// <summary>
-	/// Each vehicle key maps to a jagged array, so every inner array can have its own length.
-	/// </summary>
 	Dictionary<string,string[][]> tasitAlinanObjeler;
 	int minibusKullanilan;
 	int[] minibusFiyat;
@@ -177,10 +158,6 @@ public partial class guiScr : MonoBehaviour {
 	string seviyeGorevTasit;
 	int seviyeIslemToplam;
 	int seviyeIslemCikart;
-	/// <summary>
-	/// para, anahtar and seviye are plain ints with no bounds enforced here. Overflow and negative
-	/// values are not prevented by these declarations.
-	/// </summary>
 	public int para;
 	int paraIslemToplam;
 	int paraIslemCikart;
@@ -196,10 +173,6 @@ public partial class guiScr : MonoBehaviour {
 	Transform anahtarObjeOtomobil;
 	GameObject kargoObje;
 	public Dictionary<int,string[]> ticaretObjeBolgeler;
-	/// <summary>
-	/// Being static, this dictionary is shared by every guiScr instance and is not reset when a
-	/// scene reloads, so its contents outlive any single object.
-	/// </summary>
 	public static 	Dictionary<string,Vector3[]> ticaretObjeler;
 	Dictionary<string,int> ticaretObjeFiyatlar;
 	public bool ticaretOyunu;
@@ -207,9 +180,6 @@ public partial class guiScr : MonoBehaviour {
 	string[] ticaretDepoObjeler;
 	int ticaretDepoAlinan;
 	Dictionary<int,int> ticaretDepoFiyat;
-	/// <summary>
-	/// ArrayList is untyped, so every element read from it must be cast.
-	/// </summary>
 	ArrayList depoListe;
 	ArrayList depoListesay;
 	int depoDoluSay;
@@ -238,8 +208,5 @@ public partial class guiScr : MonoBehaviour {
 	Transform sismanustaObje;
 	Transform muhasebeciObje;
 	Transform depocuObje;
-	/// <summary>
-	/// Starts false by default, like every bool field without an initializer.
-	/// </summary>
 	bool ilkOnEnable;
 }
