@@ -6,21 +6,21 @@ public partial class guiScr : MonoBehaviour {
 		if(iconEkranTasitOnay!=""&&!icerikEkranOnay){ //Eğer Araç İconları Gösterilebilirse ve İçerik Ekranı Yok İse
 			iconEkranSirala(); //Araçları Sırala (Kameraya Yakın Olan Diğerlerini Geçebilsin)
 			for(int t1=0;t1<10;t1++){ //Araçları Sırasına GÖre Gösterim Yap  
-				if((iconEkranTasitOnay=="kamyon"||iconEkranTasitOnay=="gemi"||iconEkranTasitOnay=="ucak")&&IESira[t1]!=0){ //Eğer Araç Kamyon, Gemi veya Uçak İse
-					Vector3 tasitIconYonDon=Camera.main.WorldToScreenPoint(tasitObjelerParkPoz[iconEkranTasitOnay+IESira[t1]]+new Vector3(0,0.08f,0)); //Pozisyon Belirle
-					// IESira holds numbers from 1 upward, so the test passes when the owned count
+				if((iconEkranTasitOnay=="kamyon"||iconEkranTasitOnay=="gemi"||iconEkranTasitOnay=="ucak")&&iconEkranSira[t1]!=0){ //Eğer Araç Kamyon, Gemi veya Uçak İse
+					Vector3 tasitIconYonDon=Camera.main.WorldToScreenPoint(tasitObjelerParkPoz[iconEkranTasitOnay+iconEkranSira[t1]]+new Vector3(0,0.08f,0)); //Pozisyon Belirle
+					// iconEkranSira holds numbers from 1 upward, so the test passes when the owned count
 					// is at least this number; for example, with 3 owned, vehicles 1 to 3 get full
 					// icons.
-					if(tasitAlinan[iconEkranTasitOnay]>(IESira[t1]-1)){ //Eğer Aracın Tamamı Veya İlk Kata Sahipse
-						tex(TexTur.MerMin,"gui/tasiticon/"+iconEkranTasitOnay+IESira[t1],tasitIconYonDon.x,ey(ay(Screen.height-tasitIconYonDon.y)-0.08f),ey(0.15f-kamYuk*0.07f),ey(0.15f-kamYuk*0.07f)); //Aracın İconunu Gösterim Yap
+					if(tasitAlinan[iconEkranTasitOnay]>(iconEkranSira[t1]-1)){ //Eğer Aracın Tamamı Veya İlk Kata Sahipse
+						tex(TexTur.MerMin,"gui/tasiticon/"+iconEkranTasitOnay+iconEkranSira[t1],tasitIconYonDon.x,ey(ay(Screen.height-tasitIconYonDon.y)-0.08f),ey(0.15f-kamYuk*0.07f),ey(0.15f-kamYuk*0.07f)); //Aracın İconunu Gösterim Yap
 						if(ButonYap()){ //Butona Dokunulmuş ise
 							genScrD.tikSesIslem(); //Tıklama Sesi İşleme
 							tasitGosterAd=iconEkranTasitOnay; //Gösterilicek Aracın Adını Belirle
-							tasitGosterSay=IESira[t1]; //Aracın Katını Belirle
+							tasitGosterSay=iconEkranSira[t1]; //Aracın Katını Belirle
 							tasitSecIslem(); //Aracı Seçme İşlemi
 							ogreticiTiklaVar=true;
-						} else if(((int)gorevGet(iconEkranTasitOnay+IESira[t1],"bekle"))==1){ //Eğer Lojistik İşlemi Yapılıyorsa İlk Lojistik Verisini Sorgula ve Datadan Al (Bekle)
-							string bekleKalan=gorevZamanKalan(iconEkranTasitOnay+IESira[t1]); //Bekleme Zamanı Ne Kadar Kaldı
+						} else if(((int)gorevGet(iconEkranTasitOnay+iconEkranSira[t1],"bekle"))==1){ //Eğer Lojistik İşlemi Yapılıyorsa İlk Lojistik Verisini Sorgula ve Datadan Al (Bekle)
+							string bekleKalan=gorevZamanKalan(iconEkranTasitOnay+iconEkranSira[t1]); //Bekleme Zamanı Ne Kadar Kaldı
 							// An empty remaining-time string means the wait is over; the literal
 							// "bekle" selects the waiting icon, and any other text selects the
 							// drop-off icon.
@@ -31,26 +31,26 @@ public partial class guiScr : MonoBehaviour {
 							} else {
 								tex(TexTur.MerMin,"gui/iconlar/uyari_birak",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.08f)); //Bekleme Kalan Zamanı Göster
 							}
-						} else if(ticaretTasitDepoDoluAdet(iconEkranTasitOnay+IESira[t1])>0){ //Eğer Dolu Depo Varsa
+						} else if(ticaretTasitDepoDoluAdet(iconEkranTasitOnay+iconEkranSira[t1])>0){ //Eğer Dolu Depo Varsa
 							tex(TexTur.MerMin,"gui/iconlar/uyari_depo",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.08f)); //Depo İçeriğini Göster
-						} else if((float)tamirGet("derece",iconEkranTasitOnay+IESira[t1])<0.2f){ //Eğer Aracın Tamir Derecesi Belirli Oranın Altında ise
+						} else if((float)tamirGet("derece",iconEkranTasitOnay+iconEkranSira[t1])<0.2f){ //Eğer Aracın Tamir Derecesi Belirli Oranın Altında ise
 							tex(TexTur.MerMin,"gui/iconlar/ana_alet",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.08f)); //Alet İçeriğini Göster
-						} else if((Vector3)gorevGet(iconEkranTasitOnay+IESira[t1],"bitirpoz")!=Vector3.zero){ //Eğer Aracın Bırakabileceği Yer Tespit Edilmiş İse
+						} else if((Vector3)gorevGet(iconEkranTasitOnay+iconEkranSira[t1],"bitirpoz")!=Vector3.zero){ //Eğer Aracın Bırakabileceği Yer Tespit Edilmiş İse
 							tex(TexTur.MerMin,"gui/iconlar/birak",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.12f)); //Bırakma İçeriğini Göster
-						} else if(iconEkranTasitOnay+IESira[t1]==seviyeGorevTasit){ //Eğer İşlenmekte Olan Araç Varsa
+						} else if(iconEkranTasitOnay+iconEkranSira[t1]==seviyeGorevTasit){ //Eğer İşlenmekte Olan Araç Varsa
 							tex(TexTur.MerMin,"gui/iconlar/ana_yildizmavi",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.08f)); //İşlemlerde Olduğunu Gösterir İconu Göster
 						}
-					} else if(tasitAlinan[iconEkranTasitOnay]>=(IESira[t1]-1)){ //Eğer Kata Yollanmayı Beklyen Araç İse
+					} else if(tasitAlinan[iconEkranTasitOnay]>=(iconEkranSira[t1]-1)){ //Eğer Kata Yollanmayı Beklyen Araç İse
 						tex(TexTur.MerMin,"gui/iconlar/uyari_arti",tasitIconYonDon.x,ey(ay(Screen.height-tasitIconYonDon.y)-0.08f),ey(0.15f-kamYuk*0.04f),ey(0.15f-kamYuk*0.07f)); //Araç Üzerinde Ek Gösterim
 						// Clicks are ignored while the tutorial stage stored in PlayerPrefs is 5,
 						// so that tutorial step can't be pulled off course by opening the purchase
 						// panel.
 						if(ButonYap()&&PlayerPrefs.GetInt("ogretici")!=5){ //Dokunulmuşsa ve Öğretici Karakter Satın Alınma Aşamasında Değilse
 							genScrD.tikSesIslem(); //Tıklama Sesi
-							ekranAcIslem("muhasebeci",true,iconEkranTasitOnay,IESira[t1]); //Aracı Kat İnşası Yapılma İşlemine Yolla
+							ekranAcIslem("muhasebeci",true,iconEkranTasitOnay,iconEkranSira[t1]); //Aracı Kat İnşası Yapılma İşlemine Yolla
 							ogreticiTiklaVar=true;
 						}
-						if(iconEkranTasitOnay+IESira[t1]==seviyeGorevTasit){ //Eğer İşlenmekte Olan Araç Varsa
+						if(iconEkranTasitOnay+iconEkranSira[t1]==seviyeGorevTasit){ //Eğer İşlenmekte Olan Araç Varsa
 							tex(TexTur.MerMin,"gui/iconlar/ana_yildizmavi",tasitIconYonDon.x+ex(0.04f-kamYuk*0.0175f),ey(ay(Screen.height-tasitIconYonDon.y)-0.12f),0,ey(0.08f)); //İşlemlerde Olduğunu Gösterir İconu Göster
 						}
 					}
@@ -85,8 +85,8 @@ public partial class guiScr : MonoBehaviour {
 	
 	void iconEkranSirala(){ //Görüş Açısına Göre İconlu Araçları Sırala, En Çok Ön Plana Alanları İleride Göster
 		if(iconEkranSiralaSay<=0){ //Eğer Sayı Sıfıra Ulaşırsa
-			IESira=new int[10]; //Araç Sırası ve Sayısı
-			float[] IEDizi=new float[10]; //1 Üncü Aracın Kameradan Uzaklığı
+			iconEkranSira=new int[10]; //Araç Sırası ve Sayısı
+			float[] iconEkranDerinlik=new float[10]; //1 Üncü Aracın Kameradan Uzaklığı
 			for(int t1=0;t1<10;t1++){ //10 Tane Araç
 				// Slot t1 holds vehicle number t1+1; park positions are keyed by the vehicle type
 				// plus a number from 1 to 10, so every type needs all ten keys present.
@@ -97,13 +97,13 @@ public partial class guiScr : MonoBehaviour {
 					// depth of zero or less (behind the camera) never beats the zero-filled
 					// entries, so the sort can leave fewer than ten real numbers and later slots
 					// keep the value 0; those slots get no icon.
-					if(tasitIconYonDon.z>IEDizi[t2]){ //Kameraya En Yakın Aracı Tespit Et
+					if(tasitIconYonDon.z>iconEkranDerinlik[t2]){ //Kameraya En Yakın Aracı Tespit Et
 						for(int t3=9;t3>t2;t3--){ //Dizi Değerlerini Kaydır
-							IEDizi[t3]=IEDizi[t3-1]; //Son Değeri Önce Tır
-							IESira[t3]=IESira[t3-1]; //Son Değeri Önce Türüde Tır
+							iconEkranDerinlik[t3]=iconEkranDerinlik[t3-1]; //Son Değeri Önce Tır
+							iconEkranSira[t3]=iconEkranSira[t3-1]; //Son Değeri Önce Türüde Tır
 						}
-						IEDizi[t2]=tasitIconYonDon.z; //Tespit Edilen Değeri İşle
-						IESira[t2]=t1+1; //Hangi Aracın İşlenmesi Gerektiğini Tespit Et
+						iconEkranDerinlik[t2]=tasitIconYonDon.z; //Tespit Edilen Değeri İşle
+						iconEkranSira[t2]=t1+1; //Hangi Aracın İşlenmesi Gerektiğini Tespit Et
 						break;
 					}
 				}

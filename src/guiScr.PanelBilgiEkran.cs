@@ -651,14 +651,14 @@ public partial class guiScr : MonoBehaviour
     {
         if(ticaretOyunu)
         {
-            int didolu = ticaretTasitDepoDoluAdet(tasitGosterAd + tasitGosterSay);
+            int depoDolu = ticaretTasitDepoDoluAdet(tasitGosterAd + tasitGosterSay);
             tex("gui/arayuz/bilgi_kargodeger", ex(0.005f), ey(0.005f), ex(0.285f), 0);
             // Fill is full slots over total slots; an empty depot array divides by zero and gives
             // NaN.
-            texDol("gui/arayuz/bilgi_kargodeger_ust", ex(0.005f), ey(0.005f), ex(0.285f), 0, 0.1938462f + 0.76f * ((float)didolu / ticaretTasitDepoObje[tasitGosterAd + tasitGosterSay].Length));
+            texDol("gui/arayuz/bilgi_kargodeger_ust", ex(0.005f), ey(0.005f), ex(0.285f), 0, 0.1938462f + 0.76f * ((float)depoDolu / ticaretTasitDepoObje[tasitGosterAd + tasitGosterSay].Length));
             Rect rm = onRect;
             tex(TexTur.MerMin, "gui/iconlar/ana_depo", ex(0.037f), onRect.height / 2 + ex(0.004f), ex(0.05f), 0);
-            yaz(didolu+"/"+ticaretTasitDepoObje[tasitGosterAd + tasitGosterSay].Length, new Rect(rm.x + ex(0.05f), rm.y, (rm.width - ex(0.055f)), rm.height), ex(1) / 2500, YazRenk.Beyaz, YazRenk.GriMavi);
+            yaz(depoDolu+"/"+ticaretTasitDepoObje[tasitGosterAd + tasitGosterSay].Length, new Rect(rm.x + ex(0.05f), rm.y, (rm.width - ex(0.055f)), rm.height), ex(1) / 2500, YazRenk.Beyaz, YazRenk.GriMavi);
         }
         else if((Vector3)gorevGet(tasitGosterAd+tasitGosterSay, "bitirpoz") != Vector3.zero)
         {

@@ -12,7 +12,7 @@ public partial class guiScr : MonoBehaviour {
 			new Vector3 (50, 0, 14), new Vector3 (89, 0, 16), new Vector3 (81, 0, 59) };
 		secilenTicaretObje = string.Empty;
 		iconEkranTasitOnay = string.Empty;
-		IESira = new int[10];
+		iconEkranSira = new int[10];
 		bolgeGosterSay = 1;
 		promosyonKodu = string.Empty; 
 		// Six entries, one per region in bolgeIconPozlar.

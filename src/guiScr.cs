@@ -73,7 +73,7 @@ public partial class guiScr : MonoBehaviour {
 	string secilenTicaretObje;
 	string iconEkranTasitOnay;
 	bool iconEkranMinibus;
-	int[] IESira;
+	int[] iconEkranSira;
 	int iconEkranSiralaSay;
 	float icerikEkranOran;
 	bool icerikEkranOnay;
