@@ -38,7 +38,7 @@ public class genScr : MonoBehaviour {
 	public int otomobilSay;
 	public bool bolgeAtlaTamamla;
 	public float bolgeAtlamaOran;
-	private int bolgeAtlamaIslemAralık;
+	private int bolgeAtlamaIslemAralik;
 	public bool haritaAcDurum,haritaAcDurumTam = true;
 	private Vector2 haritaRenderOnceRot = new Vector2(-20,0);
 	private Vector2 haritaRenderOncePoz = new Vector3(32,40.3f);
@@ -165,8 +165,6 @@ public class genScr : MonoBehaviour {
 			layAlan = new Vector2(100f,100f);
 			layAlan2 = new Vector2(0f,0f);
 			layZBelir = 10;
-			// Each task is a line "N: text"; the comment goes above line N. The least obvious
-			// places come first.
 			haritaAcDurumTam = true;
 		}else{
 			haritaAcDurumTam = false;
@@ -539,11 +537,11 @@ public class genScr : MonoBehaviour {
 									}
 								}else{
 									nesne.gameObject.SetActive(false);
-									bolgeAtlamaIslemAralık++;
+									bolgeAtlamaIslemAralik++;
 									// Hidden objects yield only once every 100, because hiding
 									// them costs less than showing them.
-									if(bolgeAtlamaIslemAralık > 100){
-										bolgeAtlamaIslemAralık = 0;
+									if(bolgeAtlamaIslemAralik > 100){
+										bolgeAtlamaIslemAralik = 0;
 										yield return 0;
 									}
 								}
@@ -621,7 +619,7 @@ public class genScr : MonoBehaviour {
 			// force a return.
 			int X = (int)(tasitObj.position.x*1.28f)+1;
 			int Y = (int)(tasitObj.position.z*1.28f)+1;
-			bool tahirik = false;
+			bool geriGonder = false;
 			if(X > 0 && X < 128 && Y > 0 && Y < 128){
 				// A texel with both red and blue at 0 is an allowed cell and records the last
 				// legal position; red or blue at exactly 1 forces the vehicle back; anything in
@@ -630,21 +628,21 @@ public class genScr : MonoBehaviour {
 					bolgeSinirSonPoz = tasitObj.position;
 					guiScrD.sinirEkranOnay = false;
 				}else if(renk[Y*128+X].b == 1 || renk[Y*128+X].r == 1){
-					tahirik = true;
+					geriGonder = true;
 				}else{
 					guiScrD.sinirEkranOnay = true;
 				}
 			}else{
-				tahirik = true;
+				geriGonder = true;
 			}
-			if(tahirik){
-				Vector3 getirP = bolgeSinirSonPoz;
+			if(geriGonder){
+				Vector3 donusPoz = bolgeSinirSonPoz;
 				// With no legal position recorded yet, the vehicle is sent to the GUI's park
 				// position instead of the origin.
 				if(bolgeSinirSonPoz == Vector3.zero){
-					getirP = guiScrD.iconTasitParkPoz;
+					donusPoz = guiScrD.iconTasitParkPoz;
 				}
-				tasitScrD.parkIslem(getirP,tasitScrD.anaBody.eulerAngles + new Vector3(0,180,0));
+				tasitScrD.parkIslem(donusPoz,tasitScrD.anaBody.eulerAngles + new Vector3(0,180,0));
 				//
 				guiScrD.panelEkranOnay = true;
 				guiScrD.miniPanelIslem = "sinirceza";

@@ -10,7 +10,7 @@ public class haritaScr : MonoBehaviour {
 	Transform yonObj;
 	void Awake () {
 		yonObj = new GameObject("yonObj").transform;
-		yonObj.transform.parent = transform;
+		yonObj.parent = transform;
 	}
 	void Start () {	
 		Screen.SetResolution(640, 480, true);
@@ -132,12 +132,12 @@ public class haritaScr : MonoBehaviour {
 				for (int s2=0; s2<icnoktax.Count; s2++) {
 					Vector2 vector2A = new Vector2((float)icnoktax [s], (float)icnoktaz [s]);
 					Vector2 vector2B = new Vector2((float)icnoktax [s2], (float)icnoktaz [s2]);
-					float tulesafe = Vector2.Distance (vector2A, vector2B);
+					float uzaklik = Vector2.Distance (vector2A, vector2B);
 					// A point never picks itself, nor the point already recorded as having picked
 					// it, which keeps two points from linking each other twice.
-					if (tulesafe < enYakinUz && s2 != s && noktaes1 [s] != s2) {
+					if (uzaklik < enYakinUz && s2 != s && noktaes1 [s] != s2) {
 						enYakin = s2;
-						enYakinUz = tulesafe;
+						enYakinUz = uzaklik;
 					}
 				}
 				// Only the point finally picked records s, so a nearer point found later leaves
@@ -145,18 +145,18 @@ public class haritaScr : MonoBehaviour {
 				noktaes1 [enYakin] = s;
 				// A nearest index of 0 draws no road.
 				if (enYakin != 0 && yasay == 0) {
-					Vector3 ddavector3a = new Vector3((float)icnoktax[s],0,(float)icnoktaz[s]);
-					Vector3 ddavector3b = new Vector3((float)icnoktax[enYakin],0,(float)icnoktaz[enYakin]);
-					yield return StartCoroutine(yolCiz (0, (float)icroran [s], (float)icroran [enYakin], ddavector3a, ddavector3b));
+					Vector3 noktaA = new Vector3((float)icnoktax[s],0,(float)icnoktaz[s]);
+					Vector3 noktaB = new Vector3((float)icnoktax[enYakin],0,(float)icnoktaz[enYakin]);
+					yield return StartCoroutine(yolCiz (0, (float)icroran [s], (float)icroran [enYakin], noktaA, noktaB));
 				}
 			}
 			
 			for (int h=0; h<4; h++) {
 				// Points of the four neighbouring tiles are computed from the same noise, so the
 				// closest inner and outer pair is found identically from either side.
-				Dictionary<string, ArrayList> ctsoutyt = yolNokta (transform.position.x+yolCevAd(h).x*10, transform.position.z+yolCevAd(h).y*10);
-				ArrayList disnoktax = ctsoutyt["x"];
-				ArrayList disnoktaz = ctsoutyt["z"];
+				Dictionary<string, ArrayList> disSonuc = yolNokta (transform.position.x+yolCevAd(h).x*10, transform.position.z+yolCevAd(h).y*10);
+				ArrayList disnoktax = disSonuc["x"];
+				ArrayList disnoktaz = disSonuc["z"];
 				
 				int enYakinIc = -1;
 				int enYakinDis = -1;
@@ -164,21 +164,21 @@ public class haritaScr : MonoBehaviour {
 				
 				for (int s=0; s<icnoktax.Count; s++) {
 					for (int s2=0; s2<disnoktax.Count; s2++) {
-						Vector2 ddtvector2a = new Vector2((float)icnoktax[s], (float)icnoktaz[s]);
-						Vector2 ddtvector2b = new Vector2((float)disnoktax[s2],(float)disnoktaz[s2]);
-						float tulesafe = Vector2.Distance(ddtvector2a, ddtvector2b);
-						if (tulesafe < enYakinDisUz) {
+						Vector2 icNokta = new Vector2((float)icnoktax[s], (float)icnoktaz[s]);
+						Vector2 disNokta = new Vector2((float)disnoktax[s2],(float)disnoktaz[s2]);
+						float uzaklik = Vector2.Distance(icNokta, disNokta);
+						if (uzaklik < enYakinDisUz) {
 							enYakinIc = s;
 							enYakinDis = s2;
-							enYakinDisUz = tulesafe;
+							enYakinDisUz = uzaklik;
 						}
 					}
 				}
 				if (enYakinIc != -1 && yasay == 0) {
 					
-					Vector3 ddtvector3a = new Vector3((float)icnoktax[enYakinIc],0, (float)icnoktaz[enYakinIc]);
-					Vector3 ddtvector3b = new Vector3((float)disnoktax[enYakinDis],0, (float)disnoktaz[enYakinDis]);
-					yield return StartCoroutine(yolCiz (h, 0.5f, 0.5f, ddtvector3a, ddtvector3b));
+					Vector3 icNokta = new Vector3((float)icnoktax[enYakinIc],0, (float)icnoktaz[enYakinIc]);
+					Vector3 disNokta = new Vector3((float)disnoktax[enYakinDis],0, (float)disnoktaz[enYakinDis]);
+					yield return StartCoroutine(yolCiz (h, 0.5f, 0.5f, icNokta, disNokta));
 				}
 			}
 		}
@@ -189,7 +189,7 @@ public class haritaScr : MonoBehaviour {
 	/// "roran".
 	/// </summary>
 	Dictionary<string, ArrayList> yolNokta (float xol, float zol) {
-		Dictionary<string, ArrayList> ddsc = new Dictionary<string, ArrayList>();
+		Dictionary<string, ArrayList> sonuc = new Dictionary<string, ArrayList>();
 		int genisNok = 10;
 		int darNok = 10;
 		float yolAlan = 25;
@@ -214,24 +214,24 @@ public class haritaScr : MonoBehaviour {
 					// Only grid cells 2 to 8 on each axis are used, so no point sits on the grid
 					// edge.
 					if (izinyokkontrol && x < 9 && x > 1 && y < 9 && y > 1) {
-						float xeklebenim = x;
+						float xKaydir = x;
 						// A point in the kay 2 shore band slides left until it leaves it; if it
 						// reaches 0 it slides right from its start instead, and a point that ends
 						// at 0 or 10 is discarded.
-						if (denizKontrol (2, xeklebenim + xol, y + zol)) {
-							for (; xeklebenim>0 && denizKontrol(2,xeklebenim+xol,y+zol); xeklebenim--) {
+						if (denizKontrol (2, xKaydir + xol, y + zol)) {
+							for (; xKaydir>0 && denizKontrol(2,xKaydir+xol,y+zol); xKaydir--) {
 							}
-							if (xeklebenim == 0) {
-								xeklebenim = x;
-								for (; xeklebenim<10 && denizKontrol(2,xeklebenim+xol,y+zol); xeklebenim++) {
+							if (xKaydir == 0) {
+								xKaydir = x;
+								for (; xKaydir<10 && denizKontrol(2,xKaydir+xol,y+zol); xKaydir++) {
 								}
 							}
 						}
-						if (xeklebenim > 0 && xeklebenim < 10) {
+						if (xKaydir > 0 && xKaydir < 10) {
 							
 							// The grid index itself, not the scaled sample coordinate, is added to
 							// the origin.
-							icnoktax.Add (xeklebenim + xol);
+							icnoktax.Add (xKaydir + xol);
 							icnoktaz.Add (y + zol);
 							icroran.Add (roransonuc);
 						}
@@ -239,20 +239,20 @@ public class haritaScr : MonoBehaviour {
 				}
 			}
 		}
-		ddsc["x"] = icnoktax;
-		ddsc["z"] = icnoktaz;
-		ddsc["roran"] = icroran;
-		return ddsc;
+		sonuc["x"] = icnoktax;
+		sonuc["z"] = icnoktaz;
+		sonuc["roran"] = icroran;
+		return sonuc;
 	}
 	IEnumerator yolCiz (int cevsay, float roran1, float roran2, Vector3 g1, Vector3 g2) {
 		if (Vector3.Distance(g1,g2) > 0.5f) {
 			
 			// Steps about 17 samples per world unit, e.g. a 10 unit road gets about 170 stamps.
 			for (float p = 0; p <= 1; p += 1/(Vector3.Distance(g1,g2)*17)) {
-				Vector3 posyolgidisct = bezierNokta (p, g1,g1,g2,g2) - transform.position;
-				yolPix = pixKalin (yolPix, g1,g2, 1.4f, posyolgidisct, new Color(0.5f,0.5f,0.5f,1));
-				toprakPix = pixKalinDegrade (toprakPix, g1,g2, 0.2f, 0.7f, 1, posyolgidisct);
-				toprakPix = pixKalinDegrade (toprakPix, g1,g2, 0.2f, 0.7f, -1, posyolgidisct);
+				Vector3 yolPoz = bezierNokta (p, g1,g1,g2,g2) - transform.position;
+				yolPix = pixKalin (yolPix, g1,g2, 1.4f, yolPoz, new Color(0.5f,0.5f,0.5f,1));
+				toprakPix = pixKalinDegrade (toprakPix, g1,g2, 0.2f, 0.7f, 1, yolPoz);
+				toprakPix = pixKalinDegrade (toprakPix, g1,g2, 0.2f, 0.7f, -1, yolPoz);
 			}
 			
 			yield return 0;
@@ -286,7 +286,7 @@ public class haritaScr : MonoBehaviour {
 	
 					float boran = y/(newVertices.Length-2);
 
-					Vector3 posyolgidisct = bezierNokta (boran, g1,g1,g2,g2);
+					Vector3 yolPoz = bezierNokta (boran, g1,g1,g2,g2);
 					float baskaydir = 0;
 					float kavsakyukselt;
 					
@@ -299,16 +299,16 @@ public class haritaScr : MonoBehaviour {
 						
 						// A junction already at this spot is renamed so it is not found again, and
 						// the new one sits 0.005 above it so overlapping pieces do not flicker.
-						if (transform.FindChild("anakavsak"+posyolgidisct.x+"-"+posyolgidisct.z)!=null) {
-							GameObject altkavsakobj = transform.FindChild("anakavsak"+posyolgidisct.x+"-"+posyolgidisct.z).gameObject;
+						if (transform.FindChild("anakavsak"+yolPoz.x+"-"+yolPoz.z)!=null) {
+							GameObject altkavsakobj = transform.FindChild("anakavsak"+yolPoz.x+"-"+yolPoz.z).gameObject;
 							kavsakyukselt = altkavsakobj.transform.position.y + 0.005f;
 							altkavsakobj.name = "anakavsak";
 						}
 						anakavsak.transform.parent = transform;
-						anakavsak.name = "anakavsak"+posyolgidisct.x+"-"+posyolgidisct.z;
+						anakavsak.name = "anakavsak"+yolPoz.x+"-"+yolPoz.z;
 						anakavsak.layer = 9;
 						
-						anakavsak.transform.position = posyolgidisct;		
+						anakavsak.transform.position = yolPoz;		
 						
 						if (boran==0) baskaydir = 1.4f;
 						else baskaydir = -1.4f;
@@ -316,21 +316,21 @@ public class haritaScr : MonoBehaviour {
 						if (boran==0) anakavsak.transform.LookAt(g2);
 						else anakavsak.transform.LookAt(g1);
 						
-						anakavsak.transform.position = new Vector3(posyolgidisct.x,kavsakyukselt,posyolgidisct.z);
+						anakavsak.transform.position = new Vector3(yolPoz.x,kavsakyukselt,yolPoz.z);
 					}
 					
 					float kopruyukselt = 0;
 					
 					// Rows over water are lifted by 1 to form a bridge.
-					if (denizKontrol(0, posyolgidisct.x, posyolgidisct.z)) {
+					if (denizKontrol(0, yolPoz.x, yolPoz.z)) {
 						kopruyukselt = 1;
 					}
 					
-					Vector3 yonSol = yonIslem (posyolgidisct, g2, new Vector3(-0.7f,kopruyukselt+kavsakyukselt-0.005f,baskaydir));
-					Vector3 yonSag = yonIslem (posyolgidisct, g2, new Vector3(0.7f,kopruyukselt+kavsakyukselt-0.005f,baskaydir));
+					Vector3 yonSol = yonIslem (yolPoz, g2, new Vector3(-0.7f,kopruyukselt+kavsakyukselt-0.005f,baskaydir));
+					Vector3 yonSag = yonIslem (yolPoz, g2, new Vector3(0.7f,kopruyukselt+kavsakyukselt-0.005f,baskaydir));
 					
-					newVertices[(int)y] = posyolgidisct - transform.position + yonSol;
-					newVertices[(int)y+1] = posyolgidisct - transform.position + yonSag;
+					newVertices[(int)y] = yolPoz - transform.position + yonSol;
+					newVertices[(int)y+1] = yolPoz - transform.position + yonSag;
 
 					newUV[(int)y] = new Vector2(0,boran);
 					newUV[(int)y+1] = new Vector2(1,boran);
@@ -434,24 +434,24 @@ public class haritaScr : MonoBehaviour {
 			float pozmin = 0;
 			for(int j = 0; j < carpi; j++) {
 				for (int ffg=0; ffg<2; ffg++) {
-					Vector3 posyolgidisct = bezierNokta (pozmin, g1,g1,g2,g2);
+					Vector3 yolPoz = bezierNokta (pozmin, g1,g1,g2,g2);
 					
-					Vector3 postbinası = posyolgidisct + yonIslem (g1,g2, new Vector3((ffg-0.5f)*2*2.2f,0.005f,0));
-					Vector3 pozbakilcak = posyolgidisct + yonIslem (g1,g2, new Vector3(0,0.1f,0));
+					Vector3 binaPoz = yolPoz + yonIslem (g1,g2, new Vector3((ffg-0.5f)*2*2.2f,0.005f,0));
+					Vector3 pozbakilcak = yolPoz + yonIslem (g1,g2, new Vector3(0,0.1f,0));
 					
-					int xxx = (int)((postbinası-transform.position).x*12.8f);
-					int zzz = (int)((postbinası-transform.position).z*12.8f);
+					int xxx = (int)((binaPoz-transform.position).x*12.8f);
+					int zzz = (int)((binaPoz-transform.position).z*12.8f);
 					if (xxx>=0 && xxx<128 && zzz>=0 && zzz<128) {
 					if (
-						zeminOnay(postbinası + yonIslem (postbinası,pozbakilcak, new Vector3(-1.3f,5,1))) &&
-						zeminOnay(postbinası + yonIslem (postbinası,pozbakilcak, new Vector3(-1.3f,5,-1))) &&
-						zeminOnay(postbinası + yonIslem (postbinası,pozbakilcak, new Vector3(1.3f,5,1))) &&
-						zeminOnay(postbinası + yonIslem (postbinası,pozbakilcak, new Vector3(1.3f,5,-1))) &&
-						zeminOnay(postbinası + yonIslem (postbinası,pozbakilcak, new Vector3(0,5,0)))) {
+						zeminOnay(binaPoz + yonIslem (binaPoz,pozbakilcak, new Vector3(-1.3f,5,1))) &&
+						zeminOnay(binaPoz + yonIslem (binaPoz,pozbakilcak, new Vector3(-1.3f,5,-1))) &&
+						zeminOnay(binaPoz + yonIslem (binaPoz,pozbakilcak, new Vector3(1.3f,5,1))) &&
+						zeminOnay(binaPoz + yonIslem (binaPoz,pozbakilcak, new Vector3(1.3f,5,-1))) &&
+						zeminOnay(binaPoz + yonIslem (binaPoz,pozbakilcak, new Vector3(0,5,0)))) {
 						
 						
 						GameObject binaObj = Instantiate(Resources.Load ("binalar/bina"+Random.Range(0,29), typeof(GameObject))) as GameObject;
-						binaObj.transform.position = postbinası;
+						binaObj.transform.position = binaPoz;
 						binaObj.transform.LookAt(new Vector3(pozbakilcak.x, binaObj.transform.position.y, pozbakilcak.z));
 						// Turns the loaded model so it faces the road after LookAt.
 						binaObj.transform.rotation *= Quaternion.Euler(-90, -90, 0);
@@ -468,10 +468,10 @@ public class haritaScr : MonoBehaviour {
 		
 		
 		for (float kalint = -kalin/2; kalint < kalin/2; kalint+=0.05f) {
-			int tntntnx = (int)((poz + yonIslem(g1,g2, new Vector3(kalint,0,0))).x*12.8f);
-			int tntntnz = (int)((poz + yonIslem(g1,g2, new Vector3(kalint,0,0))).z*12.8f);
-			if (tntntnx >= 0 && tntntnx < 128 && tntntnz >= 0 && tntntnz < 128) {
-				pix[tntntnz * 128 + tntntnx] = renk;
+			int pixX = (int)((poz + yonIslem(g1,g2, new Vector3(kalint,0,0))).x*12.8f);
+			int pixZ = (int)((poz + yonIslem(g1,g2, new Vector3(kalint,0,0))).z*12.8f);
+			if (pixX >= 0 && pixX < 128 && pixZ >= 0 && pixZ < 128) {
+				pix[pixZ * 128 + pixX] = renk;
 			}
 		}
 		
@@ -482,18 +482,18 @@ public class haritaScr : MonoBehaviour {
 	/// 0.08, so alpha goes 0.7, 0.62, 0.54, 0.46.
 	/// </summary>
 	Color[] pixKalinDegrade (Color[] pix, Vector3 g1, Vector3 g2, float kalin, float bas, float yon, Vector3 poz) {
-		float saydegerezt = 0.7f;
+		float saydamlik = 0.7f;
 		float carpanlar = 0.8f/(kalin*50);
 		for (float kalint = 0; kalint < kalin; kalint+=0.05f) {
 			
-			int tntntnx = (int)((poz + yonIslem(g1,g2, new Vector3((bas+kalint)*yon,0,0))).x*12.8f);
-			int tntntnz = (int)((poz + yonIslem(g1,g2, new Vector3((bas+kalint)*yon,0,0))).z*12.8f);
+			int pixX = (int)((poz + yonIslem(g1,g2, new Vector3((bas+kalint)*yon,0,0))).x*12.8f);
+			int pixZ = (int)((poz + yonIslem(g1,g2, new Vector3((bas+kalint)*yon,0,0))).z*12.8f);
 			
-			if (tntntnx >= 0 && tntntnx < 128 && tntntnz >= 0 && tntntnz < 128) {
-				pix[tntntnz * 128 + tntntnx] = new Color(0,0,0,saydegerezt);
+			if (pixX >= 0 && pixX < 128 && pixZ >= 0 && pixZ < 128) {
+				pix[pixZ * 128 + pixX] = new Color(0,0,0,saydamlik);
 			}
 			
-			saydegerezt-=carpanlar;
+			saydamlik-=carpanlar;
 		}
 		
 		return pix;
@@ -504,10 +504,10 @@ public class haritaScr : MonoBehaviour {
 		
 		for (float kalinz = -boy.y/2; kalinz < boy.y/2; kalinz+=0.05f) {
 			for (float kalinx = -boy.x/2; kalinx < boy.x/2; kalinx+=0.05f) {
-				int tntntnx = (int)((poz + yonIslem(g1,g2, new Vector3(kalinx,0,kalinz))).x*12.8f);
-				int tntntnz = (int)((poz + yonIslem(g1,g2, new Vector3(kalinx,0,kalinz))).z*12.8f);
-				if (tntntnx >= 0 && tntntnx < 128 && tntntnz >= 0 && tntntnz < 128) {
-					pix[tntntnz * 128 + tntntnx] = renk;
+				int pixX = (int)((poz + yonIslem(g1,g2, new Vector3(kalinx,0,kalinz))).x*12.8f);
+				int pixZ = (int)((poz + yonIslem(g1,g2, new Vector3(kalinx,0,kalinz))).z*12.8f);
+				if (pixX >= 0 && pixX < 128 && pixZ >= 0 && pixZ < 128) {
+					pix[pixZ * 128 + pixX] = renk;
 				}
 			}
 		}
@@ -660,10 +660,10 @@ public class haritaScr : MonoBehaviour {
 		int layerMask = ((1 << 8) | (1 << 9));
 		if (!Physics.Raycast(pos, -Vector3.up, out hit, 10, layerMask)) {
 			for (int g=0;g<3;g++){
-				int ssx = g+(int)((pos-transform.position).x*12.8f);
-				int ssz = g+(int)((pos-transform.position).z*12.8f);
-				if (ssx >= 0 && ssx < 128 && ssz >= 0 && ssz < 128) {
-					if (yolPix [ssz * 128 + ssx].a != 1) {
+				int pixX = g+(int)((pos-transform.position).x*12.8f);
+				int pixZ = g+(int)((pos-transform.position).z*12.8f);
+				if (pixX >= 0 && pixX < 128 && pixZ >= 0 && pixZ < 128) {
+					if (yolPix [pixZ * 128 + pixX].a != 1) {
 						onmi = true;
 					} else onmi = false;
 				}

@@ -97,11 +97,11 @@ public class menuGenScr : MonoBehaviour
 			binaAdet.Add(29);
 			int binaNo = UnityEngine.Random.Range(0, 3);
 			// Prefab index runs below the count, e.g. "ev" gives ev0 to ev28 under Binalar.
-			GameObject bn = Instantiate(Resources.Load("Binalar/" + binaAd[binaNo] + UnityEngine.Random.Range(0, (int)binaAdet[binaNo]))) as GameObject;
-			bn.transform.parent = nesneler[nsay].transform;
+			GameObject bina = Instantiate(Resources.Load("Binalar/" + binaAd[binaNo] + UnityEngine.Random.Range(0, (int)binaAdet[binaNo]))) as GameObject;
+			bina.transform.parent = nesneler[nsay].transform;
 			// The integer Range gives x from -5 to 4. z is a float.
-			bn.transform.position = new Vector3(UnityEngine.Random.Range(-5, 5), 0.001f, UnityEngine.Random.Range(-2.5f, 0));
-			bn.transform.eulerAngles = new Vector3(270, UnityEngine.Random.Range(0, 360), 0);
+			bina.transform.position = new Vector3(UnityEngine.Random.Range(-5, 5), 0.001f, UnityEngine.Random.Range(-2.5f, 0));
+			bina.transform.eulerAngles = new Vector3(270, UnityEngine.Random.Range(0, 360), 0);
 			for (int j = 0; j < 2; j++)
 			{
 				// daglar needs at least 3 entries and agaclar at least 2.
@@ -258,8 +258,8 @@ public class menuGenScr : MonoBehaviour
 		Transform temp = new GameObject("yonObj").transform;
 		temp.position = poz;
 		temp.LookAt(look);
-		Vector3 dirob = temp.TransformDirection(direction);
+		Vector3 yon = temp.TransformDirection(direction);
 		DestroyImmediate(temp.gameObject);
-		return dirob;
+		return yon;
 	}
 }

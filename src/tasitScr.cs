@@ -251,19 +251,19 @@ public class tasitScr : MonoBehaviour
                 if (tasitTurSec == tasitTur.gemi && sudaYuz < 0.2f) yonlendir *= 0.1f;
                 yonlendir = Mathf.Max(-0.2f, yonlendir);
             }
-            float denizArl = denizKontrol();
+            float denizDerinlik = denizKontrol();
             // Layer 10 is land when denizKontrol returns 0 (driving on grass), and otherwise water
             // of depth sudaYuz, which adds to hasarPuan every frame.
             if (VurmaYeri.transform.gameObject.layer == 10 && !havadaUc)
             {
-                if (denizArl == 0.0f)
+                if (denizDerinlik == 0.0f)
                 {
                     cimdeGit = true;
                     arizaYap(0);
                 }
                 else
                 {
-                    sudaYuz = denizArl;
+                    sudaYuz = denizDerinlik;
                     hasarPuan += sudaYuz;
                 }
             }
@@ -309,11 +309,11 @@ public class tasitScr : MonoBehaviour
             if (Physics.Raycast(collDenetObj.position, collDenetObj.TransformDirection(0, 0.01f, 1), out ColVurmaYeri, 10, lMsk))
             {
                 RaycastHit yerBakYeri;
-                int lmsk = 1 << 12;//yer katmanı
+                int yerMaske = 1 << 12;//yer katmanı
                 // The hit only counts if a 0.02 ray from the hit point back toward the vehicle
                 // touches layer 12, meaning the obstacle stands at the vehicle's own ground
                 // contact.
-                if (Physics.Raycast(ColVurmaYeri.point, collDenetObj.TransformDirection(0, -0.01f, -1), out yerBakYeri, 0.02f, lmsk))
+                if (Physics.Raycast(ColVurmaYeri.point, collDenetObj.TransformDirection(0, -0.01f, -1), out yerBakYeri, 0.02f, yerMaske))
                 {
                     if ((tasitGuc > 0 && aci > 9) || (tasitGuc < 0 && aci < 9))
                     {//aracın ilerlediğine göre kontrol
@@ -344,14 +344,14 @@ public class tasitScr : MonoBehaviour
         // below the 0.01 cutoff after 6 turns and the scale resets to 1.
         if (Mathf.Abs(tasitCarptiSinir) > 0.01f)
         {
-            float tezgPingPong = Mathf.PingPong(Time.fixedTime * 6, 1) - 0.5f;
-            if (Mathf.Sign(tezgPingPong - tasitCarptiPingPongOnce) != tasitCarptiPingPongYon) tasitCarptiSinir *= 0.5f;
-            tasitCarptiPingPongYon = Mathf.Sign(tezgPingPong - tasitCarptiPingPongOnce);
-            tasitCarptiPingPongOnce = tezgPingPong;
-            float yayl = 1 + tezgPingPong * tasitCarptiSinir;
-            onBody.localScale = Vector3.Lerp(onBody.localScale, new Vector3(yayl, yayl, 1), Time.deltaTime * 20);
-            yayl = 1 - tezgPingPong * tasitCarptiSinir;
-            if (arkaBody != null) arkaBody.localScale = Vector3.Lerp(arkaBody.localScale, new Vector3(yayl, yayl, 1), Time.deltaTime * 20);
+            float sarsinti = Mathf.PingPong(Time.fixedTime * 6, 1) - 0.5f;
+            if (Mathf.Sign(sarsinti - tasitCarptiPingPongOnce) != tasitCarptiPingPongYon) tasitCarptiSinir *= 0.5f;
+            tasitCarptiPingPongYon = Mathf.Sign(sarsinti - tasitCarptiPingPongOnce);
+            tasitCarptiPingPongOnce = sarsinti;
+            float esneme = 1 + sarsinti * tasitCarptiSinir;
+            onBody.localScale = Vector3.Lerp(onBody.localScale, new Vector3(esneme, esneme, 1), Time.deltaTime * 20);
+            esneme = 1 - sarsinti * tasitCarptiSinir;
+            if (arkaBody != null) arkaBody.localScale = Vector3.Lerp(arkaBody.localScale, new Vector3(esneme, esneme, 1), Time.deltaTime * 20);
         }
         else
         {
@@ -363,11 +363,11 @@ public class tasitScr : MonoBehaviour
         ileriObj.transform.rotation = Quaternion.Lerp(ileriObj.transform.rotation, Quaternion.Euler(0, anaBody.rotation.eulerAngles.y, 0), Time.deltaTime * 4);
         if (patladi != 102)
         {
-            float hese = 5;
+            float donHiz = 5;
             float negatifDon = 1;
             if (tasitTurSec == tasitTur.ucak || tasitTurSec == tasitTur.gemi)
             {
-                hese = 0.5f;
+                donHiz = 0.5f;
                 negatifDon = -1;
             }
             // Turning rate grows with speed plus any weight above 0.5. With tasitAgirlik 1 and
@@ -375,8 +375,8 @@ public class tasitScr : MonoBehaviour
             // weight of 0.5 or less stops a ship from turning.
             float goreceliHiz = Mathf.Abs(tasitGuc) + Mathf.Max(0, tasitAgirlik - 0.5f);
             if (tasitTurSec == tasitTur.gemi) goreceliHiz *= (tasitAgirlik - 0.5f) * 2;
-            if (carpilanmSayi != Vector2.zero) donguHareket = Quaternion.Lerp(donguHareket, Quaternion.LookRotation(new Vector3(carpilanmSayi.x, 0, carpilanmSayi.y)), Time.deltaTime * hese * goreceliHiz);
-            else donguHareket = Quaternion.Lerp(donguHareket, Quaternion.identity, Time.deltaTime * (hese / 3));
+            if (carpilanmSayi != Vector2.zero) donguHareket = Quaternion.Lerp(donguHareket, Quaternion.LookRotation(new Vector3(carpilanmSayi.x, 0, carpilanmSayi.y)), Time.deltaTime * donHiz * goreceliHiz);
+            else donguHareket = Quaternion.Lerp(donguHareket, Quaternion.identity, Time.deltaTime * (donHiz / 3));
             if (tasitTurSec == tasitTur.ucak)
             {
                 float havadaEgilme = guiScrD.tmDeltaOran.y;
@@ -388,18 +388,18 @@ public class tasitScr : MonoBehaviour
                 if (tasitYukseklik > 0.15f) donguYatma = Mathf.Lerp(donguYatma, carpilanmSayi.x * 45 * tasitGuc, Time.deltaTime * 2);
                 else donguYatma = Mathf.Lerp(donguYatma, carpilanmSayi.x * 10 * tasitGuc, Time.deltaTime * 5);
             }
-            else donguYatma = Mathf.Lerp(donguYatma, carpilanmSayi.x * 25 * tasitGuc, Time.deltaTime * hese);
+            else donguYatma = Mathf.Lerp(donguYatma, carpilanmSayi.x * 25 * tasitGuc, Time.deltaTime * donHiz);
             Quaternion quarUp = Quaternion.identity;
             // Tilts to the surface normal only when touching the ground within 0.02. In the air
             // the body eases back to level.
             if (Vector3.Distance(VurmaYeri.point, transform.position) < 0.02f) quarUp = Quaternion.FromToRotation(Vector3.up, VurmaYeri.normal);
             donguYuzey = Quaternion.Lerp(donguYuzey, quarUp, Time.deltaTime);
-            Quaternion quaterniyon = Quaternion.identity; quaterniyon = donguYuzey;
+            Quaternion hedefDonus = donguYuzey;
             // Rotation is built from the surface tilt, then the camera yaw with the steering
             // rotation, then pitch and roll. Plane and ship roll is inverted through negatifDon.
-            quaterniyon *= Quaternion.Euler(0, genScrD.transform.eulerAngles.y, 0) * donguHareket;
-            quaterniyon *= Quaternion.Euler(donguEgilme, 0, donguYatma * negatifDon);
-            anaBody.rotation = Quaternion.Lerp(anaBody.rotation, quaterniyon, Time.deltaTime * 5);
+            hedefDonus *= Quaternion.Euler(0, genScrD.transform.eulerAngles.y, 0) * donguHareket;
+            hedefDonus *= Quaternion.Euler(donguEgilme, 0, donguYatma * negatifDon);
+            anaBody.rotation = Quaternion.Lerp(anaBody.rotation, hedefDonus, Time.deltaTime * 5);
             if (arkaBody != null)
             {
                 // The trailer follows the cab's yaw with a lag that shortens as speed and weight

@@ -246,7 +246,7 @@ public class yardimciAracScr : MonoBehaviour
         Transform onceKavBulu = null;
         bool bekleKavSay;
         float stParca = -1;
-        int ystsay = 0;
+        int denemeSay = 0;
         do
         {
             foreach (Transform yol in yollarObj.GetComponentsInChildren<Transform>(true))
@@ -308,9 +308,9 @@ public class yardimciAracScr : MonoBehaviour
                     }
                 }
             }
-            ystsay++;
+            denemeSay++;
             // After 21 passes the last candidate is used even without a connecting joint.
-            if (ystsay > 20)
+            if (denemeSay > 20)
             {
                 Debug.Log("yarida");
                 bekleKavSay = false;
