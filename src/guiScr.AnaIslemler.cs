@@ -250,10 +250,10 @@ public partial class guiScr : MonoBehaviour {
 	}
 
 	string dilCeviri(){
-		if(Application.systemLanguage.ToString()=="Turkish")return "tr";
-		else if(Application.systemLanguage.ToString()=="French")return "fr";
-		else if(Application.systemLanguage.ToString()=="German")return "de";
-		else if(Application.systemLanguage.ToString()=="Spanish")return "es";
+		if(Application.systemLanguage==SystemLanguage.Turkish)return "tr";
+		else if(Application.systemLanguage==SystemLanguage.French)return "fr";
+		else if(Application.systemLanguage==SystemLanguage.German)return "de";
+		else if(Application.systemLanguage==SystemLanguage.Spanish)return "es";
 		else return "en";
 	}
 	
